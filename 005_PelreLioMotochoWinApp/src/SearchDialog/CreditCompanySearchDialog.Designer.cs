@@ -1,0 +1,183 @@
+namespace PelreLio.Motocho.Win.App.SearchDialog
+{
+    partial class CreditCompanySearchDialog
+    {
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナで生成されたコード
+
+        /// <summary>
+        /// デザイナ サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディタで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.labelNameText = new System.Windows.Forms.Label();
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.panelHeader.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.editCode)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.editName)).BeginInit();
+            this.panelFooter.SuspendLayout();
+            this.panelMain.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelHeader
+            // 
+            this.panelHeader.Controls.Add(this.labelNameText);
+            this.panelHeader.Controls.SetChildIndex(this.comboSearch, 0);
+            this.panelHeader.Controls.SetChildIndex(this.editName, 0);
+            this.panelHeader.Controls.SetChildIndex(this.editCode, 0);
+            this.panelHeader.Controls.SetChildIndex(this.labelDataCountTitle, 0);
+            this.panelHeader.Controls.SetChildIndex(this.labelDataCount, 0);
+            this.panelHeader.Controls.SetChildIndex(this.buttonSearch, 0);
+            this.panelHeader.Controls.SetChildIndex(this.labelNameText, 0);
+            // 
+            // buttonSearch
+            // 
+            this.buttonSearch.Location = new System.Drawing.Point(492, 44);
+            this.buttonSearch.Click += new System.EventHandler(this.buttonSearch_Click);
+            this.buttonSearch.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.buttonSearch_PreviewKeyDown);
+            // 
+            // labelDataCount
+            // 
+            this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
+            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.False;
+            this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
+            // 
+            // labelDataCountTitle
+            // 
+            this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
+            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.False;
+            this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
+            // 
+            // editCode
+            // 
+            this.editCode.CodeLength = 10;
+            this.editCode.DBLength = 10;
+            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ThisControl;
+            this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
+            this.editCode.MaxLength = 10;
+            this.editCode.Range.Max = 10;
+            this.editCode.Size = new System.Drawing.Size(79, 20);
+            this.editCode.Text = "1234567890";
+            this.editCode.Enter += new System.EventHandler(this.editCode_Enter);
+            this.editCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
+            this.editCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editCode_KeyPress);
+            this.editCode.Leave += new System.EventHandler(this.editCode_Leave);
+            this.editCode.Validating += new System.ComponentModel.CancelEventHandler(this.editCode_Validating);
+            // 
+            // editName
+            // 
+            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ThisControl;
+            this.editName.FocusMessage.InputMessage = "信販会社名を入力して下さい。";
+            this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
+            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.None;
+            this.editName.Enter += new System.EventHandler(this.editName_Enter);
+            this.editName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
+            this.editName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editName_KeyPress);
+            this.editName.Leave += new System.EventHandler(this.editName_Leave);
+            this.editName.Validating += new System.ComponentModel.CancelEventHandler(this.editName_Validating);
+            // 
+            // comboSearch
+            // 
+            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ThisControl;
+            this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
+            Norlanex.Win.Controls.Bases.NorlanexComboValue norlanexComboValue1 = new Norlanex.Win.Controls.Bases.NorlanexComboValue();
+            norlanexComboValue1.Key = 1;
+            norlanexComboValue1.Tag = null;
+            norlanexComboValue1.Value = "コード検索";
+            this.comboSearch.Items.Add(norlanexComboValue1);
+            Norlanex.Win.Controls.Bases.NorlanexComboValue norlanexComboValue2 = new Norlanex.Win.Controls.Bases.NorlanexComboValue();
+            norlanexComboValue2.Key = 2;
+            norlanexComboValue2.Tag = null;
+            norlanexComboValue2.Value = "名称検索";
+            this.comboSearch.Items.Add(norlanexComboValue2);
+            this.comboSearch.Size = new System.Drawing.Size(101, 21);
+            this.comboSearch.SelectedIndexChanged += new System.EventHandler(this.comboSearch_SelectedIndexChanged);
+            this.comboSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboSearch_KeyDown);
+            // 
+            // buttonOk
+            // 
+            this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
+            // 
+            // labelDataEmptyMessage
+            // 
+            this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
+            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.False;
+            this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
+            this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
+            this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);
+            // 
+            // listViewResult
+            // 
+            this.listViewResult.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader1,
+            this.columnHeader2});
+            this.listViewResult.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listViewResult_ColumnClick);
+            this.listViewResult.DoubleClick += new System.EventHandler(this.listViewResult_DoubleClick);
+            this.listViewResult.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listViewResult_KeyPress);
+            // 
+            // labelNameText
+            // 
+            this.labelNameText.AutoSize = true;
+            this.labelNameText.Location = new System.Drawing.Point(306, 49);
+            this.labelNameText.Name = "labelNameText";
+            this.labelNameText.Size = new System.Drawing.Size(49, 13);
+            this.labelNameText.TabIndex = 7;
+            this.labelNameText.Text = "を含む";
+            // 
+            // columnHeader1
+            // 
+            this.columnHeader1.Text = "コード";
+            this.columnHeader1.Width = 115;
+            // 
+            // columnHeader2
+            // 
+            this.columnHeader2.Text = "名称";
+            this.columnHeader2.Width = 412;
+            // 
+            // CreditCompanySearchDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(584, 520);
+            this.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
+            this.Name = "CreditCompanySearchDialog";
+            this.Text = "信販会社検索";
+            this.Load += new System.EventHandler(this.CreditCompanySearchDialog_Load);
+            this.Shown += new System.EventHandler(this.CreditCompanySearchDialog_Shown);
+            this.panelHeader.ResumeLayout(false);
+            this.panelHeader.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.editCode)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.editName)).EndInit();
+            this.panelFooter.ResumeLayout(false);
+            this.panelMain.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label labelNameText;
+        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ColumnHeader columnHeader2;
+    }
+}

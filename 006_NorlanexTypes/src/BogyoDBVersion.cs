@@ -1,0 +1,10 @@
+namespace Norlanex.Types {
+	/// <summary>
+	/// These values match the integers GetDBVersion returns. That method only ever yields 1 or 3.
+	/// </summary>
+	public enum BogyoDBVersion {
+		One = 1,
+		Two = 2,
+		Three = 3,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Norlanex.Types {
+	/// <summary>
+	/// Japaneseカルチャでの元号(年号)
+	/// </summary>
+	public enum EraIndicateType {
+		/// <summary>西暦</summary>
+		ChristianEra = 0,
+		/// <summary>元号</summary>
+		JapaneseEra,
+	}
+}
