@@ -67,11 +67,11 @@ namespace Norlanex.Utilities
                     // unpadded.
                     value = value.Substring(length2 - length);
                 }
-                else if (paddingType == CodePaddingType.LeftZero) //無駄な0削った残りに0補完する場合
+                else if (paddingType == CodePaddingType.Zero) //無駄な0削った残りに0補完する場合
                 {
                     value = value.PadLeft(length, '0');
                 }
-                else if (paddingType == CodePaddingType.LeftSpace) //スペースで補完する場合
+                else if (paddingType == CodePaddingType.Space) //スペースで補完する場合
                 {
                     value = value.PadLeft(length, ' ');
                 }
@@ -159,7 +159,7 @@ namespace Norlanex.Utilities
         /// <returns></returns>
         public static string Format(string value, int length)
         {
-            return Format(value, length, CodePaddingType.LeftZero, false);
+            return Format(value, length, CodePaddingType.Zero, false);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace Norlanex.Utilities
         {
             // Key lookup pads non-digit codes with trailing spaces to the full width, so they
             // compare equal to fixed-width columns padded with spaces.
-            return Format(value, length, CodePaddingType.LeftZero, true);
+            return Format(value, length, CodePaddingType.Zero, true);
         }
 
         /// <summary>

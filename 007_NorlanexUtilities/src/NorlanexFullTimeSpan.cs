@@ -232,16 +232,16 @@ namespace Norlanex.Utilities
                     case DateAccuracy.Millisecond:
                         switch (round)
                         {
-                            case RoundOff.Down:
+                            case RoundOff.Discard:
                                 arg_Milliseconds = (long)(Math.Floor(value));
                                 break;
-                            case RoundOff.Up:
+                            case RoundOff.Raise:
                                 arg_Milliseconds = (long)(Math.Ceiling(value));
                                 break;
-                            case RoundOff.Off:
+                            case RoundOff.Round:
                                 arg_Milliseconds = (long)(Math.Round(value, 0, MidpointRounding.AwayFromZero));
                                 break;
-                            case RoundOff.FourSixZero:
+                            case RoundOff.Round5:
                                 arg_Milliseconds = (long)(Math.Floor(value + 0.4M));
                                 break;
                         }
@@ -471,20 +471,20 @@ namespace Norlanex.Utilities
 
             switch (round)
             {
-                case RoundOff.Down:
+                case RoundOff.Discard:
                     ret *= Math.Pow(10, place);
                     ret = Math.Floor(ret);
                     ret /= Math.Pow(10, place);
                     break;
-                case RoundOff.Up:
+                case RoundOff.Raise:
                     ret *= Math.Pow(10, place);
                     ret = Math.Ceiling(ret);
                     ret /= Math.Pow(10, place);
                     break;
-                case RoundOff.Off:
+                case RoundOff.Round:
                     ret = Math.Round(ret, place, MidpointRounding.AwayFromZero);
                     break;
-                case RoundOff.FourSixZero:
+                case RoundOff.Round5:
 
 
                     ret *= Math.Pow(10, place);

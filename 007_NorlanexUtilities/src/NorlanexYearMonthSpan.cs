@@ -97,16 +97,16 @@ namespace Norlanex.Utilities
                         break;
                     case DateAccuracy.Month:
                         switch (round){
-                            case RoundOff.Floor:
+                            case RoundOff.Discard:
                                 Months = (Int32)Math.Floor(value);
                                 break;
-                            case RoundOff.Ceiling:
+                            case RoundOff.Raise:
                                 Months = (Int32)Math.Ceiling(value);
                                 break;
                             case RoundOff.Round:
                                 Months = (Int32)Math.Round(value, 0, MidpointRounding.AwayFromZero);
                                 break;
-                            case RoundOff.Down4over5:
+                            case RoundOff.Round5:
                                 Months = (Int32)Math.Floor(value + 0.4M);
                                 break;
                         }
@@ -311,12 +311,12 @@ namespace Norlanex.Utilities
             }
 
             switch (round){
-                case RoundOff.Floor:
+                case RoundOff.Discard:
                     value *= Math.Pow(10, place); // 補正
                     value = Math.Floor(value);
                     value /= Math.Pow(10, place);
                     break;
-                case RoundOff.Ceiling:
+                case RoundOff.Raise:
                     value *= Math.Pow(10, place); // 補正
                     value = Math.Ceiling(value);
                     value /= Math.Pow(10, place);
@@ -324,7 +324,7 @@ namespace Norlanex.Utilities
                 case RoundOff.Round:
                     value = Math.Round(value, place, MidpointRounding.AwayFromZero);
                     break;
-                case RoundOff.Down4over5:
+                case RoundOff.Round5:
                     value *= Math.Pow(10, place); // 補正
                     value = Math.Floor(value + 0.4);
                     value /= Math.Pow(10, place);

@@ -1,0 +1,15 @@
+#!/bin/bash
+# Builds everything and runs all tests under Mono; ends with a plain "N passed, N failed" line.
+set -e
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build Motocho.sln -nologo -v q
+set +e
+dotnet test tests/Norlanex.Tests.csproj --no-build -nologo 2>&1 | tee /tmp/motocho-tests.log
+status=${PIPESTATUS[0]}
+summary=$(grep -E "^(Passed|Failed)!" /tmp/motocho-tests.log | tail -1)
+passed=$(echo "$summary" | sed -n 's/.*Passed: *\([0-9]*\).*/\1/p')
+failed=$(echo "$summary" | sed -n 's/.*Failed: *\([0-9]*\).*/\1/p')
+echo "tests: ${passed:-0} passed, ${failed:-0} failed"
+[ -n "$passed" ] || status=1
+exit $status
