@@ -91,3 +91,15 @@ namespace Norlanex.Tests.BaseLibraries
         }
     }
 }
+
+namespace Norlanex.Tests.BaseLibraries
+{
+    public class SessionTests
+    {
+        [Fact]
+        public void LocalSessionHasNoRemoteClientName()
+        {
+            Assert.Equal(string.Empty, WTS.ClientName);
+        }
+    }
+}
