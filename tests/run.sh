@@ -6,6 +6,7 @@ export MONO_IOMAP=all
 dotnet build Motocho.sln -nologo -v q
 bash stubs/win32/build.sh bin/Debug
 bash stubs/win32/build.sh tests/bin/Debug
+bash stubs/SqlServerStandIn/start.sh
 set +e
 dotnet test tests/Norlanex.Tests.csproj --no-build -nologo 2>&1 | tee /tmp/motocho-tests.log
 status=${PIPESTATUS[0]}

@@ -1,0 +1,56 @@
+-- Stands in for the business suite's SQL Server: the SQL Server behaviour the program's queries
+-- rely on, as PostgreSQL objects in schema tds. Loaded into every stand-in database. The stand-in
+-- connects with search_path = public, tds, pg_catalog, so the text operators below are found
+-- before the built-in ones: = <> < <= > >= ignore case, character width and trailing blanks and
+-- LIKE ignores case and width, as on the suite's server (Japanese case- and width-insensitive
+-- collation, padded codes).
+CREATE SCHEMA tds;
+
+CREATE FUNCTION tds.eq(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.=) lower(normalize(rtrim($2), NFKC)) $$;
+CREATE FUNCTION tds.ne(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.<>) lower(normalize(rtrim($2), NFKC)) $$;
+CREATE FUNCTION tds.lt(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.<) lower(normalize(rtrim($2), NFKC)) $$;
+CREATE FUNCTION tds.le(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.<=) lower(normalize(rtrim($2), NFKC)) $$;
+CREATE FUNCTION tds.gt(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.>) lower(normalize(rtrim($2), NFKC)) $$;
+CREATE FUNCTION tds.ge(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.>=) lower(normalize(rtrim($2), NFKC)) $$;
+CREATE FUNCTION tds.lk(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT normalize($1, NFKC) OPERATOR(pg_catalog.~~*) normalize($2, NFKC) $$;
+CREATE FUNCTION tds.nlk(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT normalize($1, NFKC) OPERATOR(pg_catalog.!~~*) normalize($2, NFKC) $$;
+CREATE FUNCTION tds.plus(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS
+$$ SELECT $1 OPERATOR(pg_catalog.||) $2 $$;
+
+CREATE OPERATOR tds.= (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.eq, COMMUTATOR = OPERATOR(tds.=), NEGATOR = OPERATOR(tds.<>));
+CREATE OPERATOR tds.<> (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.ne, COMMUTATOR = OPERATOR(tds.<>), NEGATOR = OPERATOR(tds.=));
+CREATE OPERATOR tds.< (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.lt, COMMUTATOR = OPERATOR(tds.>), NEGATOR = OPERATOR(tds.>=));
+CREATE OPERATOR tds.<= (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.le, COMMUTATOR = OPERATOR(tds.>=), NEGATOR = OPERATOR(tds.>));
+CREATE OPERATOR tds.> (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.gt, COMMUTATOR = OPERATOR(tds.<), NEGATOR = OPERATOR(tds.<=));
+CREATE OPERATOR tds.>= (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.ge, COMMUTATOR = OPERATOR(tds.<=), NEGATOR = OPERATOR(tds.<));
+CREATE OPERATOR tds.~~ (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.lk, NEGATOR = OPERATOR(tds.!~~));
+CREATE OPERATOR tds.!~~ (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.nlk, NEGATOR = OPERATOR(tds.~~));
+-- String + (there is no built-in + for text).
+CREATE OPERATOR tds.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.plus);
+
+-- ISNULL keeps the type of its first argument (a tinyint XML value with ISNULL(..., 0) stays tinyint).
+CREATE FUNCTION tds.isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS
+$$ SELECT coalesce($1, $2) $$;
+CREATE FUNCTION tds.isnull(smallint, integer) RETURNS smallint LANGUAGE sql IMMUTABLE AS
+$$ SELECT coalesce($1, $2::smallint) $$;
+CREATE FUNCTION tds.isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT coalesce($1, $2 <> 0) $$;
+
+-- str(number): right-justified in 10 characters, no decimals.
+CREATE FUNCTION tds.str(numeric) RETURNS text LANGUAGE sql IMMUTABLE AS
+$$ SELECT lpad(round($1)::text, 10) $$;
+
+CREATE FUNCTION tds.getdate() RETURNS timestamp LANGUAGE sql STABLE AS
+$$ SELECT localtimestamp(3) $$;
+
+-- xml.value('xpath', type): the node's text, or NULL when the node is missing.
+CREATE FUNCTION tds.xval(x xml, path text) RETURNS text LANGUAGE sql IMMUTABLE AS
+$$ SELECT CASE WHEN xpath_exists(path, x) THEN (xpath('string(' || path || ')', x))[1]::text END $$;
