@@ -3,6 +3,10 @@
 set -e
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+if [ -z "$DISPLAY" ]; then
+  Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  export DISPLAY=:97
+fi
 dotnet build Motocho.sln -nologo -v q
 bash stubs/win32/build.sh bin/Debug
 bash stubs/win32/build.sh tests/bin/Debug

@@ -102,7 +102,7 @@ namespace Norlanex.Bugyo.Sales.Data {
 		public string CreateConnectionString(string dataSource, string databaseName, string options) {
 			// Always uses SQL authentication with the fixed login and password from DbSettings,
 			// whatever user is configured elsewhere.
-			return string.Format(baseConnStrSqlAuth + options, dataSource, databaseName, Norlanex.Bugyo.Types.DbSettings.NorlanexAdminLogin, Norlanex.Bugyo.Types.DbSettings.NorlanexAdminPassword);
+			return string.Format(baseConnStrSqlAuth + options, dataSource, databaseName, Norlanex.Data.DbSettings.NorlanexAdminLogin, Norlanex.Data.DbSettings.NorlanexAdminPassword);
 		}
 
 		public string GetResourceConnectionString() {
@@ -115,7 +115,7 @@ namespace Norlanex.Bugyo.Sales.Data {
 
 			// The resource database name depends on both the version and whether the grade is a
 			// network one.
-			string databaseName = Norlanex.Bugyo.Types.DbSettings.GetBugyoResourceDB(Version, IsLanpack);
+			string databaseName = Norlanex.Data.DbSettings.GetBugyoResourceDB(Version, IsLanpack);
 			return CreateConnectionString(DataSource, databaseName, options);
 		}
 

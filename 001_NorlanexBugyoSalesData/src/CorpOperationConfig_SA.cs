@@ -160,11 +160,11 @@ namespace Norlanex.Bugyo.Sales.Data
 						// case where the ISNULL fallback is removed from the query.
 						if (dr["EraIndicate"] == DBNull.Value || (int)dr["EraIndicate"] == 0)
 						{
-							this.EraIndicate = EraIndicateType.WadosForYear;
+							this.EraIndicate = EraIndicateType.JapaneseEra;
 						}
 						else
 						{
-							this.EraIndicate = EraIndicateType.SeirekiForYear;
+							this.EraIndicate = EraIndicateType.ChristianEra;
 						}
 
 						if (dr["PeriodStartDate"] != DBNull.Value)
@@ -573,10 +573,10 @@ namespace Norlanex.Bugyo.Sales.Data
 						this.HonorificTitle5 = dr["HonorificTitle5"].ToString();
 
 
-						// The slip and bill/pay numbers default to 0, which reads as NoDo. The
-						// other IndicateMethod columns default to 1, which reads as DO. Any stored
+						// The slip and bill/pay numbers default to 0, which reads as DontDo. The
+						// other IndicateMethod columns default to 1, which reads as Do. Any stored
 						// value other than 0 or 1 gives DoOrNot.InitialValue, and the matching
-						// PaddingType property then returns CodePaddingType.InitialValue.
+						// PaddingType property then returns CodePaddingType.None.
 						this.IndicateMethodOfSlipNo = this.ConvertDoOrNot(dr["IndicateMethodOfSlipNo"]);
 
 						this.IndicateMethodOfBillPayNo = this.ConvertDoOrNot(dr["IndicateMethodOfBillPayNo"]);
@@ -1081,7 +1081,7 @@ namespace Norlanex.Bugyo.Sales.Data
 		private DoOrNot ConvertDoOrNot(object data)
 		{
 			// Any value other than 0 or 1, and NULL, stays InitialValue. This is distinct from
-			// NoDo.
+			// DontDo.
 			DoOrNot ret = DoOrNot.InitialValue;
 
 			if (data != null && data != DBNull.Value)
@@ -1089,10 +1089,10 @@ namespace Norlanex.Bugyo.Sales.Data
 				switch ((int)data)
 				{
 					case 1:
-						ret = DoOrNot.DO;
+						ret = DoOrNot.Do;
 						break;
 					case 0:
-						ret = DoOrNot.NoDo;
+						ret = DoOrNot.DontDo;
 						break;
 				}
 			}
@@ -1149,20 +1149,20 @@ namespace Norlanex.Bugyo.Sales.Data
 		/// <returns></returns>
 		private CodePaddingType IndicateMethodToCodePaddingType(DoOrNot value) 
 		{
-			// Only DO and NoDo map to a padding. InitialValue, from an unreadable or missing flag,
-			// passes through as CodePaddingType.InitialValue.
-			CodePaddingType ret = CodePaddingType.InitialValue;
+			// Only Do and DontDo map to a padding. InitialValue, from an unreadable or missing flag,
+			// gives CodePaddingType.None.
+			CodePaddingType ret = CodePaddingType.None;
 
 			switch (value)
 			{
-				case DoOrNot.DO:
-					// DO means pad with zeros on the left, e.g. "12" at 6 digits becomes "000012".
-					ret = CodePaddingType.FillInZeroAtLeft;
+				case DoOrNot.Do:
+					// Do means pad with zeros on the left, e.g. "12" at 6 digits becomes "000012".
+					ret = CodePaddingType.Zero;
 					break;
-				case DoOrNot.NoDo:
-					// NoDo means pad with blanks on the right, e.g. "12" at 6 digits becomes "12"
-					// followed by four spaces.
-					ret = CodePaddingType.FillInBlankCharacterAtRight;
+				case DoOrNot.DontDo:
+					// DontDo means fill with blanks and keep the code to the right, e.g. "12" at 6
+					// digits becomes four spaces followed by "12".
+					ret = CodePaddingType.Space;
 					break;
 			}
 			return ret;

@@ -285,7 +285,7 @@ namespace Norlanex.Bugyo.Sales.Data
 			string xmlFolder = @"ZENVIVO\";
 			// Only this version reads from the V3 subfolder; every other value, Error included,
 			// uses ZENVIVO\ directly.
-			if (VersionNumber == BogyoDBVersion.V3_8_1_089_SAL_STK_zenvivo_v3)
+			if (VersionNumber == BogyoDBVersion.Three)
 			{
 				xmlFolder = @"ZENVIVO\V3\";
 			
@@ -622,7 +622,7 @@ namespace Norlanex.Bugyo.Sales.Data
 					this.EntityName1 = string.Empty;
 					this.EntityName2 = string.Empty;
 					this.FinancialYearEnd = 0;
-					this.EraIndicate = EraIndicateType.Invalid;
+					this.EraIndicate = EraIndicateType.Nothing;
 					blnResult = false;
 				}
 			}

@@ -80,7 +80,7 @@ namespace Norlanex.Bugyo.Win.Forms
     /// <param name="control">商品コードを入力するコントロール</param>
     public void SetGoodsCodeTextBoxProperty(NorlanexCodeTextBox control)
     {
-      SetGoodsCodeTextBoxProperty(control, GoodsCodeKind.Goods);
+      SetGoodsCodeTextBoxProperty(control, GoodsCodeKind.GoodsCode);
     }
 
     /// <summary>
@@ -93,15 +93,15 @@ namespace Norlanex.Bugyo.Win.Forms
       // 会社コードによってコード長を変更する
       if (_config != null)
       {
-        // DBLength starts at the goods-code maximum; only the Goods kind replaces it with the
+        // DBLength starts at the goods-code maximum; only the GoodsCode kind replaces it with the
         // configured figure, so sub-code kinds keep the maximum DB length and change only the
         // visible length.
         control.DBLength = MaxCodeLength.GoodsCode;
         switch (goodsCodeKind)
         {
-          // Goods sets both lengths to the company figure, so storage and input width match for
+          // GoodsCode sets both lengths to the company figure, so storage and input width match for
           // plain goods codes.
-          case GoodsCodeKind.Goods:
+          case GoodsCodeKind.GoodsCode:
             control.CodeLength = _config.TheNoOfGoodsCodeFigure;
             control.DBLength = _config.TheNoOfGoodsCodeFigure;
             break;
@@ -145,7 +145,7 @@ namespace Norlanex.Bugyo.Win.Forms
       combo.Items.Clear();
 
       // 商品コード
-      combo.Items.Add(new NorlanexComboValue(0, EnumLabelAttribute.GetLabel(GoodsCodeKind.Goods)));
+      combo.Items.Add(new NorlanexComboValue(0, EnumLabelAttribute.GetLabel(GoodsCodeKind.GoodsCode)));
 
       // サブコード1
       if (_config.ConfigSubCode1 != GoodsCodeType.NoUse)
@@ -486,16 +486,16 @@ namespace Norlanex.Bugyo.Win.Forms
             (NorlanexDateMaskedTextBox)ctrl;
 
           dateControl.EraIndicate = eraIndicate;
-          // Era display turns on Format2 and era-code input. Any other value clears both, so
-          // calling again with a different setting fully switches a control back.
-          if (eraIndicate == EraIndicateType.Era)
+          // Era display turns on the short era format and era-code input. Any other value clears
+          // both, so calling again with a different setting fully switches a control back.
+          if (eraIndicate == EraIndicateType.JapaneseEra)
           {
-            dateControl.EraFormat = EraFormatType.Format2;
+            dateControl.EraFormat = EraFormatType.JapaneseShort;
             dateControl.InputEraCode = true;
           }
           else
           {
-            dateControl.EraFormat = EraFormatType.NoUse;
+            dateControl.EraFormat = EraFormatType.ChristianFull;
             dateControl.InputEraCode = false;
           }
         }
@@ -517,7 +517,7 @@ namespace Norlanex.Bugyo.Win.Forms
       }
       else
       {
-        this.SetDateMaskedTextBoxProperty(control, EraIndicateType.Seireki);
+        this.SetDateMaskedTextBoxProperty(control, EraIndicateType.ChristianEra);
       }
     }
 

@@ -133,6 +133,16 @@ namespace Norlanex.Data
         }
 
         /// <summary>
+        /// 奉行基本管理(リソース)データベース名を取得します。
+        /// </summary>
+        /// <param name="version">バージョン番号</param>
+        /// <param name="isLanpack">ネットワーク版かどうか</param>
+        public static string GetBugyoResourceDB(int version, bool isLanpack)
+        {
+            return Norlanex.Types.BugyoGradeExtension.GetResourceDBName(version, isLanpack);
+        }
+
+        /// <summary>
         /// NORLANEX HandyJaws基本管理データベース名を取得します。
         /// </summary>
         /// <param name="customerIdentity">顧客識別子</param>

@@ -584,7 +584,7 @@ namespace Norlanex.Data
                                     }
                                     else
                                     {
-                                        fromDataRow[i] = SqlLib.GetSqlDataRederFieldShortNull(textLine[i]);
+                                        fromDataRow[i] = SqlLib.GetSqlDataRederFieldDoubleNull(textLine[i]);
                                     }
                                 }
                                 else if (cType == typeof(TimeSpan))

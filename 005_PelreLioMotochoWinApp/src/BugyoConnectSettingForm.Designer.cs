@@ -1,6 +1,6 @@
-namespace PelreLio.Motocho.Win.App
+namespace Norlanex.Bugyo.Connection
 {
-    partial class BugyoConnectSettingForm
+    partial class BugyoConnectionSettingForm
     {
         /// <summary>
         /// 必要なデザイナ変数です。

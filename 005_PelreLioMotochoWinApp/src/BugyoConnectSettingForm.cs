@@ -4,14 +4,15 @@ using Norlanex.Data;
 using Norlanex.Extensions;
 using PelreLio.Motocho.Win.App.Properties;
 using Norlanex.Win.Forms;
+using Norlanex.Types;
 using System;
 using System.Data;
 using System.Data.Sql;
 using System.Windows.Forms;
 
-namespace PelreLio.Motocho.Win.App
+namespace Norlanex.Bugyo.Connection
 {
-    public partial class BugyoConnectSettingForm : Form
+    public partial class BugyoConnectionSettingForm : Form
     {
         /// <summary>
         /// 奉行データベース接続設定ファイル
@@ -25,48 +26,52 @@ namespace PelreLio.Motocho.Win.App
         { 
             new string[] 
             {
-                BugyoGrade.STDN8.GetTitle(),
-                BugyoGrade.STDN8.GetGrade(),
-                BugyoGrade.STDN8.GetVersion()
+                BugyoGrade.STDN2.GetTitle(),
+                BugyoGrade.STDN2.GetGrade(),
+                BugyoGrade.STDN2.GetDBVersion().ToString()
             },
             new string[] 
             {
-                BugyoGrade.LANN8.GetTitle(),
-                BugyoGrade.LANN8.GetGrade(),
-                BugyoGrade.LANN8.GetVersion()
+                BugyoGrade.LANN2.GetTitle(),
+                BugyoGrade.LANN2.GetGrade(),
+                BugyoGrade.LANN2.GetDBVersion().ToString()
             },
             new string[] 
             {
-                BugyoGrade.ERPN8.GetTitle(),
-                BugyoGrade.ERPN8.GetGrade(),
-                BugyoGrade.ERPN8.GetVersion()
+                BugyoGrade.ERPN2.GetTitle(),
+                BugyoGrade.ERPN2.GetGrade(),
+                BugyoGrade.ERPN2.GetDBVersion().ToString()
             },
             new string[] 
             {
-                BugyoGrade.STDN10.GetTitle(),
-                BugyoGrade.STDN10.GetGrade(),
-                BugyoGrade.STDN10.GetVersion()
+                BugyoGrade.STDN3.GetTitle(),
+                BugyoGrade.STDN3.GetGrade(),
+                BugyoGrade.STDN3.GetDBVersion().ToString()
             },
             new string[] 
             {
-                BugyoGrade.LANN10.GetTitle(),
-                BugyoGrade.LANN10.GetGrade(),
-                BugyoGrade.LANN10.GetVersion()
+                BugyoGrade.LANN3.GetTitle(),
+                BugyoGrade.LANN3.GetGrade(),
+                BugyoGrade.LANN3.GetDBVersion().ToString()
             },
             new string[] 
             {
-                BugyoGrade.ERPN10.GetTitle(),
-                BugyoGrade.ERPN10.GetGrade(),
-                BugyoGrade.ERPN10.GetVersion()
+                BugyoGrade.ERPN3.GetTitle(),
+                BugyoGrade.ERPN3.GetGrade(),
+                BugyoGrade.ERPN3.GetDBVersion().ToString()
             }
         };
 
-        public BugyoConnectSettingForm()
+        /// <param name="configFileFolder">奉行データベース接続設定ファイルのフォルダ</param>
+        /// <param name="seriesSelectionFlag">選択肢にする奉行シリーズ（I8：奉行ｉ8、I10：奉行ｉ10）</param>
+        public BugyoConnectionSettingForm(string configFileFolder, BugyoSeriesSelectionFlag seriesSelectionFlag)
         {
             InitializeComponent();
 
             // The config is loaded here, so every later null check on it never sees null.
-            _bugyoDatabaseConfig = new BugyoDatabaseConfig(MotochoWinApp.AppContainer.ConfigFileFolder);
+            _bugyoDatabaseConfig = new BugyoDatabaseConfig(configFileFolder);
+            // Only the grades of the given series stay in the list; the combo index maps into this array.
+            _productGrade = Array.FindAll(_productGrade, g => (seriesSelectionFlag & (g[2] == ((int)BogyoDBVersion.One).ToString() ? BugyoSeriesSelectionFlag.I8 : BugyoSeriesSelectionFlag.I10)) != 0);
         }
 
         private void BugyoConnectSettingForm_Load(object sender, EventArgs e)
@@ -130,12 +135,14 @@ namespace PelreLio.Motocho.Win.App
                 return;
             }
 
-            // Column 1 of a _productGrade row is the grade code and column 2 is the version name;
+            // Column 1 of a _productGrade row is the grade code and column 2 is the version number;
             // column 0 is only the display title.
             _bugyoDatabaseConfig.Grade = _productGrade[comboProductGrade.SelectedIndex][1];
-            // Version names map to stored numbers: i8 becomes 1, and any other name, including
-            // i10, becomes 3.
-            if (_productGrade[comboProductGrade.SelectedIndex][2] == BogyoDBVersion.i8.ToString()) 
+            // The grade code is the BugyoGrade name; the enum is what IsLanpack reads at start-up.
+            _bugyoDatabaseConfig.BugyoGrade = (BugyoGrade)Enum.Parse(typeof(BugyoGrade), _bugyoDatabaseConfig.Grade);
+            // Version numbers map to stored numbers: 1 stays 1, and any other number, including
+            // 3, becomes 3.
+            if (_productGrade[comboProductGrade.SelectedIndex][2] == ((int)BogyoDBVersion.One).ToString()) 
             {
                 _bugyoDatabaseConfig.Version = 1;
             }
@@ -148,7 +155,7 @@ namespace PelreLio.Motocho.Win.App
             bool ltf = true;
             // Only standalone grades clear the flag, so the LAN and ERP grades, ERPN3 included,
             // count as LAN-managed.
-            if (_bugyoDatabaseConfig.Grade == "STDN" || _bugyoDatabaseConfig.Grade == "STD")
+            if (!_bugyoDatabaseConfig.IsLanpack)
             {
                 ltf = false;
             }
@@ -204,8 +211,7 @@ namespace PelreLio.Motocho.Win.App
                 foreach (string[] grade in _productGrade)
                 {
                     this.comboProductGrade.Items.Add(grade[0]);
-                    // Grade codes repeat across versions ("STDN" and "LANN" appear twice), so the
-                    // later match wins. A saved "STDN" selects the version 10 row.
+                    // Each grade code names one version's grade, so a saved code selects its own row.
                     if (grade[1] == defaultText)
                     {
                         // With no match, or an empty default, the combo is left with no selection,
@@ -237,7 +243,9 @@ namespace PelreLio.Motocho.Win.App
                 SqlDataSourceEnumerator instance = SqlDataSourceEnumerator.Instance;
                 // Takes network time and may miss instances that don't answer in time, so the
                 // typed text is still accepted.
-                DataTable dataSources = instance.GetDataSources();
+                DataTable dataSources;
+                // Mono has no instance browser (NotImplementedException): the list stays empty and the name is typed.
+                try { dataSources = instance.GetDataSources(); } catch (NotImplementedException) { dataSources = new DataTable(); }
                 foreach (DataRow row in dataSources.Rows)
                 {
                     string serverName = row["ServerName"].ToString();

@@ -89,7 +89,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.norlanexGroupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.norlanexGroupBox1.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Etched;
+            this.norlanexGroupBox1.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Fixed3D;
             this.norlanexGroupBox1.Controls.Add(this.buttonClearPeriod);
             this.norlanexGroupBox1.Controls.Add(this.buttonSetThisAccountingPeriod);
             this.norlanexGroupBox1.Controls.Add(this.buttonSetLastAccountingPeriod);
@@ -317,7 +317,7 @@ namespace PelreLio.Motocho.Win.App
             this.norlanexPanel1.Controls.Add(this.norlanexLabel5);
             this.norlanexPanel1.Controls.Add(this.norlanexLabel4);
             this.norlanexPanel1.GradientBackColor = System.Drawing.SystemColors.Control;
-            this.norlanexPanel1.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Embossed;
+            this.norlanexPanel1.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Full;
             this.norlanexPanel1.Location = new System.Drawing.Point(14, 205);
             this.norlanexPanel1.Name = "norlanexPanel1";
             this.norlanexPanel1.Size = new System.Drawing.Size(697, 50);
@@ -468,7 +468,7 @@ namespace PelreLio.Motocho.Win.App
             this.norlanexPanel2.Controls.Add(this.buttonDeleteSubDatabase);
             this.norlanexPanel2.Controls.Add(this.buttonAddSubDatabase);
             this.norlanexPanel2.GradientBackColor = System.Drawing.SystemColors.Control;
-            this.norlanexPanel2.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Embossed;
+            this.norlanexPanel2.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Full;
             this.norlanexPanel2.Location = new System.Drawing.Point(14, 400);
             this.norlanexPanel2.Name = "norlanexPanel2";
             this.norlanexPanel2.Size = new System.Drawing.Size(695, 40);

@@ -29,7 +29,7 @@ namespace PelreLio.Motocho.Win.App
         private void ConnectDatabaseSettingForm_Load(object sender, EventArgs e)
         {
             // フォーム一番前面
-            TopMost = Jaws.Motocho.Win.App.Properties.Settings.Default.AlwaysOnTop;
+            TopMost = PelreLio.Motocho.Win.App.Properties.Settings.Default.AlwaysOnTop;
             // ブギーコントロールにコントロール情報を渡す
             MotochoWinApp.BugyoControlUtility.SetDateMaskedTextBoxProperty(this);
 

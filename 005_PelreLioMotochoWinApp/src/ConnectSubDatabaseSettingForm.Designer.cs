@@ -305,7 +305,7 @@ namespace PelreLio.Motocho.Win.App
             this.norlanexPanel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.norlanexPanel1.Controls.Add(this.norlanexLabel6);
             this.norlanexPanel1.GradientBackColor = System.Drawing.SystemColors.Control;
-            this.norlanexPanel1.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Hover;
+            this.norlanexPanel1.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Full;
             this.norlanexPanel1.Location = new System.Drawing.Point(17, 176);
             this.norlanexPanel1.Name = "norlanexPanel1";
             this.norlanexPanel1.Size = new System.Drawing.Size(653, 35);

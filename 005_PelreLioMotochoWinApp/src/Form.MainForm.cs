@@ -14,8 +14,6 @@ using Norlanex.Bugyo.Types;
 using Norlanex.Bugyo.Connection;
 using Norlanex.Bugyo.Sales.Data;
 using Norlanex.Bugyo.Win.Forms;
-using PelreLio.Motocho.Win.App.Models;
-using PelreLio.Slip.Win.App.Models;
 using Prop = PelreLio.Motocho.Win.App.Properties.Settings;
 
 ///--------------------------------------------------------
@@ -458,9 +456,9 @@ namespace PelreLio.Motocho.Win.App
             this.panelHeader.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelHeader.GradientBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.panelHeader.GradientBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.panelHeader.GradientDirection = Norlanex.Win.Controls.NorlanexPanel.GradientDirectionMode.Vertical;
+            this.panelHeader.GradientDirection = Norlanex.Win.Controls.NorlanexPanel.GradientDirectionMode.TopToBottom;
             this.panelHeader.HighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.panelHeader.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.BorderBack;
+            this.panelHeader.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Full;
             this.panelHeader.Location = new System.Drawing.Point(0, 26);
             this.panelHeader.Name = "panelHeader";
             this.panelHeader.Size = new System.Drawing.Size(1006, 50);
@@ -747,7 +745,7 @@ namespace PelreLio.Motocho.Win.App
             this.panelBusinessConnection.Controls.Add(this.labelCustomerName1);
             this.panelBusinessConnection.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelBusinessConnection.GradientBackColor = System.Drawing.Color.Empty;
-            this.panelBusinessConnection.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.BorderBack;
+            this.panelBusinessConnection.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Full;
             this.panelBusinessConnection.Location = new System.Drawing.Point(0, 76);
             this.panelBusinessConnection.Name = "panelBusinessConnection";
             this.panelBusinessConnection.Size = new System.Drawing.Size(1006, 50);
@@ -1314,7 +1312,7 @@ namespace PelreLio.Motocho.Win.App
             this.panelGoods.Controls.Add(this.labelGoodsName1);
             this.panelGoods.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelGoods.GradientBackColor = System.Drawing.Color.Empty;
-            this.panelGoods.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.BorderBack;
+            this.panelGoods.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.Full;
             this.panelGoods.Location = new System.Drawing.Point(0, 126);
             this.panelGoods.Name = "panelGoods";
             this.panelGoods.Size = new System.Drawing.Size(1006, 30);

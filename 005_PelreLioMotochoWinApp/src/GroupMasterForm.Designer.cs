@@ -128,7 +128,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.norlanexPanel5.BackColor = System.Drawing.Color.White;
             this.norlanexPanel5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.norlanexPanel5.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.FirstControl;
+            this.norlanexPanel5.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.Auto;
             this.norlanexPanel5.Controls.Add(this.editDetailName2);
             this.norlanexPanel5.GradientBackColor = System.Drawing.SystemColors.Control;
             this.norlanexPanel5.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.None;
@@ -155,7 +155,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.norlanexPanel4.BackColor = System.Drawing.Color.White;
             this.norlanexPanel4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.norlanexPanel4.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.FirstControl;
+            this.norlanexPanel4.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.Auto;
             this.norlanexPanel4.Controls.Add(this.editDetailName1);
             this.norlanexPanel4.GradientBackColor = System.Drawing.SystemColors.Control;
             this.norlanexPanel4.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.None;
@@ -182,7 +182,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.norlanexPanel3.BackColor = System.Drawing.Color.White;
             this.norlanexPanel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.norlanexPanel3.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.FirstControl;
+            this.norlanexPanel3.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.Auto;
             this.norlanexPanel3.Controls.Add(this.editDetailCode);
             this.norlanexPanel3.GradientBackColor = System.Drawing.SystemColors.Control;
             this.norlanexPanel3.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.None;
@@ -219,7 +219,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.norlanexPanel2.BackColor = System.Drawing.Color.White;
             this.norlanexPanel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.norlanexPanel2.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.FirstControl;
+            this.norlanexPanel2.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.Auto;
             this.norlanexPanel2.Controls.Add(this.editGroupName);
             this.norlanexPanel2.GradientBackColor = System.Drawing.SystemColors.Control;
             this.norlanexPanel2.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.None;
@@ -251,7 +251,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.norlanexPanel1.BackColor = System.Drawing.Color.White;
             this.norlanexPanel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.norlanexPanel1.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.FirstControl;
+            this.norlanexPanel1.ClickFirstType = Norlanex.Win.Controls.ClickFirstType.Auto;
             this.norlanexPanel1.Controls.Add(this.editGroupCode);
             this.norlanexPanel1.GradientBackColor = System.Drawing.SystemColors.Control;
             this.norlanexPanel1.HighLightMode = Norlanex.Win.Controls.NorlanexPanel.ButtonHighLightMode.None;
@@ -339,7 +339,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.titleDetailName2.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.titleDetailName2.ForeColor = System.Drawing.Color.White;
-            this.titleDetailName2.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+            this.titleDetailName2.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.titleDetailName2.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             this.titleDetailName2.Location = new System.Drawing.Point(591, 76);
             this.titleDetailName2.Name = "titleDetailName2";
@@ -352,7 +352,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.titleDetailName1.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.titleDetailName1.ForeColor = System.Drawing.Color.White;
-            this.titleDetailName1.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+            this.titleDetailName1.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.titleDetailName1.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             this.titleDetailName1.Location = new System.Drawing.Point(129, 76);
             this.titleDetailName1.Name = "titleDetailName1";
@@ -365,7 +365,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.titleGroupName.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.titleGroupName.ForeColor = System.Drawing.Color.White;
-            this.titleGroupName.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+            this.titleGroupName.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.titleGroupName.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             this.titleGroupName.Location = new System.Drawing.Point(129, 29);
             this.titleGroupName.Name = "titleGroupName";
@@ -389,7 +389,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.titleDetailCode.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.titleDetailCode.ForeColor = System.Drawing.Color.White;
-            this.titleDetailCode.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+            this.titleDetailCode.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.titleDetailCode.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             this.titleDetailCode.Location = new System.Drawing.Point(7, 76);
             this.titleDetailCode.Name = "titleDetailCode";
@@ -414,7 +414,7 @@ namespace PelreLio.Motocho.Win.App
             // 
             this.titleGroupCode.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.titleGroupCode.ForeColor = System.Drawing.Color.White;
-            this.titleGroupCode.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+            this.titleGroupCode.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.titleGroupCode.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             this.titleGroupCode.Location = new System.Drawing.Point(7, 29);
             this.titleGroupCode.Name = "titleGroupCode";

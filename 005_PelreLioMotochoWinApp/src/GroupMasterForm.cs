@@ -94,7 +94,7 @@ namespace PelreLio.Motocho.Win.App
                 if (this._formMode != value)
                 {
                     // The previous mode is saved before the switch, so F07 and F10 can return to
-                    // it, for example leaving DeleteList back to the mode it came from.
+                    // it, for example leaving Delete back to the mode it came from.
                     this._beforeFormMode = this._formMode;
                     _formMode = value;
                     labelMode.Mode = _formMode;
@@ -119,7 +119,7 @@ namespace PelreLio.Motocho.Win.App
                             this.functionButtons.ActionIndex = 0;
                             break;
 
-                        case NorlanexFormMode.AddList:
+                        case NorlanexFormMode.New:
                             clearDetailField();
 
                             if (this.editGroupName.CanFocus == true)
@@ -130,7 +130,7 @@ namespace PelreLio.Motocho.Win.App
                             this.functionButtons.ActionIndex = 1;
                             break;
 
-                        case NorlanexFormMode.Update:
+                        case NorlanexFormMode.Modify:
                             this.functionButtons.ActionIndex = 2;
                             clearDetailField();
 
@@ -140,7 +140,7 @@ namespace PelreLio.Motocho.Win.App
                             }
                             break;
 
-                        case NorlanexFormMode.ModifyList:
+                        case NorlanexFormMode.View:
                             this.functionButtons.ActionIndex = 3;
                             if (this.listData.CanFocus == true)
                             {
@@ -148,7 +148,7 @@ namespace PelreLio.Motocho.Win.App
                             }
                             break;
 
-                        case NorlanexFormMode.DeleteList:
+                        case NorlanexFormMode.Delete:
                             this.functionButtons.ActionIndex = 4;
                             break;
                     }
@@ -270,7 +270,7 @@ namespace PelreLio.Motocho.Win.App
                     this.editDetailCodeWk.Enabled = false;
                     break;
 
-                case NorlanexFormMode.AddList:
+                case NorlanexFormMode.New:
                     this.editGroupCode.Enabled = true;
                     this.editGroupName.Enabled = true;
                     this.editHeaderCodeWork.Enabled = true;
@@ -278,7 +278,7 @@ namespace PelreLio.Motocho.Win.App
                     this.editDetailCodeWk.Enabled = true;
                     break;
 
-                case NorlanexFormMode.Update:
+                case NorlanexFormMode.Modify:
                     this.editGroupCode.Enabled = true;
                     this.editGroupName.Enabled = true;
                     this.editHeaderCodeWork.Enabled = true;
@@ -286,7 +286,7 @@ namespace PelreLio.Motocho.Win.App
                     this.editDetailCodeWk.Enabled = true;
                     break;
 
-                case NorlanexFormMode.ModifyList:
+                case NorlanexFormMode.View:
                     this.editGroupCode.Enabled = false;
                     this.editGroupName.Enabled = false;
                     this.editHeaderCodeWork.Enabled = false;
@@ -294,7 +294,7 @@ namespace PelreLio.Motocho.Win.App
                     this.editDetailCodeWk.Enabled = false;
                     break;
 
-                case NorlanexFormMode.DeleteList:
+                case NorlanexFormMode.Delete:
                     this.editGroupCode.Enabled = true;
                     this.editGroupName.Enabled = false;
                     this.editHeaderCodeWork.Enabled = true;
@@ -500,10 +500,10 @@ namespace PelreLio.Motocho.Win.App
                 return false;
             }
 
-            // New groups (AddList) may be saved without a name only after the user confirms. For
+            // New groups (New) may be saved without a name only after the user confirms. For
             // an existing group, a save is made only when the name has changed since the name box
             // was entered.
-            if (this.FormMode == NorlanexFormMode.AddList)
+            if (this.FormMode == NorlanexFormMode.New)
             {
                 if (this.editGroupName.IsNull == true)
                 {
@@ -577,12 +577,12 @@ namespace PelreLio.Motocho.Win.App
             }
             else
             {
-                // Outside AddList mode, Validate() runs the partner code's Validating handler
+                // Outside New mode, Validate() runs the partner code's Validating handler
                 // before the null check, so the names and the duplicate test are current when the
                 // row is posted.
                 if (editDetailCode.Focused == true)
                 {
-                    if (this.FormMode != NorlanexFormMode.AddList)
+                    if (this.FormMode != NorlanexFormMode.New)
                     {
                         this.Validate();
                     }
@@ -613,8 +613,8 @@ namespace PelreLio.Motocho.Win.App
             // closed.
             switch (this.FormMode)
             {
-                case NorlanexFormMode.AddList:
-                case NorlanexFormMode.Update:
+                case NorlanexFormMode.New:
+                case NorlanexFormMode.Modify:
                     // 追加
                     //(新規以外:登録しますか? → はい)
                     if (MessageDialog.SaveConfirm() == DialogResult.OK)
@@ -650,18 +650,18 @@ namespace PelreLio.Motocho.Win.App
             switch (this.FormMode)
             {
                 case NorlanexFormMode.Regist:
-                case NorlanexFormMode.AddList:
+                case NorlanexFormMode.New:
                     // 削除リストモード
-                    this.FormMode = NorlanexFormMode.DeleteList;
+                    this.FormMode = NorlanexFormMode.Delete;
                     break;
 
-                case NorlanexFormMode.DeleteList:
+                case NorlanexFormMode.Delete:
                     this.FormMode = this._beforeFormMode;
                     break;
 
-                // In Update mode an empty partner code means F07 deletes the whole group. When a
+                // In Modify mode an empty partner code means F07 deletes the whole group. When a
                 // code is entered, F07 switches to member delete mode instead.
-                case NorlanexFormMode.Update:
+                case NorlanexFormMode.Modify:
                     if (this.editDetailCode.IsNull == true)
                     {
                         if (MessageDialog.DeleteConfirm("「グループ全体」を削除します。よろしいですか？") == DialogResult.OK)
@@ -691,15 +691,15 @@ namespace PelreLio.Motocho.Win.App
                     else
                     {
                         // 削除リストモード
-                        this.FormMode = NorlanexFormMode.DeleteList;
+                        this.FormMode = NorlanexFormMode.Delete;
                     }
                     break;
 
-                case NorlanexFormMode.ModifyList:
+                case NorlanexFormMode.View:
 
                     if (listData.SelectedItems.Count > 0)
                     {
-                        this.FormMode = NorlanexFormMode.DeleteList;
+                        this.FormMode = NorlanexFormMode.Delete;
 
                         if (MessageDialog.DeleteConfirm() == DialogResult.OK)
                         {
@@ -737,7 +737,7 @@ namespace PelreLio.Motocho.Win.App
                         }
                         else
                         {
-                            this.FormMode = NorlanexFormMode.AddList;
+                            this.FormMode = NorlanexFormMode.New;
                         }
                     }
 
@@ -751,9 +751,9 @@ namespace PelreLio.Motocho.Win.App
             {
                 // Cancel from a list edit goes back to list edit and reloads the selected row. Any
                 // other cancel goes back to entry mode, and the Regist setter clears the screen.
-                if (_beforeFormMode == NorlanexFormMode.ModifyList)
+                if (_beforeFormMode == NorlanexFormMode.View)
                 {
-                    FormMode = NorlanexFormMode.ModifyList;
+                    FormMode = NorlanexFormMode.View;
 
                     if (listData.SelectedItems.Count > 0)
                     {
@@ -770,14 +770,14 @@ namespace PelreLio.Motocho.Win.App
         //------------------------------------------------
         private void functionButtons_F12ButtonClick(object sender, NorlanexFunctionButtonClickEventArgs e)
         {
-            if (this.FormMode == NorlanexFormMode.AddList)
+            if (this.FormMode == NorlanexFormMode.New)
             {
                 if (postCheckDetail() == true)
                 {
                     postProcessDetail();
                 }
             }
-            else if (this.FormMode == NorlanexFormMode.Update)
+            else if (this.FormMode == NorlanexFormMode.Modify)
             {
                 // While the group name has focus and no partner code is entered, F12 saves the
                 // header. Otherwise it saves the member row.
@@ -818,9 +818,9 @@ namespace PelreLio.Motocho.Win.App
                 }
                 else if ((sender as Control).Name == this.editDetailCode.Name)
                 {
-                    if (FormMode != NorlanexFormMode.Update)
+                    if (FormMode != NorlanexFormMode.Modify)
                     {
-                        FormMode = NorlanexFormMode.AddList;
+                        FormMode = NorlanexFormMode.New;
                     }
                 }
             }
@@ -876,18 +876,18 @@ namespace PelreLio.Motocho.Win.App
                 header = MotochoWinApp.GroupMasters.GetSupplierGroupHeaderByCode(code);
             }
 
-            // In entry mode an unknown code starts a new group (AddList). A known code loads the
+            // In entry mode an unknown code starts a new group (New). A known code loads the
             // group for update, with its ID and member list.
             if (FormMode == NorlanexFormMode.Regist)
             {
                 // 検索の結果該当がない場合は、「追加」とみなし「追加」モードに移行
                 if (header == null)
                 {
-                    FormMode = NorlanexFormMode.AddList;
+                    FormMode = NorlanexFormMode.New;
                 }
                 else
                 {
-                    FormMode = NorlanexFormMode.Update;
+                    FormMode = NorlanexFormMode.Modify;
                     // Entity and ID are set before setListData, because the member query uses
                     // editGroupCode.ID.
                     this.editGroupCode.Entity = header;
@@ -901,7 +901,7 @@ namespace PelreLio.Motocho.Win.App
                     setDataCount();
                 }
             }
-            else if (FormMode == NorlanexFormMode.DeleteList)
+            else if (FormMode == NorlanexFormMode.Delete)
             {
                 // 検索の結果該当がない場合は、ただの「削除」とみなしモードはそのまま
                 if (header == null)
@@ -991,8 +991,8 @@ namespace PelreLio.Motocho.Win.App
 
             switch (FormMode)
             {
-                case NorlanexFormMode.AddList:
-                case NorlanexFormMode.Update:
+                case NorlanexFormMode.New:
+                case NorlanexFormMode.Modify:
                     int noOfCustomer = 0;
                     string customer1 = string.Empty;
                     string customer2 = string.Empty;
@@ -1052,7 +1052,7 @@ namespace PelreLio.Motocho.Win.App
 
                 // In delete mode the code must already be a member of the group. A match is shown
                 // and deleted after confirmation, then the form returns to add mode.
-                case NorlanexFormMode.DeleteList:
+                case NorlanexFormMode.Delete:
 
                     if (listData.Items.Count > 0)
                     {
@@ -1076,7 +1076,7 @@ namespace PelreLio.Motocho.Win.App
                             if (deleteData((GroupDetail)findItem.Tag) == true)
                             {
                                 listData.Items.RemoveAt(findItem.Index);
-                                FormMode = NorlanexFormMode.AddList;
+                                FormMode = NorlanexFormMode.New;
                                 setDataCount();
                             }
                             else
@@ -1218,9 +1218,9 @@ namespace PelreLio.Motocho.Win.App
             // _beforeIndex. In delete mode the code box is disabled, so the row cannot be edited.
             if (this._beforeIndex == this.listData.SelectedItems[0].Index)
             {
-                if (this.FormMode != NorlanexFormMode.DeleteList)
+                if (this.FormMode != NorlanexFormMode.Delete)
                 {
-                    this.FormMode = NorlanexFormMode.ModifyList;
+                    this.FormMode = NorlanexFormMode.View;
                 }
                 else
                 {
@@ -1246,12 +1246,12 @@ namespace PelreLio.Motocho.Win.App
         {
             if (this.listData.SelectedItems.Count > 0)
             {
-                if (this.FormMode != NorlanexFormMode.DeleteList)
+                if (this.FormMode != NorlanexFormMode.Delete)
                 {
                     setEditData(this.listData.SelectedItems[0].Index, (GroupDetail)this.listData.SelectedItems[0].Tag, true);
-                    this.FormMode = NorlanexFormMode.Update;
+                    this.FormMode = NorlanexFormMode.Modify;
                 }
-                else if (this.FormMode == NorlanexFormMode.DeleteList)
+                else if (this.FormMode == NorlanexFormMode.Delete)
                 {
                     setEditData(this.listData.SelectedItems[0].Index, (GroupDetail)this.listData.SelectedItems[0].Tag, true);
 
@@ -1261,7 +1261,7 @@ namespace PelreLio.Motocho.Win.App
                         {
                             listData.Items.RemoveAt(listData.SelectedItems[0].Index);
                             setDataCount();
-                            FormMode = NorlanexFormMode.Update;
+                            FormMode = NorlanexFormMode.Modify;
                         }
                     }
                 }
@@ -1277,12 +1277,12 @@ namespace PelreLio.Motocho.Win.App
             if (e.KeyChar == ((char)Keys.Enter)
                 && this.listData.SelectedItems.Count > 0)
             {
-                if (this.FormMode == NorlanexFormMode.ModifyList)
+                if (this.FormMode == NorlanexFormMode.View)
                 {
                     setEditData(this.listData.SelectedItems[0].Index, (GroupDetail)this.listData.SelectedItems[0].Tag, true);
-                    this.FormMode = NorlanexFormMode.Update;
+                    this.FormMode = NorlanexFormMode.Modify;
                 }
-                else if (this.FormMode == NorlanexFormMode.DeleteList)
+                else if (this.FormMode == NorlanexFormMode.Delete)
                 {
                     setEditData(this.listData.SelectedItems[0].Index, (GroupDetail)this.listData.SelectedItems[0].Tag, true);
 
@@ -1292,7 +1292,7 @@ namespace PelreLio.Motocho.Win.App
                         {
                             listData.Items.RemoveAt(listData.SelectedItems[0].Index);
                             setDataCount();
-                            FormMode = NorlanexFormMode.Update;
+                            FormMode = NorlanexFormMode.Modify;
                         }
                     }
                 }
@@ -1306,9 +1306,9 @@ namespace PelreLio.Motocho.Win.App
         {
             if (this.listData.SelectedItems.Count > 0)
             {
-                if (this.FormMode != NorlanexFormMode.DeleteList)
+                if (this.FormMode != NorlanexFormMode.Delete)
                 {
-                    this.FormMode = NorlanexFormMode.ModifyList;
+                    this.FormMode = NorlanexFormMode.View;
                 }
 
                 this.setEditData(this.listData.SelectedItems[0].Index, true);

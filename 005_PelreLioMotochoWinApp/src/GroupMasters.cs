@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using Norlanex.Utilities;
+using Utilities = Norlanex.Utilities;
 
 namespace PelreLio.Motocho.Win.App
 {

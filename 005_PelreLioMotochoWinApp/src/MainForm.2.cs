@@ -320,28 +320,28 @@ namespace PelreLio.Motocho.Win.App
                     {
                         if (searchMethod == SearchMethod.AND)
                         {
-                            sqlCmdBuilder.AddWhereAnd.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.Opened);
+                            sqlCmdBuilder.AddWhereAnd.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.START);
                         }
                         else
                         {
-                            sqlCmdBuilder.AddWhereOr.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.Opened);
+                            sqlCmdBuilder.AddWhereOr.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.START);
                         }
 
                         // The upper bound is always joined with AND inside the parentheses opened
                         // above; only the opening term follows searchMethod, so an OR search adds
                         // the whole range as one alternative.
-                        sqlCmdBuilder.AddWhereAnd.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.Closed);
+                        sqlCmdBuilder.AddWhereAnd.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.END);
                     }
                 }
                 else
                 {
                     if (searchMethod == SearchMethod.AND)
                     {
-                        sqlCmdBuilder.AddWhereAnd.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.Opened);
+                        sqlCmdBuilder.AddWhereAnd.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.START);
                     }
                     else
                     {
-                        sqlCmdBuilder.AddWhereOr.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.Opened);
+                        sqlCmdBuilder.AddWhereOr.GreaterThanOrEqual(tableName + "." + columnName, codeStart, ParenthesesType.START);
                     }
 
                     if (string.IsNullOrEmpty(codeEnd) || codeEnd.TrimStart(new char[] { '0' }).Length == 0)
@@ -349,11 +349,11 @@ namespace PelreLio.Motocho.Win.App
                         // With a real start code but no real end code, the opened group is closed
                         // as "column >= start OR CodeContext = 0xff", so rows with that
                         // CodeContext value are kept alongside the open-ended range.
-                        sqlCmdBuilder.AddWhereOr.Equal(tableName + ".[CodeContext]", 0xff, ParenthesesType.Closed);
+                        sqlCmdBuilder.AddWhereOr.Equal(tableName + ".[CodeContext]", 0xff, ParenthesesType.END);
                     }
                     else
                     {
-                        sqlCmdBuilder.AddWhereAnd.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.Closed);
+                        sqlCmdBuilder.AddWhereAnd.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.END);
                     }
                 }
             }
@@ -367,16 +367,16 @@ namespace PelreLio.Motocho.Win.App
                     {
                         if (searchMethod == SearchMethod.AND)
                         {
-                            sqlCmdBuilder.AddWhereAnd.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.Opened);
+                            sqlCmdBuilder.AddWhereAnd.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.START);
                         }
                         else
                         {
-                            sqlCmdBuilder.AddWhereOr.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.Opened);
+                            sqlCmdBuilder.AddWhereOr.LessThanOrEqual(tableName + "." + columnName, codeEnd, ParenthesesType.START);
                         }
 
                         // With only an end code, the group becomes "column <= end AND CodeContext
                         // <> 0xff", so rows with that CodeContext value are left out of the range.
-                        sqlCmdBuilder.AddWhereAnd.NotEqual(tableName + ".[CodeContext]", 0xff, ParenthesesType.Closed);
+                        sqlCmdBuilder.AddWhereAnd.NotEqual(tableName + ".[CodeContext]", 0xff, ParenthesesType.END);
                     }
                 }
             }

@@ -4,14 +4,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using Norlanex.Bugyo.Connection;
 using Norlanex.Bugyo.Sales.Data;
-using Norlanex.Bugyo.Sales.Data.TableRow;
 using Norlanex.Bugyo.Types;
 using Norlanex.Data;
 using Norlanex.Extensions;
 using PelreLio.Motocho.Win.App.Common;
 using PelreLio.Motocho.Win.App.SlipViewer;
 using Norlanex.Utilities;
-using Norlanex.Utilities.Extensions;
 using Norlanex.Win.Controls;
 using Norlanex.Win.Forms;
 
@@ -661,22 +659,22 @@ namespace PelreLio.Motocho.Win.App
             // and the pattern number, for example MainForm_SalesSlip2.
             if (_beforeDisplayPattern > 0)
             {
-                gridResult.SaveGridProperties(this.Name + "_" + SearchMode.ToString() + _beforeDisplayPattern.ToString());
+                NorlanexControlSerialize.SaveGridProperties(gridResult, this.Name + "_" + SearchMode.ToString() + _beforeDisplayPattern.ToString());
             }
 
             // Loading comes after saving, and the config checks below run after loading, so
             // company settings override any saved visibility.
-            gridResult.LoadGridProperties(this.Name + "_" + SearchMode.ToString() + DisplayPattern.ToString());
+            NorlanexControlSerialize.LoadGridProperties(gridResult, this.Name + "_" + SearchMode.ToString() + DisplayPattern.ToString());
 
 
             // Columns the company does not use are forced hidden and given the always-hidden
             // color, even if a saved layout showed them.
-            if (MotochoWinApp.CorpOperationConfig.ConfigSubCode1 != GoodsCodeType.FieldShown)
+            if (MotochoWinApp.CorpOperationConfig.ConfigSubCode1 != GoodsCodeType.Use)
             {
                 this.gridResult.Columns[ColumnGoodsCode2.Index].DefaultCellStyle.BackColor = MotochoConsts.AlwaysHiddenCulumnBackColor;
                 this.gridResult.Columns[ColumnGoodsCode2.Index].Visible = false;
             }
-            if (MotochoWinApp.CorpOperationConfig.ConfigSubCode2 != GoodsCodeType.FieldShown)
+            if (MotochoWinApp.CorpOperationConfig.ConfigSubCode2 != GoodsCodeType.Use)
             {
                 this.gridResult.Columns[ColumnGoodsCode3.Index].DefaultCellStyle.BackColor = MotochoConsts.AlwaysHiddenCulumnBackColor;
                 this.gridResult.Columns[ColumnGoodsCode3.Index].Visible = false;

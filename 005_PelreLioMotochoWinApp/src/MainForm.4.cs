@@ -2,24 +2,13 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Norlanex.Dao;
 using Norlanex.Data;
-using Norlanex.Data.Exceptions;
 using Norlanex.Extensions;
-using PelreLio.Bugyo.Externals.ConnectionDatabases;
-using PelreLio.Bugyo.Externals.ConnectionDatabases.Controls;
-using PelreLio.Bugyo.Externals.ConnectionDatabases.Libraries;
-using PelreLio.Bugyo.Sales.Data;
 using PelreLio.Motocho.Win.App.Common;
 using PelreLio.Motocho.Win.App.Properties;
-using Norlanex.Messages;
 using Norlanex.Types;
 using Norlanex.Utilities;
-using Norlanex.Utilities.IO;
 using Norlanex.Win.Controls;
-using Norlanex.Win.Controls.Data;
-using Norlanex.Win.Controls.IO;
-using Norlanex.Win.Controls.Libraries;
 using Norlanex.Win.Forms;
 
 namespace PelreLio.Motocho.Win.App {
@@ -202,7 +191,7 @@ namespace PelreLio.Motocho.Win.App {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void menuItemBugyoSetting_Click(object sender, EventArgs e) {
-            using (Norlanex.Bugyo.Connection.BugyoConnectionSettingForm form = new Norlanex.Bugyo.Connection.BugyoConnectionSettingForm(MotochoWinApp.AppContainer.ConfigFileFolder, BugyoSeriesSelectionFlag.CompanySeries | BugyoSeriesSelectionFlag.SalesSeries | BugyoSeriesSelectionFlag.WageSeries)) {
+            using (Norlanex.Bugyo.Connection.BugyoConnectionSettingForm form = new Norlanex.Bugyo.Connection.BugyoConnectionSettingForm(MotochoWinApp.AppContainer.ConfigFileFolder, BugyoSeriesSelectionFlag.I8 | BugyoSeriesSelectionFlag.I10)) {
                 if (form.ShowDialog(this) == DialogResult.OK) {
                     // After the connection settings change, the app is closed rather than
                     // reconnecting in place.

@@ -1,15 +1,12 @@
 #region Class Import
 using Norlanex.Bugyo.Sales.Data;
-using Norlanex.Bugyo.Sales.Data.Common;
 using Norlanex.Bugyo.Types;
 using Norlanex.Data;
 using Norlanex.Extensions;
-using Norlanex.General;
 using PelreLio.Motocho.Win.App.Common;
 using PelreLio.Motocho.Win.App.Properties;
 using Norlanex.Utilities;
 using Norlanex.Win.Controls;
-using Norlanex.Win.Controls.Common;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -213,10 +210,10 @@ namespace PelreLio.Motocho.Win.App
                     // The quick search text is trimmed so that leading or trailing blanks typed by
                     // the user do not become part of every LIKE pattern.
                     string quickSearchString = this.lastSearchCondition.QuickSearchString.Trim();
-                    // OpenInclude here and CloseInclude on the last LIKE wrap all these OR
+                    // START here and END on the last LIKE wrap all these OR
                     // conditions in one pair of parentheses. This way the AND date range added
                     // after them applies to every alternative, not just to the last one.
-                    q.AddWhereOr.Like("[SlipHeader].[SlipNo]", quickSearchString, ParenthesesType.OpenInclude);
+                    q.AddWhereOr.Like("[SlipHeader].[SlipNo]", quickSearchString, ParenthesesType.START);
                     q.AddWhereOr.Like("[SlipHeader].[CustomerName1]", quickSearchString);
                     q.AddWhereOr.Like("[SlipHeader].[CustomerName2]", quickSearchString);
                     q.AddWhereOr.Like("[bcCustomer].[BusinessConnectionName1]", quickSearchString);
@@ -234,7 +231,7 @@ namespace PelreLio.Motocho.Win.App
                     q.AddWhereOr.Like("[SlipDetail].[GoodsName1]", quickSearchString);
                     q.AddWhereOr.Like("[SlipDetail].[GoodsName2]", quickSearchString);
                     q.AddWhereOr.Like("[SlipDetail].[GoodsName3]", quickSearchString);
-                    q.AddWhereOr.Like("[SlipDetail].[Remark]", quickSearchString, ParenthesesType.CloseInclude);
+                    q.AddWhereOr.Like("[SlipDetail].[Remark]", quickSearchString, ParenthesesType.END);
 
                     //期日指定
                     q.AddWhereAnd.Range("[SlipHeader].[SalesDate]", "@DateStart", "@DateEnd");
@@ -425,9 +422,9 @@ namespace PelreLio.Motocho.Win.App
                 {
                     // The quick search text is trimmed before it is used in any LIKE.
                     string quickSearchString = this.lastSearchCondition.QuickSearchString.Trim();
-                    // The OpenInclude and CloseInclude markers group the OR list in parentheses,
+                    // The START and END markers group the OR list in parentheses,
                     // so the BuyDate range below constrains every alternative.
-                    q.AddWhereOr.Like("[SlipHeader].[SlipNo]", quickSearchString, ParenthesesType.OpenInclude);
+                    q.AddWhereOr.Like("[SlipHeader].[SlipNo]", quickSearchString, ParenthesesType.START);
                     q.AddWhereOr.Like("[SlipHeader].[SupplierName1]", quickSearchString);
                     q.AddWhereOr.Like("[SlipHeader].[SupplierName2]", quickSearchString);
                     q.AddWhereOr.Like("[bcSupplier].[BusinessConnectionName1]", quickSearchString);
@@ -444,7 +441,7 @@ namespace PelreLio.Motocho.Win.App
                     q.AddWhereOr.Like("[SlipDetail].[GoodsName1]", quickSearchString);
                     q.AddWhereOr.Like("[SlipDetail].[GoodsName2]", quickSearchString);
                     q.AddWhereOr.Like("[SlipDetail].[GoodsName3]", quickSearchString);
-                    q.AddWhereOr.Like("[SlipDetail].[Remark]", quickSearchString, ParenthesesType.CloseInclude);
+                    q.AddWhereOr.Like("[SlipDetail].[Remark]", quickSearchString, ParenthesesType.END);
 
                     //期日指定
                     q.AddWhereAnd.Range("[SlipHeader].[BuyDate]", "@DateStart", "@DateEnd");
@@ -583,6 +580,7 @@ namespace PelreLio.Motocho.Win.App
                         
                         + "INNER JOIN [dbo].[tbGoods] AS [Goods] ON ([SlipDetail].[GoodsID] = [Goods].[GoodsID])\r\n"
                         + "INNER JOIN [dbo].[tbWarehouse] AS [Warehouse] ON ([SlipDetail].[WarehouseID] = [Warehouse].[WarehouseID])\r\n\r\n"
+                        + "INNER JOIN [dbo].[tbSalesSlipCustomerChargePerson] AS [SlipCustomerPerson] ON ([SlipHeader].[SalesSlipHeaderID] = [SlipCustomerPerson].[SalesSlipHeaderID])\r\n\r\n"
 
                         + "LEFT OUTER JOIN [dbo].[tbCreditCompany] AS [Credit] ON ([SlipHeader].[CreditCompanyID] = [Credit].[CreditCompanyID])\r\n"
                         + "LEFT OUTER JOIN [dbo].[tbSalesSlipDestination] AS [Destination] ON ([SlipHeader].[SlipDestinationID] = [Destination].[SlipDestinationID])\r\n";
@@ -639,7 +637,8 @@ namespace PelreLio.Motocho.Win.App
                                 + "INNER JOIN [dbo].[tbProject] AS [Project] ON ([SlipHeader].[ProjectID] = [Project].[ProjectID])\r\n\r\n"
 
                                 + "INNER JOIN [dbo].[tbGoods] AS [Goods] ON ([SlipDetail].[GoodsID] = [Goods].[GoodsID])\r\n"
-                                + "INNER JOIN [dbo].[tbWarehouse] AS [Warehouse] ON ([SlipDetail].[WarehouseID] = [Warehouse].[WarehouseID])\r\n";
+                                + "INNER JOIN [dbo].[tbWarehouse] AS [Warehouse] ON ([SlipDetail].[WarehouseID] = [Warehouse].[WarehouseID])\r\n"
+                                + "INNER JOIN [dbo].[tbBuySlipSupplierChargePerson] AS [SlipSupplierPerson] ON ([SlipHeader].[BuySlipHeaderID] = [SlipSupplierPerson].[BuySlipHeaderID])\r\n";
 
                         //期日指定
                         if (this.lastSearchConditionEx.DateStart != null || this.lastSearchConditionEx.DateEnd != null)
@@ -988,7 +987,7 @@ namespace PelreLio.Motocho.Win.App
                                     if (decimal.TryParse(reader["UnitCostPrice"].ToString(), out unitCostPrice) == true)
                                     {
                                         int digit = 0;
-                                        int.TryParse("DecimalUnitPrice", out digit);
+                                        int.TryParse(reader["DecimalUnitPrice"].ToString(), out digit);
                                         row.Cells[this.ColumnUnitCostPrice.Index].Style.Format = "N" + digit.ToString();
                                         if (unitCostPrice != 0)
                                         {
@@ -1116,9 +1115,8 @@ namespace PelreLio.Motocho.Win.App
                                 
                                 #region 可視フィールド
                                 row.Cells[this.ColumnGoodsCode1.Index].Value = NorlanexCodeConvert.Format(reader["GoodsCode"].ToString(), corpOperationConfig.TheNoOfGoodsCodeFigure, corpOperationConfig.PaddingTypeOfGoodsCode);
-                                // Sub code 2 is also formatted with the sub code 1 width.
                                 row.Cells[this.ColumnGoodsCode2.Index].Value = NorlanexCodeConvert.Format(reader["GoodsSubCode1"].ToString(), corpOperationConfig.TheNoOfSubCode1CodeFigure);
-                                row.Cells[this.ColumnGoodsCode3.Index].Value = NorlanexCodeConvert.Format(reader["GoodsSubCode2"].ToString(), corpOperationConfig.TheNoOfSubCode1CodeFigure);
+                                row.Cells[this.ColumnGoodsCode3.Index].Value = NorlanexCodeConvert.Format(reader["GoodsSubCode2"].ToString(), corpOperationConfig.TheNoOfSubCode2CodeFigure);
                                 row.Cells[this.ColumnGoodsName1.Index].Value = reader["GoodsName1"];
                                 row.Cells[this.ColumnGoodsName2.Index].Value = reader["GoodsName2"];
                                 row.Cells[this.ColumnGoodsName3.Index].Value = reader["GoodsName3"];
@@ -1138,7 +1136,7 @@ namespace PelreLio.Motocho.Win.App
                                 if (decimal.TryParse(reader["TheNoOfInclude1"].ToString(), out quantity) == true)
                                 {
                                     int digit = 0;
-                                    int.TryParse("DecimalTheNoOfInclude1", out digit);
+                                    int.TryParse(reader["DecimalTheNoOfInclude1"].ToString(), out digit);
                                     row.Cells[this.ColumnTheNoOfInclude1.Index].Style.Format = "N" + digit.ToString();
                                     if (quantity != 0)
                                     {
@@ -1150,7 +1148,7 @@ namespace PelreLio.Motocho.Win.App
                                 if (decimal.TryParse(reader["TheNoOfInclude2"].ToString(), out quantity) == true)
                                 {
                                     int digit = 0;
-                                    int.TryParse("DecimalTheNoOfInclude2", out digit);
+                                    int.TryParse(reader["DecimalTheNoOfInclude2"].ToString(), out digit);
                                     row.Cells[this.ColumnTheNoOfInclude2.Index].Style.Format = "N" + digit.ToString();
                                     if (quantity != 0)
                                     {
@@ -1169,7 +1167,7 @@ namespace PelreLio.Motocho.Win.App
                                         if (decimal.TryParse(reader["TheNoOfBox"].ToString(), out quantity) == true)
                                         {
                                             int digit = 0;
-                                            int.TryParse("DecimalTheNoOfBox", out digit);
+                                            int.TryParse(reader["DecimalTheNoOfBox"].ToString(), out digit);
                                             row.Cells[this.ColumnTheNoOfBox.Index].Style.Format = "N" + digit.ToString();
                                             if (quantity != 0)
                                             {
@@ -1183,7 +1181,7 @@ namespace PelreLio.Motocho.Win.App
                                         if (decimal.TryParse(reader["Quantity"].ToString(), out quantity) == true)
                                         {
                                             int digit = 0;
-                                            int.TryParse("DecimalQuantity", out digit);
+                                            int.TryParse(reader["DecimalQuantity"].ToString(), out digit);
                                             row.Cells[this.ColumnQuantity.Index].Style.Format = "N" + digit.ToString();
                                             if (quantity != 0)
                                             {
@@ -1203,7 +1201,7 @@ namespace PelreLio.Motocho.Win.App
                                         if (decimal.TryParse(reader["PriceDivisionQuantity"].ToString(), out quantity) == true)
                                         {
                                             int digit = 0;
-                                            int.TryParse("DecimalQuantity", out digit);
+                                            int.TryParse(reader["DecimalQuantity"].ToString(), out digit);
                                             row.Cells[this.ColumnQuantity.Index].Style.Format = "N" + digit.ToString();
                                             if (quantity != 0)
                                             {
@@ -1222,7 +1220,7 @@ namespace PelreLio.Motocho.Win.App
                                 if (decimal.TryParse(reader["UnitPrice"].ToString(), out unitPrice) == true)
                                 {
                                     int digit = 0;
-                                    int.TryParse("DecimalUnitPrice", out digit);
+                                    int.TryParse(reader["DecimalUnitPrice"].ToString(), out digit);
                                     row.Cells[this.ColumnUnitPrice.Index].Style.Format = "N" + digit.ToString();
                                     if (unitPrice != 0)
                                     {

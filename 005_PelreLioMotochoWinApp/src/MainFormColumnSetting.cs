@@ -378,7 +378,7 @@ namespace PelreLio.Motocho.Win.App
             this.norlanexPanel1.BorderStyle = BorderStyle.FixedSingle;
             this.norlanexPanel1.Controls.Add(this.norlanexLabel6);
             this.norlanexPanel1.GradientBackColor = SystemColors.Control;
-            this.norlanexPanel1.HighLightMode = NorlanexPanel.ButtonHighLightMode.Vertical;
+            this.norlanexPanel1.HighLightMode = NorlanexPanel.ButtonHighLightMode.Full;
             this.norlanexPanel1.Location = new Point(12, 0x145);
             this.norlanexPanel1.Name = "norlanexPanel1";
             this.norlanexPanel1.Size = new Size(0x213, 0x23);
@@ -393,8 +393,8 @@ namespace PelreLio.Motocho.Win.App
             this.norlanexLabel6.Text = "表示する項目をチェックしてください";
             this.norlanexLabel1.BorderColor = SystemColors.ControlDark;
             this.norlanexLabel1.ForeColor = Color.White;
-            this.norlanexLabel1.GradientDesignMode = DesignModeProperties.Off;
-            this.norlanexLabel1.GradientMode = NorlanexGradientMode.TopToBottom;
+            this.norlanexLabel1.GradientDesignMode = DesignModeProperties.NorlanexGradient;
+            this.norlanexLabel1.GradientMode = NorlanexGradientMode.Vertical;
             this.norlanexLabel1.Location = new Point(12, 9);
             this.norlanexLabel1.Name = "norlanexLabel1";
             this.norlanexLabel1.Size = new Size(0x4b, 0x15);
@@ -402,7 +402,7 @@ namespace PelreLio.Motocho.Win.App
             this.norlanexLabel1.Text = "パターンNo.";
             this.norlanexLabel1.TextAlign = ContentAlignment.MiddleCenter;
             this.labelPatternName.BorderColor = SystemColors.ControlDark;
-            this.labelPatternName.BorderStyle = NorlanexBorderStyle.Bottom;
+            this.labelPatternName.BorderStyle = NorlanexBorderStyle.Solid;
             this.labelPatternName.BorderWidth = 1;
             this.labelPatternName.Location = new Point(0x57, 9);
             this.labelPatternName.Name = "labelPatternName";

@@ -55,7 +55,7 @@ namespace PelreLio.Motocho.Win.App
             Thread.CurrentThread.CurrentCulture = new CultureInfo(@"ja-JP", false);
 
             // StringExtension.ToSqlString()ではStringType.SQLIDENTIFYERを付けないように
-            StringExtension.DefaultSqlStringType = StringExtension.DefaultSqlStringTypes.SQLIDENTIFYERFALSE;
+            StringExtension.DefaultSqlStringType = StringExtension.DefaultSqlStringTypes.VarChar;
 
             // アプリケーションコンテナ初期化
             AppContainer = new MotochoAppContainer();
@@ -147,7 +147,7 @@ namespace PelreLio.Motocho.Win.App
                     if (dr == DialogResult.Yes)
                     {
                         using (BugyoConnectionSettingForm BCSForm = new BugyoConnectionSettingForm(AppContainer.ConfigFileFolder,
-                            BugyoSeriesSelectionFlag.J21SA | BugyoSeriesSelectionFlag.J23SA | BugyoSeriesSelectionFlag.J50AR))
+                            BugyoSeriesSelectionFlag.I8 | BugyoSeriesSelectionFlag.I10))
                         {
                             if (BCSForm.ShowDialog() == DialogResult.OK)
                             {
@@ -216,11 +216,11 @@ namespace PelreLio.Motocho.Win.App
                 // no dialog. A non-empty serial valid for neither type throws and shows the error.
                 // A serial valid only for the second type leads to the input dialog. A value
                 // entered there is saved and accepted without being checked again in this loop.
-                while (!NorlanexSerialNo.ChekSerialNo(AppContainer.SerialNumber, new[] { NorlanexSerialNoTypes.JawsFunctionJAJAV4AD }))
+                while (!NorlanexSerialNo.ChekSerialNo(AppContainer.SerialNumber, new[] { NorlanexSerialNoTypes.MotochoJaws_Standard }))
                 {
                     if (!String.IsNullOrEmpty(AppContainer.SerialNumber))
                     {
-                        if (!NorlanexSerialNo.ChekSerialNo(AppContainer.SerialNumber, new[] { NorlanexSerialNoTypes.JawsFunctionJAN1FD }))
+                        if (!NorlanexSerialNo.ChekSerialNo(AppContainer.SerialNumber, new[] { NorlanexSerialNoTypes.MotochoJaws_Trial }))
                         {
                             throw new Exception();
                         }
@@ -274,7 +274,7 @@ namespace PelreLio.Motocho.Win.App
                 {
                     // 奉行製品のデータベース接続画面を起動
                     using (BugyoConnectionSettingForm bugyoConnectionSettingForm = new BugyoConnectionSettingForm(AppContainer.ConfigFileFolder,
-                        BugyoSeriesSelectionFlag.J21SA | BugyoSeriesSelectionFlag.J23SA | BugyoSeriesSelectionFlag.J50AR))
+                        BugyoSeriesSelectionFlag.I8 | BugyoSeriesSelectionFlag.I10))
                     {
                         if (bugyoConnectionSettingForm.ShowDialog() == DialogResult.OK)
                         {

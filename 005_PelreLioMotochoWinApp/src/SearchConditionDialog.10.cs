@@ -72,7 +72,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditEnd9.FidFocusMaps.Up = ((System.Int32)(920));
             this.codeEditEnd9.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditEnd9.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditEnd9.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditEnd9.InputLimit = NorlanexInputType.None;
             this.codeEditEnd9.Location = new System.Drawing.Point(330, 0);
             this.codeEditEnd9.Name = "codeEditEnd9";
             this.codeEditEnd9.Size = new System.Drawing.Size(132, 19);
@@ -93,7 +93,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditStart9.FidFocusMaps.Up = ((System.Int32)(910));
             this.codeEditStart9.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditStart9.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditStart9.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditStart9.InputLimit = NorlanexInputType.None;
             this.codeEditStart9.Location = new System.Drawing.Point(167, 0);
             this.codeEditStart9.Name = "codeEditStart9";
             this.codeEditStart9.Size = new System.Drawing.Size(132, 19);
@@ -170,7 +170,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditEnd10.FidFocusMaps.Up = ((System.Int32)(1020));
             this.codeEditEnd10.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditEnd10.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditEnd10.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditEnd10.InputLimit = NorlanexInputType.None;
             this.codeEditEnd10.Location = new System.Drawing.Point(330, 0);
             this.codeEditEnd10.Name = "codeEditEnd10";
             this.codeEditEnd10.Size = new System.Drawing.Size(132, 19);
@@ -203,7 +203,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditStart10.FidFocusMaps.Up = ((System.Int32)(1010));
             this.codeEditStart10.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditStart10.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditStart10.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditStart10.InputLimit = NorlanexInputType.None;
             this.codeEditStart10.Location = new System.Drawing.Point(167, 0);
             this.codeEditStart10.Name = "codeEditStart10";
             this.codeEditStart10.Size = new System.Drawing.Size(132, 19);
@@ -385,7 +385,7 @@ namespace PelreLio.Motocho.Win.App
             this.dateEndEx.FidFocusMaps.Left = ((System.Int32)(5020));
             this.dateEndEx.FidFocusMaps.Right = ((System.Int32)(5040));
             this.dateEndEx.FidFocusMaps.Up = ((System.Int32)(5020));
-            this.dateEndEx.FocusText = Norlanex.Types.DateCursorPosition.EndD;
+            this.dateEndEx.FocusText = Norlanex.Types.DateCursorPosition.Day;
             this.dateEndEx.ForeColor = System.Drawing.SystemColors.WindowText;
             this.dateEndEx.Location = new System.Drawing.Point(262, 49);
             this.dateEndEx.Name = "dateEndEx";
@@ -405,7 +405,7 @@ namespace PelreLio.Motocho.Win.App
             this.dateStartEx.FidFocusMaps.Left = ((System.Int32)(5010));
             this.dateStartEx.FidFocusMaps.Right = ((System.Int32)(5030));
             this.dateStartEx.FidFocusMaps.Up = ((System.Int32)(5010));
-            this.dateStartEx.FocusText = Norlanex.Types.DateCursorPosition.EndD;
+            this.dateStartEx.FocusText = Norlanex.Types.DateCursorPosition.Day;
             this.dateStartEx.ForeColor = System.Drawing.SystemColors.WindowText;
             this.dateStartEx.Location = new System.Drawing.Point(116, 49);
             this.dateStartEx.Name = "dateStartEx";
@@ -488,7 +488,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditEnd1Ex.FidFocusMaps.Up = ((System.Int32)(5120));
             this.codeEditEnd1Ex.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditEnd1Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditEnd1Ex.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditEnd1Ex.InputLimit = NorlanexInputType.None;
             this.codeEditEnd1Ex.Location = new System.Drawing.Point(330, 0);
             this.codeEditEnd1Ex.Name = "codeEditEnd1Ex";
             this.codeEditEnd1Ex.Size = new System.Drawing.Size(132, 19);
@@ -509,7 +509,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditStart1Ex.FidFocusMaps.Up = ((System.Int32)(5110));
             this.codeEditStart1Ex.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditStart1Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditStart1Ex.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditStart1Ex.InputLimit = NorlanexInputType.None;
             this.codeEditStart1Ex.Location = new System.Drawing.Point(167, 0);
             this.codeEditStart1Ex.Name = "codeEditStart1Ex";
             this.codeEditStart1Ex.Size = new System.Drawing.Size(132, 19);
@@ -596,7 +596,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditEnd2Ex.FidFocusMaps.Up = ((System.Int32)(5220));
             this.codeEditEnd2Ex.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditEnd2Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditEnd2Ex.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditEnd2Ex.InputLimit = NorlanexInputType.None;
             this.codeEditEnd2Ex.Location = new System.Drawing.Point(330, 0);
             this.codeEditEnd2Ex.Name = "codeEditEnd2Ex";
             this.codeEditEnd2Ex.Size = new System.Drawing.Size(132, 19);
@@ -617,7 +617,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditStart2Ex.FidFocusMaps.Up = ((System.Int32)(5210));
             this.codeEditStart2Ex.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditStart2Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditStart2Ex.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditStart2Ex.InputLimit = NorlanexInputType.None;
             this.codeEditStart2Ex.Location = new System.Drawing.Point(167, 0);
             this.codeEditStart2Ex.Name = "codeEditStart2Ex";
             this.codeEditStart2Ex.Size = new System.Drawing.Size(132, 19);
@@ -704,7 +704,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditEnd3Ex.FidFocusMaps.Up = ((System.Int32)(5320));
             this.codeEditEnd3Ex.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditEnd3Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditEnd3Ex.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditEnd3Ex.InputLimit = NorlanexInputType.None;
             this.codeEditEnd3Ex.Location = new System.Drawing.Point(330, 0);
             this.codeEditEnd3Ex.Name = "codeEditEnd3Ex";
             this.codeEditEnd3Ex.Size = new System.Drawing.Size(132, 19);
@@ -725,7 +725,7 @@ namespace PelreLio.Motocho.Win.App
             this.codeEditStart3Ex.FidFocusMaps.Up = ((System.Int32)(5310));
             this.codeEditStart3Ex.ForeColor = System.Drawing.SystemColors.WindowText;
             this.codeEditStart3Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.codeEditStart3Ex.InputLimit = NorlanexInputType.Hankaku;
+            this.codeEditStart3Ex.InputLimit = NorlanexInputType.None;
             this.codeEditStart3Ex.Location = new System.Drawing.Point(167, 0);
             this.codeEditStart3Ex.Name = "codeEditStart3Ex";
             this.codeEditStart3Ex.Size = new System.Drawing.Size(132, 19);

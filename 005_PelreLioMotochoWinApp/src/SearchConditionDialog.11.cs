@@ -83,7 +83,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditEnd4Ex.FidFocusMaps.Up = 5420;
 			this.codeEditEnd4Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd4Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditEnd4Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditEnd4Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd4Ex.Location = new System.Drawing.Point(330, 0);
 			this.codeEditEnd4Ex.Name = "codeEditEnd4Ex";
 			this.codeEditEnd4Ex.Size = new System.Drawing.Size(132, 19);
@@ -104,7 +104,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditStart4Ex.FidFocusMaps.Up = 5410;
 			this.codeEditStart4Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart4Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditStart4Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditStart4Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart4Ex.Location = new System.Drawing.Point(167, 0);
 			this.codeEditStart4Ex.Name = "codeEditStart4Ex";
 			this.codeEditStart4Ex.Size = new System.Drawing.Size(132, 19);
@@ -191,7 +191,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditEnd5Ex.FidFocusMaps.Up = 5520;
 			this.codeEditEnd5Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd5Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditEnd5Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditEnd5Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd5Ex.Location = new System.Drawing.Point(330, 0);
 			this.codeEditEnd5Ex.Name = "codeEditEnd5Ex";
 			this.codeEditEnd5Ex.Size = new System.Drawing.Size(132, 19);
@@ -212,7 +212,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditStart5Ex.FidFocusMaps.Up = 5510;
 			this.codeEditStart5Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart5Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditStart5Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditStart5Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart5Ex.Location = new System.Drawing.Point(167, 0);
 			this.codeEditStart5Ex.Name = "codeEditStart5Ex";
 			this.codeEditStart5Ex.Size = new System.Drawing.Size(132, 19);
@@ -299,7 +299,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditEnd6Ex.FidFocusMaps.Up = 5620;
 			this.codeEditEnd6Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd6Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditEnd6Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditEnd6Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd6Ex.Location = new System.Drawing.Point(330, 0);
 			this.codeEditEnd6Ex.Name = "codeEditEnd6Ex";
 			this.codeEditEnd6Ex.Size = new System.Drawing.Size(132, 19);
@@ -320,7 +320,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditStart6Ex.FidFocusMaps.Up = 5610;
 			this.codeEditStart6Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart6Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditStart6Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditStart6Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart6Ex.Location = new System.Drawing.Point(167, 0);
 			this.codeEditStart6Ex.Name = "codeEditStart6Ex";
 			this.codeEditStart6Ex.Size = new System.Drawing.Size(132, 19);
@@ -407,7 +407,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditEnd7Ex.FidFocusMaps.Up = 5720;
 			this.codeEditEnd7Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd7Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditEnd7Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditEnd7Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd7Ex.Location = new System.Drawing.Point(330, 0);
 			this.codeEditEnd7Ex.Name = "codeEditEnd7Ex";
 			this.codeEditEnd7Ex.Size = new System.Drawing.Size(132, 19);
@@ -428,7 +428,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditStart7Ex.FidFocusMaps.Up = 5710;
 			this.codeEditStart7Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart7Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditStart7Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditStart7Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart7Ex.Location = new System.Drawing.Point(167, 0);
 			this.codeEditStart7Ex.Name = "codeEditStart7Ex";
 			this.codeEditStart7Ex.Size = new System.Drawing.Size(132, 19);
@@ -515,7 +515,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditEnd8Ex.FidFocusMaps.Up = 5820;
 			this.codeEditEnd8Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd8Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditEnd8Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditEnd8Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd8Ex.Location = new System.Drawing.Point(330, 0);
 			this.codeEditEnd8Ex.Name = "codeEditEnd8Ex";
 			this.codeEditEnd8Ex.Size = new System.Drawing.Size(132, 19);
@@ -536,7 +536,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditStart8Ex.FidFocusMaps.Up = 5810;
 			this.codeEditStart8Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart8Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditStart8Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditStart8Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart8Ex.Location = new System.Drawing.Point(167, 0);
 			this.codeEditStart8Ex.Name = "codeEditStart8Ex";
 			this.codeEditStart8Ex.Size = new System.Drawing.Size(132, 19);
@@ -623,7 +623,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditEnd9Ex.FidFocusMaps.Up = 5920;
 			this.codeEditEnd9Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd9Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditEnd9Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditEnd9Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd9Ex.Location = new System.Drawing.Point(330, 0);
 			this.codeEditEnd9Ex.Name = "codeEditEnd9Ex";
 			this.codeEditEnd9Ex.Size = new System.Drawing.Size(132, 19);
@@ -644,7 +644,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditStart9Ex.FidFocusMaps.Up = 5910;
 			this.codeEditStart9Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart9Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditStart9Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditStart9Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart9Ex.Location = new System.Drawing.Point(167, 0);
 			this.codeEditStart9Ex.Name = "codeEditStart9Ex";
 			this.codeEditStart9Ex.Size = new System.Drawing.Size(132, 19);
@@ -721,7 +721,7 @@ namespace PelreLio.Motocho.Win.App
 			this.codeEditEnd10Ex.FidFocusMaps.Up = 6020;
 			this.codeEditEnd10Ex.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd10Ex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.codeEditEnd10Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.AllType;
+			this.codeEditEnd10Ex.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd10Ex.Location = new System.Drawing.Point(330, 0);
 			this.codeEditEnd10Ex.Name = "codeEditEnd10Ex";
 			this.codeEditEnd10Ex.Size = new System.Drawing.Size(132, 19);

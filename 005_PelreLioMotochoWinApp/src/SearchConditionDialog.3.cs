@@ -160,7 +160,7 @@ namespace PelreLio.Motocho.Win.App
                     // 原紙／規格名
                     // 原紙／規格コードを使用しない場合は抽出対象外とする。
                     if(OtherComboBoxSameValueNotAlive(combo as NorlanexComboBox, 62) &&
-                        MotochoWinApp.CorpOperationConfig.ConfigSubCode1 != GoodsCodeType.NONE) {
+                        MotochoWinApp.CorpOperationConfig.ConfigSubCode1 != GoodsCodeType.NoUse) {
                         (combo as NorlanexComboBox).Items.Add(new NorlanexComboValue(62,
                             MotochoWinApp.CorpOperationConfig.SubCode1ItemName));
                     }
@@ -168,7 +168,7 @@ namespace PelreLio.Motocho.Win.App
                     // 色／荷姿／kg
                     // 色／荷姿／kgコードを使用しない場合は抽出対象外とする。
                     if(OtherComboBoxSameValueNotAlive(combo as NorlanexComboBox, 63) &&
-                        MotochoWinApp.CorpOperationConfig.ConfigSubCode2 != GoodsCodeType.NONE) {
+                        MotochoWinApp.CorpOperationConfig.ConfigSubCode2 != GoodsCodeType.NoUse) {
                         (combo as NorlanexComboBox).Items.Add(new NorlanexComboValue(63,
                             MotochoWinApp.CorpOperationConfig.SubCode2ItemName));
                     }
@@ -178,13 +178,13 @@ namespace PelreLio.Motocho.Win.App
                     }
                     // 商品名2
                     if(OtherComboBoxSameValueNotAlive(combo as NorlanexComboBox, 68) &&
-                        MotochoWinApp.CorpOperationConfig.ConfigUseGoodsName2 == DoOrNot.DO) {
+                        MotochoWinApp.CorpOperationConfig.ConfigUseGoodsName2 == DoOrNot.Do) {
                         (combo as NorlanexComboBox).Items.Add(new NorlanexComboValue(68,
                             MotochoWinApp.CorpOperationConfig.GoodsName2ItemName));
                     }
                     // 商品名3
                     if(OtherComboBoxSameValueNotAlive(combo as NorlanexComboBox, 69) &&
-                        MotochoWinApp.CorpOperationConfig.ConfigUseGoodsName3 == DoOrNot.DO) {
+                        MotochoWinApp.CorpOperationConfig.ConfigUseGoodsName3 == DoOrNot.Do) {
                         (combo as NorlanexComboBox).Items.Add(new NorlanexComboValue(69,
                             MotochoWinApp.CorpOperationConfig.GoodsName3ItemName));
                     }

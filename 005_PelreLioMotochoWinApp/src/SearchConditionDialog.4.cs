@@ -184,7 +184,7 @@ namespace PelreLio.Motocho.Win.App
                     = new PelreLio.Motocho.Win.App.SearchDialog.GoodsSearchDialog(
                         MotochoWinApp.AppContainer,
                         MotochoWinApp.CorpOperationConfig,
-                        GoodsCodeKind.Goods))
+                        GoodsCodeKind.GoodsCode))
                 {
                     if (_dialog.ShowDialog() == DialogResult.OK)
                     {
@@ -199,7 +199,7 @@ namespace PelreLio.Motocho.Win.App
                     = new PelreLio.Motocho.Win.App.SearchDialog.GoodsSearchDialog(
                         MotochoWinApp.AppContainer,
                         MotochoWinApp.CorpOperationConfig,
-                        GoodsCodeKind.GoodsSubCode1))
+                        GoodsCodeKind.SubCode1))
                 {
                     if (_dialog.ShowDialog() == DialogResult.OK)
                     {
@@ -214,7 +214,7 @@ namespace PelreLio.Motocho.Win.App
                     = new PelreLio.Motocho.Win.App.SearchDialog.GoodsSearchDialog(
                         MotochoWinApp.AppContainer,
                         MotochoWinApp.CorpOperationConfig,
-                        GoodsCodeKind.GoodsSubCode2))
+                        GoodsCodeKind.SubCode2))
                 {
                     if (_dialog.ShowDialog() == DialogResult.OK)
                     {

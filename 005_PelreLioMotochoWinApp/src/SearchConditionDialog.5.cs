@@ -7,17 +7,11 @@ using Norlanex.Win.Controls.Bases;
 using Norlanex.Utilities;
 using Norlanex.Types;
 using Norlanex.Data;
-using Norlanex.Data.SQLServer;
-using Norlanex.Data.ODBC;
-using Norlanex.Data.Dao;
 
 using Norlanex.Bugyo;
 using Norlanex.Bugyo.Types;
 using Norlanex.Bugyo.Connection;
-using Norlanex.Bugyo.Master;
-using Norlanex.Bugyo.Chain;
 using Norlanex.Bugyo.Sales;
-using Norlanex.Bugyo.Money;
 using Norlanex.Bugyo.Win.Forms;
 
 namespace PelreLio.Motocho.Win.App
@@ -195,15 +189,15 @@ namespace PelreLio.Motocho.Win.App
                                     }//商品（商品2）
                                     else if (((NorlanexComboBox)sender).SelectedKey == 62)
                                     {
-                                        // Key 62 uses GoodsCodeKind.Goods1, and key 63 below uses
-                                        // Goods2. This makes the box take the matching goods
+                                        // Key 62 uses GoodsCodeKind.SubCode1, and key 63 below uses
+                                        // SubCode2. This makes the box take the matching goods
                                         // sub-code length.
-                                        MotochoWinApp.BugyoControlUtility.SetGoodsCodeTextBoxProperty((NorlanexCodeTextBox)c, GoodsCodeKind.Goods1);
+                                        MotochoWinApp.BugyoControlUtility.SetGoodsCodeTextBoxProperty((NorlanexCodeTextBox)c, GoodsCodeKind.SubCode1);
                                         ((NorlanexCodeTextBox)c).UserData.Str1 = "GoodsSubCode1";
                                     }//商品（商品3）
                                     else if (((NorlanexComboBox)sender).SelectedKey == 63)
                                     {
-                                        MotochoWinApp.BugyoControlUtility.SetGoodsCodeTextBoxProperty((NorlanexCodeTextBox)c, GoodsCodeKind.Goods2);
+                                        MotochoWinApp.BugyoControlUtility.SetGoodsCodeTextBoxProperty((NorlanexCodeTextBox)c, GoodsCodeKind.SubCode2);
                                         ((NorlanexCodeTextBox)c).UserData.Str1 = "GoodsSubCode2";
                                     }//担当者
                                     else if (((NorlanexComboBox)sender).SelectedKey == 33)

@@ -13,7 +13,6 @@ using Norlanex.Bugyo.Types;
 using Norlanex.Bugyo.Win.Forms;
 
 using PelreLio.Motocho.Win.App.Common;
-using PelreLio.Motocho.Win.App.Controls;
 
 
 namespace PelreLio.Motocho.Win.App

@@ -14,7 +14,6 @@ using Norlanex.Win.Controls.Bases;
 
 using Norlanex.Bugyo.Types;
 using Norlanex.Bugyo.Connection;
-using Connection = Norlanex.Bugyo.Connection.Connection;
 
 using PelreLio.Motocho.Win.App.Common;
 using PelreLio.Motocho.Win.App.Properties;

@@ -8,7 +8,6 @@ using PelreLio.Motocho.Win.App.Common;
 
 using Norlanex.Win.Controls;
 using Norlanex.Win.Controls.Bases;
-using Norlanex.Win.Forms.UserControls;
 
 namespace PelreLio.Motocho.Win.App
 {

@@ -12,7 +12,7 @@ namespace PelreLio.Motocho.Win.App
 	/// 検索条件パターン登録画面フォームクラス
 	/// </summary>
 	/// <remarks></remarks>
-	public class SearchConditionPatternsSettingForm : Form
+	public partial class SearchConditionPatternsSettingForm : Form
 	{
 		private int beforeRowCount;
 		private SearchConditionPatterns patternSetting;
@@ -469,7 +469,7 @@ namespace PelreLio.Motocho.Win.App
         private void SearchConditionPatternsSettingForm_Load(object sender, EventArgs e)
         {
             // The TopMost setting is read from the application setting each time the form loads.
-            this.TopMost = Jaws.Motocho.Win.App.Properties.Settings.Default.AlwaysOnTop;
+            this.TopMost = PelreLio.Motocho.Win.App.Properties.Settings.Default.AlwaysOnTop;
         }
 
     #endregion イベント

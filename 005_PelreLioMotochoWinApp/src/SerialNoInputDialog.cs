@@ -136,9 +136,9 @@ namespace PelreLio.Motocho.Win.App
                 // the stored one, which keeps ShipDate and therefore the trial end fixed.
                 if (string.IsNullOrEmpty(MotochoWinApp.AppContainer.SerialNumber))
                 {
-                    var s = new NorlanexSerialNo(NorlanexProducts.MotochoWinApp)
+                    var s = new NorlanexSerialNo(NorlanexProducts.MotochoJaws)
                     {
-                        SerialNoType = NorlanexSerialNoTypes.TrialSerialNo,
+                        SerialNoType = NorlanexSerialNoTypes.MotochoJaws_Trial,
                         EncryptionPattern = 9
                     };
                     _serialNo = s.GetSerialNo();
@@ -151,7 +151,7 @@ namespace PelreLio.Motocho.Win.App
             else // 製品登録番号が入力された場合
             {
                 // Invalid input keeps the dialog open and writes no files.
-                if (!NorlanexSerialNo.ChekSerialNo(SerialNo, NorlanexProducts.MotochoWinApp))
+                if (!NorlanexSerialNo.ChekSerialNo(SerialNo, NorlanexProducts.MotochoJaws))
                 {
                     MessageBox.Show("製品登録番号が不正です。");
                     editSerialNo1.Focus();
@@ -193,9 +193,11 @@ namespace PelreLio.Motocho.Win.App
                                                           FileSystemRights.Modify,
                                                           AccessControlType.Allow);
 
+                try {
                 var fileSecurity = File.GetAccessControl(MotochoWinApp.AppContainer.ConfigFullFileName);
                 fileSecurity.AddAccessRule(accessRule);
                 File.SetAccessControl(MotochoWinApp.AppContainer.ConfigFullFileName, fileSecurity);
+                } catch (PlatformNotSupportedException) { } // no file ACLs on this platform (e.g. Mono on Linux)
             }
         }
 
@@ -212,9 +214,11 @@ namespace PelreLio.Motocho.Win.App
                                                           FileSystemRights.Modify,
                                                           AccessControlType.Allow);
 
+                try {
                 var fileSecurity = File.GetAccessControl(MotochoWinApp.AppContainer.BugyoDBConfigFullFileName);
                 fileSecurity.AddAccessRule(accessRule);
                 File.SetAccessControl(MotochoWinApp.AppContainer.BugyoDBConfigFullFileName, fileSecurity);
+                } catch (PlatformNotSupportedException) { } // no file ACLs on this platform (e.g. Mono on Linux)
             }
         }
     }

@@ -114,5 +114,30 @@ namespace Norlanex.Types {
 		/// </summary>
 		[EnumLabel("奉行 V ERP 10 - Enterprise Edition")]
 		ENT3,
+
+		/// <summary>
+		/// 奉行ｉ　グレード名 GENE（BugyoDatabaseConfig.IsBugyoI が判定に使う）
+		/// </summary>
+		GENE,
+		/// <summary>
+		/// 奉行ｉ　グレード名 ECLP（BugyoDatabaseConfig.IsBugyoI が判定に使う）
+		/// </summary>
+		ECLP,
+		/// <summary>
+		/// 奉行Ｖ３　グレード名 V3STDN
+		/// </summary>
+		V3STDN,
+		/// <summary>
+		/// 奉行Ｖ３　グレード名 V3GENE
+		/// </summary>
+		V3GENE,
+		/// <summary>
+		/// 奉行Ｖ３　グレード名 V3LITE
+		/// </summary>
+		V3LITE,
+		/// <summary>
+		/// 奉行Ｖ３　グレード名 V3PROF
+		/// </summary>
+		V3PROF,
 	}
 }

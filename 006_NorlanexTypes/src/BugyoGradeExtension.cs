@@ -71,7 +71,18 @@ namespace Norlanex.Types {
 		/// <returns></returns>
 		public static string GetResourceDBName(this BugyoGrade grade) {
 			// Example: STDN gives 1 and s, so obcsresource becomes zenvivo1sresource.
-			return "zenvivo" + grade.GetDBVersion().ToString() + grade.GetDBEditionCharacter() + "resource";
+			return GetResourceDBName(grade.GetDBVersion(), grade.IsNetwork());
+		}
+
+		/// <summary>
+		/// データベースのバージョンとネットワークエディションかどうかからリソースDB名取得します。
+		/// 例）3, true→zenvivo3mresource
+		/// </summary>
+		/// <param name="version"></param>
+		/// <param name="isNetwork"></param>
+		/// <returns></returns>
+		public static string GetResourceDBName(int version, bool isNetwork) {
+			return "zenvivo" + version.ToString() + (isNetwork ? "m" : "s") + "resource";
 		}
 
 		/// <summary>

@@ -7,5 +7,7 @@ namespace Norlanex.Types {
 		ChristianEra = 0,
 		/// <summary>元号</summary>
 		JapaneseEra,
+		/// <summary>未設定・無効(会社データが読めない場合)</summary>
+		Nothing = -1,
 	}
 }

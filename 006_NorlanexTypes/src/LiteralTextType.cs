@@ -11,5 +11,9 @@ namespace Norlanex.Types {
 		/// 年を単独で見出しを表記する場合は短く記載　例）８４年
 		/// </summary>
 		Short,
+		/// <summary>
+		/// 日時入力の区切りを文字で表記する　例）年・月・日・時・分・秒（これ以外は「/」「:」で区切る）
+		/// </summary>
+		WordText,
 	}
 }

@@ -930,7 +930,7 @@ namespace Norlanex.Utilities
                 this._TotalSeconds += this._Seconds;
                 this._TotalSeconds += this._Milliseconds / 1000d;
 
-                this._TotalMilliseconds = this._Days * 86400000;
+                this._TotalMilliseconds = this._Days * 86400000L;
                 this._TotalMilliseconds += this._Hours * 3600000;
                 this._TotalMilliseconds += this._Minutes * 60000;
                 this._TotalMilliseconds += this._Seconds * 1000;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Norlanex.Win.Controls.Bases;
 using System.ComponentModel;
-using Norlanex.Utilities.Doubts;
 
 namespace Norlanex.Win.Controls
 {

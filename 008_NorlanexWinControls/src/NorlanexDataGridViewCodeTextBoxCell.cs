@@ -64,7 +64,12 @@ namespace Norlanex.Win.Controls {
 		/// <param name="dataGridViewCellStyle"></param>
 		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue,
 			DataGridViewCellStyle dataGridViewCellStyle) {
-			base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+			// Mono's DataGridViewTextBoxCell would put its own TextBox in place of this cell's editing
+			// control, so under Mono a stand-in does the base's part (see MonoHost).
+			if (Bases.MonoHost.IsMono)
+			    Bases.MonoHost.InitializeEditingControl(this, rowIndex);
+			else
+			    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 				// The cast yields null when the grid is hosting a different editing control, and
 				// then no settings are copied.
 				NorlanexDataGridViewCodeTextBoxEditingControl ctl = this.DataGridView.EditingControl as NorlanexDataGridViewCodeTextBoxEditingControl;

@@ -50,7 +50,12 @@ namespace Norlanex.Win.Controls
         {
             // The base call must run first: it creates and attaches DataGridView.EditingControl,
             // which is read on the next line.
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's DataGridViewTextBoxCell would put its own TextBox in place of this cell's editing
+            // control, so under Mono a stand-in does the base's part (see MonoHost).
+            if (Bases.MonoHost.IsMono)
+                Bases.MonoHost.InitializeEditingControl(this, rowIndex);
+            else
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             // The cast yields null if the grid hosts a different editing control, and every step
             // below is then skipped.
             NorlanexDataGridViewDateMaskedTextBoxEditingControl editingControl = this.DataGridView.EditingControl as NorlanexDataGridViewDateMaskedTextBoxEditingControl;

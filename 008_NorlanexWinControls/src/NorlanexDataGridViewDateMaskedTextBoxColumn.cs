@@ -26,11 +26,11 @@ namespace Norlanex.Win.Controls {
 		/// </summary>
 		private int _warekiHosei = -1;
 		private bool _InputEraCode;
-		private DateMaskType _dateMask = DateMaskType.dateLong2;
-		private EraFormatType _eraFormat = EraFormatType.efCE4;
-		private LiteralTextType _literalText = LiteralTextType.ltJapanese;
+		private DateMaskType _dateMask = DateMaskType.Date;
+		private EraFormatType _eraFormat = EraFormatType.ChristianFull;
+		private LiteralTextType _literalText = LiteralTextType.WordText;
 		private EraIndicateType _eraIndicateType;
-		private DateCursorPosition _focusText = DateCursorPosition.EndPos;
+		private DateCursorPosition _focusText = DateCursorPosition.Day;
 		private bool _exitOnLastChar;
 		private bool _zeroSuppress = true;
 
@@ -168,9 +168,9 @@ namespace Norlanex.Win.Controls {
 		[DefaultValueAttribute(false)]
 		public bool InputEraCode {
 			get {
-				// Returns true only in Japanese era mode with dateLong2, dateJapanese2 or
-				// dateOnly; otherwise it returns false whatever the stored flag holds.
-				return (this.EraIndicate == EraIndicateType.iEra && (this.DateMask == DateMaskType.dateLong2 || this.DateMask == DateMaskType.dateJapanese2 || this.DateMask == DateMaskType.dateOnly) && this._InputEraCode);
+				// Returns true only in Japanese era mode with Date, YearMonth or
+				// DateTime; otherwise it returns false whatever the stored flag holds.
+				return (this.EraIndicate == EraIndicateType.JapaneseEra && (this.DateMask == DateMaskType.Date || this.DateMask == DateMaskType.YearMonth || this.DateMask == DateMaskType.DateTime) && this._InputEraCode);
 			}
 			set {
 				this._InputEraCode = value;
@@ -181,7 +181,7 @@ namespace Norlanex.Win.Controls {
 		/// </summary>
 		[Category("日付書式")]
 		[Description("西暦/和暦区分を設定/取得します。")]
-		[DefaultValue(EraIndicateType.iCE)]
+		[DefaultValue(EraIndicateType.ChristianEra)]
 		public EraIndicateType EraIndicate {
 			get {
 				return this._eraIndicateType;
@@ -200,7 +200,7 @@ namespace Norlanex.Win.Controls {
 		/// </summary>
 		[Category("日付書式")]
 		[Description("日付マスク形式を設定/取得します。")]
-		[DefaultValueAttribute(DateMaskType.dateLong2)]
+		[DefaultValueAttribute(DateMaskType.Date)]
 		public DateMaskType DateMask {
 			get {
 				return this._dateMask;
@@ -217,7 +217,7 @@ namespace Norlanex.Win.Controls {
 		/// </summary>
 		[Category("日付書式")]
 		[Description("年桁数を設定/取得します。")]
-		[DefaultValue(EraFormatType.efCE4)]
+		[DefaultValue(EraFormatType.ChristianFull)]
 		public EraFormatType EraFormat {
 			get {
 				return this._eraFormat;
@@ -225,11 +225,11 @@ namespace Norlanex.Win.Controls {
 			set {
 				if(this._eraFormat != value)
 				{
-					// efEra2, efEra3 and efEra4 are rejected here, although GetFormatString still
+					// JapaneseShort, JapaneseMark and JapaneseOmit are rejected here, although GetFormatString still
 					// has cases for them.
-					if(value == EraFormatType.efEra2 ||
-						value == EraFormatType.efEra3 ||
-						value == EraFormatType.efEra4) throw new System.ComponentModel.InvalidEnumArgumentException(value.ToString(), (int)value, typeof(EraFormatType));
+					if(value == EraFormatType.JapaneseShort ||
+						value == EraFormatType.JapaneseMark ||
+						value == EraFormatType.JapaneseOmit) throw new System.ComponentModel.InvalidEnumArgumentException(value.ToString(), (int)value, typeof(EraFormatType));
 					this._eraFormat = value;
 					this.SetCulture();
 				}
@@ -240,7 +240,7 @@ namespace Norlanex.Win.Controls {
 		/// </summary>
 		[Category("日付書式")]
 		[Description("リテラル文字の表示形式を設定/取得します。")]
-		[DefaultValue(LiteralTextType.ltJapanese)]
+		[DefaultValue(LiteralTextType.WordText)]
 		public LiteralTextType LiteralText {
 			get {
 				return this._literalText;
@@ -257,7 +257,7 @@ namespace Norlanex.Win.Controls {
 		/// </summary>
 		[Category("日付書式")]
 		[Description("最初にフォーカスを受取るマスク位置を設定/取得します。")]
-		[DefaultValue(DateCursorPosition.EndPos)]
+		[DefaultValue(DateCursorPosition.Day)]
 		public DateCursorPosition FocusText {
 			get {
 				return this._focusText;
@@ -348,7 +348,7 @@ namespace Norlanex.Win.Controls {
 		private void SetCulture()
 		{
 			CultureInfo culture = null;
-			if(this.EraIndicate == EraIndicateType.iEra) {
+			if(this.EraIndicate == EraIndicateType.JapaneseEra) {
 				// Era display needs ja-JP with JapaneseCalendar so that "gg" gives the era name
 				// and "yyyy" gives the year within that era.
 				culture = new CultureInfo("ja-JP");
@@ -392,7 +392,7 @@ namespace Norlanex.Win.Controls {
 			string mm = string.Empty; //分
 			string ss = string.Empty; //秒
 
-			if(literalText == LiteralTextType.ltJapanese) {
+			if(literalText == LiteralTextType.WordText) {
 				nen = "年";
 				gatu = "月";
 				hi = "日";
@@ -422,31 +422,31 @@ namespace Norlanex.Win.Controls {
 				mm = "m";
 				ss = "s";
 			}
-			if(dateMaskType == DateMaskType.dateLong2 || dateMaskType == DateMaskType.dateOnly || dateMaskType == DateMaskType.dateJapanese2 ||  dateMaskType == DateMaskType.dateJapaneseLong)
+			if(dateMaskType == DateMaskType.Date || dateMaskType == DateMaskType.DateTime || dateMaskType == DateMaskType.YearMonth ||  dateMaskType == DateMaskType.MonthDay)
 			{
 				switch(eraFormatType) {
-					case EraFormatType.efCE4:
+					case EraFormatType.ChristianFull:
 						yy = "yyyy";
 						break;
-					case EraFormatType.efCE2:
+					case EraFormatType.ChristianShort:
 						yy = "yy";
 						break;
-					case EraFormatType.efEra:
-						// efCE4 with Japanese literals and zero padding gives "yyyy年MM月dd日"; efEra
+					case EraFormatType.JapaneseFull:
+						// ChristianFull with Japanese literals and zero padding gives "yyyy年MM月dd日"; JapaneseFull
 						// gives "gg yyyy年MM月dd日".
 						era = "gg ";
 						yy = "yyyy";
 						break;
-					case EraFormatType.efEra2:
+					case EraFormatType.JapaneseShort:
 						era = "g ";
 						yy = "yy";
 						break;
-					case EraFormatType.efEra3:
+					case EraFormatType.JapaneseMark:
 						era = "g ";
 						yy = "yy";
 						break;
-					case EraFormatType.efEra4:
-						// efEra4 sets a two-digit year with no era prefix.
+					case EraFormatType.JapaneseOmit:
+						// JapaneseOmit sets a two-digit year with no era prefix.
 						yy = "yy";
 						break;
 				}
@@ -454,12 +454,12 @@ namespace Norlanex.Win.Controls {
 				// from an empty string.
 				str = era + yy + nen + MM + gatu + DD + hi;
 			}
-			if(dateMaskType == DateMaskType.dateOnly ||
-				dateMaskType == DateMaskType.dateTime ||
-				dateMaskType == DateMaskType.dateJapaneseTime) {
+			if(dateMaskType == DateMaskType.DateTime ||
+				dateMaskType == DateMaskType.Time ||
+				dateMaskType == DateMaskType.HourMinute) {
 				int len = 0;
-				// dateOnly also appends a time part, with one space between the date and the time.
-				if(dateMaskType == DateMaskType.dateOnly) len = 1;
+				// DateTime also appends a time part, with one space between the date and the time.
+				if(dateMaskType == DateMaskType.DateTime) len = 1;
 				string time = HH + ji + mm + fun + ss + byou;
 				// PadLeft with length + len adds exactly len leading spaces, so "HH時mm分ss秒"
 				// becomes " HH時mm分ss秒" when len is 1.

@@ -167,10 +167,10 @@ namespace Norlanex.Win.Controls
 				// Format設定
 				string _tmp_ = GetText(true).Trim();
 				CultureInfo _pro_;
-				// The gA and gE era formats are parsed with the invariant culture, and every other
+				// The ChristianFull and ChristianShort era formats are parsed with the invariant culture, and every other
 				// format with ja-JP using the Japanese calendar, so era text in the box can be
 				// read back as a date.
-				if(EraFormat == EraFormatType.gA || EraFormat == EraFormatType.gE)
+				if(EraFormat == EraFormatType.ChristianFull || EraFormat == EraFormatType.ChristianShort)
 				{
 					_pro_=CultureInfo.InvariantCulture;
 				}
@@ -245,20 +245,20 @@ namespace Norlanex.Win.Controls
 				case Keys.Left:
 					switch(DateMask)
 					{
-						case DateMaskType.gYYYYMD:
-						case DateMaskType.gYYYYMDK:
-						case DateMaskType.gYYYYMDKT:
-						case DateMaskType.gYYYYMDKTH:
+						case DateMaskType.Date:
+						case DateMaskType.YearMonth:
+						case DateMaskType.DateTime:
+						case DateMaskType.MonthDay:
 							//先頭にカーソルがある場合
-							if(SelectedPosition()==DateCursorPosition.Position_Yg)
+							if(SelectedPosition()==(InputEraCode ? DateCursorPosition.Era : Positions[0]))
 							{
 								bResult = !dataGridViewWantsInputKey;
 							}
 							break;
-						case DateMaskType.gGYMD:
-						case DateMaskType.gGYMDK:
+						case DateMaskType.Time:
+						case DateMaskType.HourMinute:
 							//先頭にカーソルがある場合
-							if(SelectedPosition()==DateCursorPosition.Position_Gg)
+							if(SelectedPosition()==DateCursorPosition.Hour)
 							{
 								bResult = !dataGridViewWantsInputKey;
 							}
@@ -281,36 +281,36 @@ namespace Norlanex.Win.Controls
 				case Keys.Tab:
 				case Keys.Return:
 				case Keys.Right:
-					// Each mask has its own final part (D, H, Y or M), and only at that part do
+					// Each mask has its own final part (Day, Second, Minute or Month), and only at that part do
 					// Tab, Return and Right get passed on to move out of the cell.
 					switch(DateMask)
 					{
-						case DateMaskType.gYYYYMDK:
-						case DateMaskType.gYYYYMDKTH:
-							if(SelectedPosition()==DateCursorPosition.Position_D)
+						case DateMaskType.Date:
+						case DateMaskType.MonthDay:
+							if(SelectedPosition()==DateCursorPosition.Day)
 							{
 								bResult = !dataGridViewWantsInputKey;
 							}
 							break;
 
-						case DateMaskType.gYYYYMD:
-						case DateMaskType.gGYMD:
-							if(SelectedPosition()==DateCursorPosition.Position_H)
+						case DateMaskType.DateTime:
+						case DateMaskType.Time:
+							if(SelectedPosition()==DateCursorPosition.Second)
 							{
 								bResult = !dataGridViewWantsInputKey;
 							}
 							break;
 
-						case DateMaskType.gGYMDK:
-							if(SelectedPosition()==DateCursorPosition.Position_Y)
+						case DateMaskType.HourMinute:
+							if(SelectedPosition()==DateCursorPosition.Minute)
 							{
 								bResult = !dataGridViewWantsInputKey;
 							}
 							break;
 
-						case DateMaskType.gYYYYMDKT:
+						case DateMaskType.YearMonth:
 							//月にカーソルがある場合
-							if(SelectedPosition()==DateCursorPosition.Position_M)
+							if(SelectedPosition()==DateCursorPosition.Month)
 							{
 								bResult = !dataGridViewWantsInputKey;
 							}

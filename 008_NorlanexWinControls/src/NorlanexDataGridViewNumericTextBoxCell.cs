@@ -92,7 +92,12 @@ namespace Norlanex.Win.Controls
 		/// <param name="dataGridViewCellStyle">セルの初期値を書式設定するために、配置したコントロールに適用する時に使用されているスタイル。</param>
 		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
 		{
-			base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+			// Mono's DataGridViewTextBoxCell would put its own TextBox in place of this cell's editing
+			// control, so under Mono a stand-in does the base's part (see MonoHost).
+			if (Bases.MonoHost.IsMono)
+			    Bases.MonoHost.InitializeEditingControl(this, rowIndex);
+			else
+			    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 			// The grid reuses one editing control for each editor type, so every setting is copied
 			// from the column each time editing starts.
 			NorlanexDataGridViewNumericTextBoxEditingControl ctl = this.DataGridView.EditingControl as NorlanexDataGridViewNumericTextBoxEditingControl;

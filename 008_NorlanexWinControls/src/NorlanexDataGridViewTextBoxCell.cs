@@ -39,7 +39,12 @@ namespace Norlanex.Win.Controls
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's DataGridViewTextBoxCell would put its own TextBox in place of this cell's editing
+            // control, so under Mono a stand-in does the base's part (see MonoHost).
+            if (Bases.MonoHost.IsMono)
+                Bases.MonoHost.InitializeEditingControl(this, rowIndex);
+            else
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             // The grid reuses one editing control for cells of the same EditType, so every column
             // setting is reapplied on each edit.
             NorlanexDataGridViewTextBoxEditingControl ctl = this.DataGridView.EditingControl as NorlanexDataGridViewTextBoxEditingControl;

@@ -258,11 +258,11 @@ namespace Norlanex.Win.Controls
         /// <summary>
         /// 日付宣言
         /// </summary>
-        private DateMaskType _dateMaskType = DateMaskType.DateYYYYMMDD;
+        private DateMaskType _dateMaskType = DateMaskType.Date;
         /// <summary>和暦・西暦区分設定定義</summary>
-        private EraIndicateType _EraIndicateType = EraIndicateType.ADEra;
+        private EraIndicateType _EraIndicateType = EraIndicateType.ChristianEra;
         /// <summary>年書式定義</summary>
-        private EraFormatType _EraFormaType = EraFormatType.FourDigitYear;
+        private EraFormatType _EraFormaType = EraFormatType.ChristianFull;
         /// <summary>リテラル表示形式定義</summary>
         private LiteralTextType _literalTextType = LiteralTextType.WordText;
         /// <summary>西暦の開始年（yy用）</summary>
@@ -275,7 +275,7 @@ namespace Norlanex.Win.Controls
         /// <summary>テキスト確定時にクリアを許可するか</summary>
         private bool _Commit = true;
         /// <summary>入力初期位置定義</summary>
-        private DateCursorPosition _startFoucus = DateCursorPosition.None;
+        private DateCursorPosition _startFoucus = DateCursorPosition.Default;
         /// <summary>マスク入力用定義</summary>
         private char _maskText = '0';
         /// <summary>和暦区切り文字</summary>
@@ -308,7 +308,7 @@ namespace Norlanex.Win.Controls
             PromptChar = ' ';
             // DateMask is set after PromptChar so that the first mask and the part list are built
             // with the blank prompt.
-            DateMask = DateMaskType.DateYYYYMMDD;
+            DateMask = DateMaskType.Date;
 
             CultureInfo ci = new CultureInfo("ja-JP");
             ci.DateTimeFormat.Calendar = new JapaneseCalendar();
@@ -516,7 +516,7 @@ namespace Norlanex.Win.Controls
                 // This is only true for Japanese-era display with a mask that has a year part. The
                 // stored flag alone is not enough, because a later change of EraIndicate or
                 // DateMask would otherwise leave it on.
-                return (EraIndicate == EraIndicateType.JPEra && (DateMask == DateMaskType.DateYYYYMMDD || DateMask == DateMaskType.DateYYYYMM || DateMask == DateMaskType.FullDateTime) && _InputEraCode);
+                return (EraIndicate == EraIndicateType.JapaneseEra && (DateMask == DateMaskType.Date || DateMask == DateMaskType.YearMonth || DateMask == DateMaskType.DateTime) && _InputEraCode);
 
             }
 
@@ -524,8 +524,8 @@ namespace Norlanex.Win.Controls
             {
                 // Western display and time-only masks force the flag off, whatever value is
                 // assigned.
-                if (EraIndicate == EraIndicateType.ADEra || DateMask == DateMaskType.TimeMMSS
-                                   || DateMask == DateMaskType.TimeHHMMSS)
+                if (EraIndicate == EraIndicateType.ChristianEra || DateMask == DateMaskType.HourMinute
+                                   || DateMask == DateMaskType.Time)
                 {
                     _InputEraCode = false;
                     return;
@@ -540,7 +540,7 @@ namespace Norlanex.Win.Controls
         /// <remarks>
         /// 取得の場合は元データ(Default・AD・JP)を返す。　 
         /// </remarks>
-        [Category("日付書式"), DefaultValue((EraIndicateType)EraIndicateType.ADEra), Description("西暦/和暦区分を設定/取得します。")]
+        [Category("日付書式"), DefaultValue((EraIndicateType)EraIndicateType.ChristianEra), Description("西暦/和暦区分を設定/取得します。")]
         public EraIndicateType EraIndicate
         {
             get
@@ -563,7 +563,7 @@ namespace Norlanex.Win.Controls
                     //再描画
                     DateTimeValue = DateTimeBk;
 
-                    if (_EraIndicateType == EraIndicateType.ADEra)
+                    if (_EraIndicateType == EraIndicateType.ChristianEra)
                     {
                         InputEraCode = false;
                     }
@@ -574,7 +574,7 @@ namespace Norlanex.Win.Controls
         /// <summary>
         /// 日付フォーマット
         /// </summary>
-        [Category("日付書式"), DefaultValue(DateMaskType.DateYYYYMMDD), Description("日付マスク形式を設定/取得します。")]
+        [Category("日付書式"), DefaultValue(DateMaskType.Date), Description("日付マスク形式を設定/取得します。")]
         public DateMaskType DateMask
         {
             get { return _dateMaskType; }
@@ -591,7 +591,7 @@ namespace Norlanex.Win.Controls
 
                 switch (_dateMaskType)
                 {
-                    case DateMaskType.FullDateTime:
+                    case DateMaskType.DateTime:
                         _Positions.Add(DateCursorPosition.Year);
                         _Positions.Add(DateCursorPosition.Month);
                         _Positions.Add(DateCursorPosition.Day);
@@ -599,28 +599,28 @@ namespace Norlanex.Win.Controls
                         _Positions.Add(DateCursorPosition.Minute);
                         _Positions.Add(DateCursorPosition.Second);
                         // Setting InputEraCode here runs its setter with the stored value, which
-                        // turns it off for the time-only mask. With FullDateTime, it keeps the
+                        // turns it off for the time-only mask. With DateTime, it keeps the
                         // stored value.
                         InputEraCode = false;
                         break;
-                    case DateMaskType.DateYYYYMM:
+                    case DateMaskType.YearMonth:
                         _Positions.Add(DateCursorPosition.Year);
                         _Positions.Add(DateCursorPosition.Month);
                         break;
-                    case DateMaskType.DateMMDD:
+                    case DateMaskType.MonthDay:
                         _Positions.Add(DateCursorPosition.Month);
                         _Positions.Add(DateCursorPosition.Day);
                         break;
-                    case DateMaskType.DateYYYYMMDD:
+                    case DateMaskType.Date:
                         _Positions.Add(DateCursorPosition.Year);
                         _Positions.Add(DateCursorPosition.Month);
                         _Positions.Add(DateCursorPosition.Day);
                         break;
-                    case DateMaskType.TimeMMSS:
+                    case DateMaskType.HourMinute:
                         _Positions.Add(DateCursorPosition.Hour);
                         _Positions.Add(DateCursorPosition.Minute);
                         break;
-                    case DateMaskType.TimeHHMMSS:
+                    case DateMaskType.Time:
                         _Positions.Add(DateCursorPosition.Hour);
                         _Positions.Add(DateCursorPosition.Minute);
                         _Positions.Add(DateCursorPosition.Second);
@@ -636,7 +636,7 @@ namespace Norlanex.Win.Controls
         /// <summary>
         /// 日付表記年桁数
         /// </summary>
-        [Description("年桁数を設定/取得します。"), DefaultValue(typeof(EraFormatType), "FourDigitYear"), Category("日付書式")]
+        [Description("年桁数を設定/取得します。"), DefaultValue(typeof(EraFormatType), "ChristianFull"), Category("日付書式")]
         public EraFormatType EraFormat
         {
             get { return _EraFormaType; }
@@ -933,7 +933,7 @@ namespace Norlanex.Win.Controls
         /// <summary>
         /// 初期フォーカスを設定する
         /// </summary>
-        [Category("日付書式"), Description("最初にフォーカスを受取るマスク位置を設定/取得します。"), DefaultValue(DateCursorPosition.None)]
+        [Category("日付書式"), Description("最初にフォーカスを受取るマスク位置を設定/取得します。"), DefaultValue(DateCursorPosition.Default)]
         public DateCursorPosition FocusText
         {
             get { return _startFoucus; }
@@ -985,8 +985,8 @@ namespace Norlanex.Win.Controls
             {
                 if (_BaseData != null)
                 {
-                    if (EraFormat == EraFormatType.FourDigitYear ||
-                        EraFormat == EraFormatType.TwoDigitYear)
+                    if (EraFormat == EraFormatType.ChristianFull ||
+                        EraFormat == EraFormatType.ChristianShort)
                     {
                         // The era index is returned only for Western year formats; every other
                         // format gives 0.
@@ -1249,16 +1249,16 @@ namespace Norlanex.Win.Controls
             {
                 switch (DateMask)
                 {
-                    case DateMaskType.FullDateTime:
+                    case DateMaskType.DateTime:
                         hh = Hour;
                         mm = Minute;
                         ss = Second;
                         break;
-                    case DateMaskType.TimeMMSS:
+                    case DateMaskType.HourMinute:
                         hh = Hour;
                         mm = Minute;
                         break;
-                    case DateMaskType.TimeHHMMSS:
+                    case DateMaskType.Time:
                         hh = Hour;
                         mm = Minute;
                         ss = Second;
@@ -1300,14 +1300,14 @@ namespace Norlanex.Win.Controls
             }
             switch (DateMask)
             {
-                case DateMaskType.FullDateTime:
-                case DateMaskType.TimeHHMMSS:
+                case DateMaskType.DateTime:
+                case DateMaskType.Time:
                     SetItemPositionText(GetPositionIndex(DateCursorPosition.Hour), pretY);
                     SetItemPositionText(GetPositionIndex(DateCursorPosition.Minute), pretM);
                     SetItemPositionText(GetPositionIndex(DateCursorPosition.Second), pretD);
                     ret = true;
                     break;
-                case DateMaskType.TimeMMSS:
+                case DateMaskType.HourMinute:
                     SetItemPositionText(GetPositionIndex(DateCursorPosition.Hour), pretY);
                     SetItemPositionText(GetPositionIndex(DateCursorPosition.Minute), pretM);
                     ret = true;
@@ -1342,13 +1342,13 @@ namespace Norlanex.Win.Controls
             {
                 switch (eraFormat)
                 {
-                    case EraFormatType.JPEraYear_Text:
+                    case EraFormatType.JapaneseFull:
                         ret = new string(' ', 4);
                         break;
-                    case EraFormatType.JPEraYear_Num_Text:
+                    case EraFormatType.JapaneseShort:
                         ret = new string(' ', 2);
                         break;
-                    case EraFormatType.JPEraYear_Alph:
+                    case EraFormatType.JapaneseMark:
                         ret = new string(' ', 1);
                         break;
                 }
@@ -1361,15 +1361,15 @@ namespace Norlanex.Win.Controls
 
             switch (eraFormat)
             {
-                case EraFormatType.JPEraYear_Text:  //和暦の記号（日本語） = "g"
+                case EraFormatType.JapaneseFull:  //和暦の記号（日本語） = "g"
                     ret = ci.DateTimeFormat.GetEraName(iEra);
                     break;
-                case EraFormatType.JPEraYear_Num_Text:  //和暦の記号（短縮語）
+                case EraFormatType.JapaneseShort:  //和暦の記号（短縮語）
                     // The short form is the first character of the full era name; for example, 平成
                     // gives 平.
                     ret = ci.DateTimeFormat.GetEraName(iEra).Substring(0, 1);
                     break;
-                case EraFormatType.JPEraYear_Alph:  //和暦の記号（英語） = "G"
+                case EraFormatType.JapaneseMark:  //和暦の記号（英語） = "G"
                     // The letter form is found by asking the calendar which letter, A to Z, parses
                     // as this era. AsciiOnly is cleared once a letter is found.
                     string eraCode = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
@@ -1399,7 +1399,7 @@ namespace Norlanex.Win.Controls
             int iJpCode = 0;
 
             //和暦表示かどうか
-            if (jp == EraFormatType.JPEraYear_Text || jp == EraFormatType.JPEraYear_Num_Text || jp == EraFormatType.JPEraYear_Alph)
+            if (jp == EraFormatType.JapaneseFull || jp == EraFormatType.JapaneseShort || jp == EraFormatType.JapaneseMark)
             {
 
                 //和暦コードから和暦作成
@@ -1412,14 +1412,14 @@ namespace Norlanex.Win.Controls
                     {
                         switch (jp)
                         {
-                            case EraFormatType.JPEraYear_Text:
-                                ret = GetEraName(iJpCode, EraFormatType.JPEraYear_Text);
+                            case EraFormatType.JapaneseFull:
+                                ret = GetEraName(iJpCode, EraFormatType.JapaneseFull);
                                 break;
-                            case EraFormatType.JPEraYear_Num_Text:
-                                ret = GetEraName(iJpCode, EraFormatType.JPEraYear_Num_Text);
+                            case EraFormatType.JapaneseShort:
+                                ret = GetEraName(iJpCode, EraFormatType.JapaneseShort);
                                 break;
-                            case EraFormatType.JPEraYear_Alph:
-                                ret = GetEraName(iJpCode, EraFormatType.JPEraYear_Alph);
+                            case EraFormatType.JapaneseMark:
+                                ret = GetEraName(iJpCode, EraFormatType.JapaneseMark);
                                 base.AsciiOnly = false;
                                 break;
                         }
@@ -1436,13 +1436,13 @@ namespace Norlanex.Win.Controls
                     {
                         switch (jp)
                         {
-                            case EraFormatType.JPEraYear_Text:
+                            case EraFormatType.JapaneseFull:
                                 ret = _BaseData.JapaneseEraName;
                                 break;
-                            case EraFormatType.JPEraYear_Num_Text:
+                            case EraFormatType.JapaneseShort:
                                 ret = _BaseData.JapaneseEraShortName;
                                 break;
-                            case EraFormatType.JPEraYear_Alph:
+                            case EraFormatType.JapaneseMark:
                                 ret = _BaseData.JapaneseEraInitial;
                                 base.AsciiOnly = false;
                                 break;
@@ -1461,14 +1461,14 @@ namespace Norlanex.Win.Controls
 
                         switch (jp)
                         {
-                            case EraFormatType.JPEraYear_Text:
-                                ret = GetEraName(iJpCode, EraFormatType.JPEraYear_Text);
+                            case EraFormatType.JapaneseFull:
+                                ret = GetEraName(iJpCode, EraFormatType.JapaneseFull);
                                 break;
-                            case EraFormatType.JPEraYear_Num_Text:
-                                ret = GetEraName(iJpCode, EraFormatType.JPEraYear_Num_Text);
+                            case EraFormatType.JapaneseShort:
+                                ret = GetEraName(iJpCode, EraFormatType.JapaneseShort);
                                 break;
-                            case EraFormatType.JPEraYear_Alph:
-                                ret = GetEraName(iJpCode, EraFormatType.JPEraYear_Alph);
+                            case EraFormatType.JapaneseMark:
+                                ret = GetEraName(iJpCode, EraFormatType.JapaneseMark);
                                 base.AsciiOnly = false;
                                 break;
                         }
@@ -1483,13 +1483,13 @@ namespace Norlanex.Win.Controls
                         case JP_HOSEI_H:
                             switch (jp)
                             {
-                                case EraFormatType.JPEraYear_Text:
+                                case EraFormatType.JapaneseFull:
                                     ret = "平成";
                                     break;
-                                case EraFormatType.JPEraYear_Num_Text:
+                                case EraFormatType.JapaneseShort:
                                     ret = "平";
                                     break;
-                                case EraFormatType.JPEraYear_Alph:
+                                case EraFormatType.JapaneseMark:
                                     ret = "H";
                                     base.AsciiOnly = false;
                                     break;
@@ -1498,13 +1498,13 @@ namespace Norlanex.Win.Controls
                         case JP_HOSEI_S:
                             switch (jp)
                             {
-                                case EraFormatType.JPEraYear_Text:
+                                case EraFormatType.JapaneseFull:
                                     ret = "昭和";
                                     break;
-                                case EraFormatType.JPEraYear_Num_Text:
+                                case EraFormatType.JapaneseShort:
                                     ret = "昭";
                                     break;
-                                case EraFormatType.JPEraYear_Alph:
+                                case EraFormatType.JapaneseMark:
                                     ret = "S";
                                     base.AsciiOnly = false;
                                     break;
@@ -1513,13 +1513,13 @@ namespace Norlanex.Win.Controls
                         case JP_HOSEI_T:
                             switch (jp)
                             {
-                                case EraFormatType.JPEraYear_Text:
+                                case EraFormatType.JapaneseFull:
                                     ret = "大正";
                                     break;
-                                case EraFormatType.JPEraYear_Num_Text:
+                                case EraFormatType.JapaneseShort:
                                     ret = "大";
                                     break;
-                                case EraFormatType.JPEraYear_Alph:
+                                case EraFormatType.JapaneseMark:
                                     ret = "T";
                                     base.AsciiOnly = false;
                                     break;
@@ -1528,13 +1528,13 @@ namespace Norlanex.Win.Controls
                         case JP_HOSEI_M:
                             switch (jp)
                             {
-                                case EraFormatType.JPEraYear_Text:
+                                case EraFormatType.JapaneseFull:
                                     ret = "明治";
                                     break;
-                                case EraFormatType.JPEraYear_Num_Text:
+                                case EraFormatType.JapaneseShort:
                                     ret = "明";
                                     break;
-                                case EraFormatType.JPEraYear_Alph:
+                                case EraFormatType.JapaneseMark:
                                     ret = "M";
                                     base.AsciiOnly = false;
                                     break;
@@ -1556,22 +1556,22 @@ namespace Norlanex.Win.Controls
         {
             string ret = string.Empty;
 
-            if (_dateMaskType == DateMaskType.TimeMMSS ||
-                 _dateMaskType == DateMaskType.TimeHHMMSS ||
-                 _dateMaskType == DateMaskType.DateMMDD)
+            if (_dateMaskType == DateMaskType.HourMinute ||
+                 _dateMaskType == DateMaskType.Time ||
+                 _dateMaskType == DateMaskType.MonthDay)
             {
                 ret = string.Empty;
             }
-            else if (_EraIndicateType == EraIndicateType.ADEra)
+            else if (_EraIndicateType == EraIndicateType.ChristianEra)
             {
                 switch (EraFormat)
                 {
-                    case EraFormatType.FourDigitYear:
-                    case EraFormatType.TwoDigitYear:
+                    case EraFormatType.ChristianFull:
+                    case EraFormatType.ChristianShort:
                         break;
                 }
             }
-            else if (_EraIndicateType == EraIndicateType.JPEra)
+            else if (_EraIndicateType == EraIndicateType.JapaneseEra)
             {
                 ret = GetggLiteral(_EraFormaType);
             }
@@ -1593,17 +1593,17 @@ namespace Norlanex.Win.Controls
 
             foreach (int jpCode in _JPCodeList)
             {
-                if (GetEraName(jpCode, EraFormatType.JPEraYear_Text) == ggLiteral)
+                if (GetEraName(jpCode, EraFormatType.JapaneseFull) == ggLiteral)
                 {
                     ret = jpCode;
                     break;
                 }
-                else if (GetEraName(jpCode, EraFormatType.JPEraYear_Num_Text) == ggLiteral)
+                else if (GetEraName(jpCode, EraFormatType.JapaneseShort) == ggLiteral)
                 {
                     ret = jpCode;
                     break;
                 }
-                else if (GetEraName(jpCode, EraFormatType.JPEraYear_Alph) == ggLiteral)
+                else if (GetEraName(jpCode, EraFormatType.JapaneseMark) == ggLiteral)
                 {
                     ret = jpCode;
                     break;
@@ -1644,13 +1644,13 @@ namespace Norlanex.Win.Controls
 
 
 
-            // Every format other than FourDigitYear uses the two-digit year mask, including era
-            // years and FourDigitYear_Skip.
-            if (_EraFormaType == EraFormatType.FourDigitYear)
+            // Every format other than ChristianFull uses the two-digit year mask, including era
+            // years and JapaneseOmit.
+            if (_EraFormaType == EraFormatType.ChristianFull)
             {
                 switch (_dateMaskType)
                 {
-                    case DateMaskType.DateYYYYMMDD:
+                    case DateMaskType.Date:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_DATE4_N;
@@ -1660,7 +1660,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_DATE4_S;
                         }
                         break;
-                    case DateMaskType.DateYYYYMM:
+                    case DateMaskType.YearMonth:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_YYYYMM_N;
@@ -1670,7 +1670,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_YYYYMM_S;
                         }
                         break;
-                    case DateMaskType.DateMMDD:
+                    case DateMaskType.MonthDay:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_MMDD_N;
@@ -1680,7 +1680,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_MMDD_S;
                         }
                         break;
-                    case DateMaskType.FullDateTime:
+                    case DateMaskType.DateTime:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_FULL4_N;
@@ -1690,7 +1690,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_FULL4_S;
                         }
                         break;
-                    case DateMaskType.TimeHHMMSS:
+                    case DateMaskType.Time:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_TIME_N;
@@ -1700,7 +1700,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_TIME_S;
                         }
                         break;
-                    case DateMaskType.TimeMMSS:
+                    case DateMaskType.HourMinute:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_HHMM_N;
@@ -1716,7 +1716,7 @@ namespace Norlanex.Win.Controls
             {
                 switch (_dateMaskType)
                 {
-                    case DateMaskType.DateYYYYMMDD:
+                    case DateMaskType.Date:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_DATE2_N;
@@ -1726,7 +1726,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_DATE2_S;
                         }
                         break;
-                    case DateMaskType.DateYYYYMM:
+                    case DateMaskType.YearMonth:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_YYMM_N;
@@ -1736,7 +1736,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_YYMM_S;
                         }
                         break;
-                    case DateMaskType.DateMMDD:
+                    case DateMaskType.MonthDay:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_MMDD_N;
@@ -1746,7 +1746,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_MMDD_S;
                         }
                         break;
-                    case DateMaskType.FullDateTime:
+                    case DateMaskType.DateTime:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_FULL2_N;
@@ -1756,7 +1756,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_FULL2_S;
                         }
                         break;
-                    case DateMaskType.TimeHHMMSS:
+                    case DateMaskType.Time:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_TIME_N;
@@ -1766,7 +1766,7 @@ namespace Norlanex.Win.Controls
                             base.Mask = literalGG + MASK_TEXT_TIME_S;
                         }
                         break;
-                    case DateMaskType.TimeMMSS:
+                    case DateMaskType.HourMinute:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             base.Mask = literalGG + MASK_TEXT_HHMM_N;
@@ -1815,11 +1815,11 @@ namespace Norlanex.Win.Controls
                 literalGG = MASK_NORLANEX_JPCODE + _EraCodeBK + literalGG;
             }
 
-            if (_EraFormaType == EraFormatType.FourDigitYear)
+            if (_EraFormaType == EraFormatType.ChristianFull)
             {
                 switch (_dateMaskType)
                 {
-                    case DateMaskType.DateYYYYMMDD:
+                    case DateMaskType.Date:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_DATE4_N_ZERO : MASK_NORLANEX_DATE4_N);
@@ -1829,7 +1829,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_DATE4_S_ZERO : MASK_NORLANEX_DATE4_S);
                         }
                         break;
-                    case DateMaskType.DateYYYYMM:
+                    case DateMaskType.YearMonth:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_YYYYMM_N_ZERO : MASK_NORLANEX_YYYYMM_N);
@@ -1839,7 +1839,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_YYYYMM_S_ZERO : MASK_NORLANEX_YYYYMM_S);
                         }
                         break;
-                    case DateMaskType.DateMMDD:
+                    case DateMaskType.MonthDay:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_MMDD_N_ZERO : MASK_NORLANEX_MMDD_N);
@@ -1849,7 +1849,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_MMDD_S_ZERO : MASK_NORLANEX_MMDD_S);
                         }
                         break;
-                    case DateMaskType.FullDateTime:
+                    case DateMaskType.DateTime:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_FULL4_N_ZERO : MASK_NORLANEX_FULL4_N);
@@ -1859,7 +1859,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_FULL4_S_ZERO : MASK_NORLANEX_FULL4_S);
                         }
                         break;
-                    case DateMaskType.TimeHHMMSS:
+                    case DateMaskType.Time:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_TIME_N_ZERO : MASK_NORLANEX_TIME_N);
@@ -1869,7 +1869,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_TIME_S_ZERO : MASK_NORLANEX_TIME_S);
                         }
                         break;
-                    case DateMaskType.TimeMMSS:
+                    case DateMaskType.HourMinute:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_HHMM_N_ZERO : MASK_NORLANEX_HHMM_N);
@@ -1885,7 +1885,7 @@ namespace Norlanex.Win.Controls
             {
                 switch (_dateMaskType)
                 {
-                    case DateMaskType.DateYYYYMMDD:
+                    case DateMaskType.Date:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_DATE2_N_ZERO : MASK_NORLANEX_DATE2_N);
@@ -1895,7 +1895,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_DATE2_S_ZERO : MASK_NORLANEX_DATE2_S);
                         }
                         break;
-                    case DateMaskType.DateYYYYMM:
+                    case DateMaskType.YearMonth:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_YYMM_N_ZERO : MASK_NORLANEX_YYMM_N);
@@ -1905,7 +1905,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_YYMM_S_ZERO : MASK_NORLANEX_YYMM_S);
                         }
                         break;
-                    case DateMaskType.DateMMDD:
+                    case DateMaskType.MonthDay:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_MMDD_N_ZERO : MASK_NORLANEX_MMDD_N);
@@ -1915,7 +1915,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_MMDD_S_ZERO : MASK_NORLANEX_MMDD_S);
                         }
                         break;
-                    case DateMaskType.FullDateTime:
+                    case DateMaskType.DateTime:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_FULL2_N_ZERO : MASK_NORLANEX_FULL2_N);
@@ -1925,7 +1925,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_FULL2_S_ZERO : MASK_NORLANEX_FULL2_S);
                         }
                         break;
-                    case DateMaskType.TimeHHMMSS:
+                    case DateMaskType.Time:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_TIME_N_ZERO : MASK_NORLANEX_TIME_N);
@@ -1935,7 +1935,7 @@ namespace Norlanex.Win.Controls
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_TIME_S_ZERO : MASK_NORLANEX_TIME_S);
                         }
                         break;
-                    case DateMaskType.TimeMMSS:
+                    case DateMaskType.HourMinute:
                         if (_literalTextType == LiteralTextType.WordText)
                         {
                             ret = literalGG + (zeroSuppress ? MASK_NORLANEX_HHMM_N_ZERO : MASK_NORLANEX_HHMM_N);
@@ -1948,7 +1948,7 @@ namespace Norlanex.Win.Controls
                 }
             }
 
-            if (EraIndicate == EraIndicateType.JPEra)
+            if (EraIndicate == EraIndicateType.JapaneseEra)
             {
                 //和暦切換えに対応
                 ret = ret.Replace("Y", "e");
@@ -1977,30 +1977,30 @@ namespace Norlanex.Win.Controls
 
             if (InputEraCode)
             {
-                if (EraFormat == EraFormatType.JPEraYear_Text || EraFormat == EraFormatType.JPEraYear_Num_Text || EraFormat == EraFormatType.JPEraYear_Alph)
+                if (EraFormat == EraFormatType.JapaneseFull || EraFormat == EraFormatType.JapaneseShort || EraFormat == EraFormatType.JapaneseMark)
                 {
                     flgGG = 1;
                 }
             }
 
-            if (flgGG == 1 && position == DateCursorPosition.JpCode)
+            if (flgGG == 1 && position == DateCursorPosition.Era)
             {
                 return 0;
             }
 
             switch (_dateMaskType)
             {
-                case DateMaskType.FullDateTime:
+                case DateMaskType.DateTime:
                     switch (position)
                     {
-                        case DateCursorPosition.None:
+                        case DateCursorPosition.Default:
                             mjObj = 0;
                             break;
                         case DateCursorPosition.Year:
                             mjObj = 0;
                             break;
                         // mjObj is the zero-based order of the part among the edit runs of this
-                        // mask. For example, in FullDateTime, Minute is the fifth run, so it is 4.
+                        // mask. For example, in DateTime, Minute is the fifth run, so it is 4.
                         case DateCursorPosition.Month:
                             mjObj = 1;
                             break;
@@ -2018,10 +2018,10 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.DateYYYYMM:
+                case DateMaskType.YearMonth:
                     switch (position)
                     {
-                        case DateCursorPosition.None:
+                        case DateCursorPosition.Default:
                             mjObj = 0;
                             break;
                         case DateCursorPosition.Year:
@@ -2032,10 +2032,10 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.DateMMDD:
+                case DateMaskType.MonthDay:
                     switch (position)
                     {
-                        case DateCursorPosition.None:
+                        case DateCursorPosition.Default:
                             mjObj = 0;
                             break;
                         case DateCursorPosition.Month:
@@ -2046,10 +2046,10 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.DateYYYYMMDD:
+                case DateMaskType.Date:
                     switch (position)
                     {
-                        case DateCursorPosition.None:
+                        case DateCursorPosition.Default:
                             mjObj = 0;
                             break;
                         case DateCursorPosition.Year:
@@ -2063,10 +2063,10 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.TimeMMSS:
+                case DateMaskType.HourMinute:
                     switch (position)
                     {
-                        case DateCursorPosition.None:
+                        case DateCursorPosition.Default:
                             mjObj = 0;
                             break;
                         case DateCursorPosition.Hour:
@@ -2077,10 +2077,10 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.TimeHHMMSS:
+                case DateMaskType.Time:
                     switch (position)
                     {
-                        case DateCursorPosition.None:
+                        case DateCursorPosition.Default:
                             mjObj = 0;
                             break;
                         case DateCursorPosition.Hour:
@@ -2231,7 +2231,7 @@ namespace Norlanex.Win.Controls
                 {
                     switch (_dateMaskType)
                     {
-                        case DateMaskType.FullDateTime:
+                        case DateMaskType.DateTime:
                             if (SelectedPositionText(GetPositionIndex(DateCursorPosition.Year)).Trim(base.PromptChar).Length > 0
                             && SelectedPositionText(GetPositionIndex(DateCursorPosition.Month)).Trim(base.PromptChar).Length > 0
                             && SelectedPositionText(GetPositionIndex(DateCursorPosition.Day)).Trim(base.PromptChar).Length > 0
@@ -2242,7 +2242,7 @@ namespace Norlanex.Win.Controls
                                 ret = true;
                             }
                             break;
-                        case DateMaskType.DateYYYYMMDD:
+                        case DateMaskType.Date:
                             if (SelectedPositionText(GetPositionIndex(DateCursorPosition.Year)).Trim(base.PromptChar).Length > 0
                             && SelectedPositionText(GetPositionIndex(DateCursorPosition.Month)).Trim(base.PromptChar).Length > 0
                             && SelectedPositionText(GetPositionIndex(DateCursorPosition.Day)).Trim(base.PromptChar).Length > 0)
@@ -2250,7 +2250,7 @@ namespace Norlanex.Win.Controls
                                 ret = true;
                             }
                             break;
-                        case DateMaskType.DateYYYYMM:
+                        case DateMaskType.YearMonth:
                             if (SelectedPositionText(GetPositionIndex(DateCursorPosition.Year)).Trim(base.PromptChar).Length > 0
                             && SelectedPositionText(GetPositionIndex(DateCursorPosition.Month)).Trim(base.PromptChar).Length > 0)
                             {
@@ -2272,7 +2272,7 @@ namespace Norlanex.Win.Controls
         /// </summary>
         private void SetTextData(bool zeroSuppress, bool focused)
         {
-            if (_EraFormaType == EraFormatType.FourDigitYear_Skip)
+            if (_EraFormaType == EraFormatType.JapaneseOmit)
             {
                 NorlanexDateTimeFormatInfo dtInfoJp = new NorlanexDateTimeFormatInfo();
                 if (_BaseData != null)
@@ -2281,7 +2281,7 @@ namespace Norlanex.Win.Controls
                 }
             }
 
-            if (_EraFormaType == EraFormatType.JPEraYear_Text || _EraFormaType == EraFormatType.JPEraYear_Num_Text || _EraFormaType == EraFormatType.JPEraYear_Alph)
+            if (_EraFormaType == EraFormatType.JapaneseFull || _EraFormaType == EraFormatType.JapaneseShort || _EraFormaType == EraFormatType.JapaneseMark)
             {
                 NorlanexDateTimeFormatInfo dtInfoJp = new NorlanexDateTimeFormatInfo();
 
@@ -2332,7 +2332,7 @@ namespace Norlanex.Win.Controls
                     }
                 }
             }
-            else if (_EraFormaType == EraFormatType.TwoDigitYear)
+            else if (_EraFormaType == EraFormatType.ChristianShort)
             {
                 if (_BaseData != null)
                 {
@@ -2696,7 +2696,7 @@ namespace Norlanex.Win.Controls
         public DateCursorPosition SelectedPosition()
         {
 
-            DateCursorPosition pos = DateCursorPosition.None;
+            DateCursorPosition pos = DateCursorPosition.Default;
             int currentPosition = this.SelectionStart;
             int position = 0;
             int loopCount = 0;
@@ -2734,7 +2734,7 @@ namespace Norlanex.Win.Controls
 
             if (InputEraCode)
             {
-                if (EraFormat == EraFormatType.JPEraYear_Text || EraFormat == EraFormatType.JPEraYear_Num_Text || EraFormat == EraFormatType.JPEraYear_Alph)
+                if (EraFormat == EraFormatType.JapaneseFull || EraFormat == EraFormatType.JapaneseShort || EraFormat == EraFormatType.JapaneseMark)
                 {
                     flgGG = 1;
                 }
@@ -2744,7 +2744,7 @@ namespace Norlanex.Win.Controls
             // the era code.
             if (flgGG > 0 && currentPosition <= 1)
             {
-                return DateCursorPosition.JpCode;
+                return DateCursorPosition.Era;
             }
 
             loopCount = 0;
@@ -2767,11 +2767,11 @@ namespace Norlanex.Win.Controls
 
             switch (_dateMaskType)
             {
-                case DateMaskType.FullDateTime:
+                case DateMaskType.DateTime:
                     switch (loopCount)
                     {
                         case -1:
-                            pos = DateCursorPosition.None;
+                            pos = DateCursorPosition.Default;
                             break;
                         case 0:
                             pos = DateCursorPosition.Year;
@@ -2796,11 +2796,11 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.DateYYYYMM:
+                case DateMaskType.YearMonth:
                     switch (loopCount)
                     {
                         case -1:
-                            pos = DateCursorPosition.None;
+                            pos = DateCursorPosition.Default;
                             break;
                         case 0:
                             pos = DateCursorPosition.Year;
@@ -2813,11 +2813,11 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.DateMMDD:
+                case DateMaskType.MonthDay:
                     switch (loopCount)
                     {
                         case -1:
-                            pos = DateCursorPosition.None;
+                            pos = DateCursorPosition.Default;
                             break;
                         case 0:
                             pos = DateCursorPosition.Month;
@@ -2827,11 +2827,11 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.DateYYYYMMDD:
+                case DateMaskType.Date:
                     switch (loopCount)
                     {
                         case -1:
-                            pos = DateCursorPosition.None;
+                            pos = DateCursorPosition.Default;
                             break;
                         case 0:
                             pos = DateCursorPosition.Year;
@@ -2844,11 +2844,11 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.TimeMMSS:
+                case DateMaskType.HourMinute:
                     switch (loopCount)
                     {
                         case -1:
-                            pos = DateCursorPosition.None;
+                            pos = DateCursorPosition.Default;
                             break;
                         case 0:
                             pos = DateCursorPosition.Hour;
@@ -2861,11 +2861,11 @@ namespace Norlanex.Win.Controls
                             break;
                     }
                     break;
-                case DateMaskType.TimeHHMMSS:
+                case DateMaskType.Time:
                     switch (loopCount)
                     {
                         case -1:
-                            pos = DateCursorPosition.None;
+                            pos = DateCursorPosition.Default;
                             break;
                         case 0:
                             pos = DateCursorPosition.Hour;
@@ -2956,7 +2956,7 @@ namespace Norlanex.Win.Controls
 
             if (InputEraCode)
             {
-                if (EraFormat == EraFormatType.JPEraYear_Text || EraFormat == EraFormatType.JPEraYear_Num_Text || EraFormat == EraFormatType.JPEraYear_Alph)
+                if (EraFormat == EraFormatType.JapaneseFull || EraFormat == EraFormatType.JapaneseShort || EraFormat == EraFormatType.JapaneseMark)
                 {
                     flgGG = 1;
                 }
@@ -3025,7 +3025,7 @@ namespace Norlanex.Win.Controls
             //年の取り出し
             if (int.TryParse(SelectedPositionText(GetPositionIndex(DateCursorPosition.Year)), out iWK))
             {
-                if (EraFormat == EraFormatType.TwoDigitYear)
+                if (EraFormat == EraFormatType.ChristianShort)
                 {
                     int index4 = 0;
                     int hosei = 0;
@@ -3062,10 +3062,10 @@ namespace Norlanex.Win.Controls
                     }
                     catch (Exception) { }
                 }
-                else if (EraFormat == EraFormatType.JPEraYear_Text ||
-                    EraFormat == EraFormatType.JPEraYear_Num_Text ||
-                    EraFormat == EraFormatType.JPEraYear_Alph ||
-                    EraFormat == EraFormatType.FourDigitYear_Skip)
+                else if (EraFormat == EraFormatType.JapaneseFull ||
+                    EraFormat == EraFormatType.JapaneseShort ||
+                    EraFormat == EraFormatType.JapaneseMark ||
+                    EraFormat == EraFormatType.JapaneseOmit)
                 {
                     try
                     {
@@ -3082,7 +3082,7 @@ namespace Norlanex.Win.Controls
                             string iD = SelectedPositionText(GetPositionIndex(DateCursorPosition.Day)).Trim();
 
                             string dtStr = iWK.ToString() + "/" + (iM.Length == 0 ? "1" : iM) + "/" + (iD.Length == 0 ? "1" : iD);
-                            dtStr = GetggLiteral(EraFormatType.JPEraYear_Text).Trim() + dtStr;
+                            dtStr = GetggLiteral(EraFormatType.JapaneseFull).Trim() + dtStr;
                             DateTime dt;
 
                             try
@@ -3094,7 +3094,7 @@ namespace Norlanex.Win.Controls
                             }
                             catch
                             {
-                                string gg = GetggLiteral(EraFormatType.JPEraYear_Text).Trim();
+                                string gg = GetggLiteral(EraFormatType.JapaneseFull).Trim();
 
                                 int m = 1;
                                 int d = 1;
@@ -3188,7 +3188,7 @@ namespace Norlanex.Win.Controls
                 while (loop)
                 {
                     jpCode++;
-                    iD = GetEraName(jpCode, EraFormatType.JPEraYear_Text);
+                    iD = GetEraName(jpCode, EraFormatType.JapaneseFull);
                     iM = iD + "1/1/1 0:0:0";
 
                     try
@@ -3268,9 +3268,9 @@ namespace Norlanex.Win.Controls
         {
             if (InputEraCode)
             {
-                if (_EraFormaType == EraFormatType.JPEraYear_Text
-                        || _EraFormaType == EraFormatType.JPEraYear_Num_Text
-                        || _EraFormaType == EraFormatType.JPEraYear_Alph)
+                if (_EraFormaType == EraFormatType.JapaneseFull
+                        || _EraFormaType == EraFormatType.JapaneseShort
+                        || _EraFormaType == EraFormatType.JapaneseMark)
                 {
                     NorlanexDateTimeFormatInfo dtInfoJp = new NorlanexDateTimeFormatInfo();
 
@@ -3414,7 +3414,7 @@ namespace Norlanex.Win.Controls
                 }
 
                 // 元号入力へ対応
-                if (EraFormat == EraFormatType.JPEraYear_Text || EraFormat == EraFormatType.JPEraYear_Num_Text || EraFormat == EraFormatType.JPEraYear_Alph
+                if (EraFormat == EraFormatType.JapaneseFull || EraFormat == EraFormatType.JapaneseShort || EraFormat == EraFormatType.JapaneseMark
                 && InputEraCode)
                 {
                     try
@@ -3439,7 +3439,7 @@ namespace Norlanex.Win.Controls
             }
 
             // 元号入力へ対応
-            if (EraFormat == EraFormatType.JPEraYear_Text || EraFormat == EraFormatType.JPEraYear_Num_Text || EraFormat == EraFormatType.JPEraYear_Alph
+            if (EraFormat == EraFormatType.JapaneseFull || EraFormat == EraFormatType.JapaneseShort || EraFormat == EraFormatType.JapaneseMark
             && InputEraCode)
             {
                 try
@@ -3884,12 +3884,12 @@ namespace Norlanex.Win.Controls
                 // is cleared, and the caret goes to its first position.
                 if (selectstr == text)
                 {
-                    if (EraFormat == EraFormatType.JPEraYear_Text || EraFormat == EraFormatType.JPEraYear_Num_Text || EraFormat == EraFormatType.JPEraYear_Alph && InputEraCode)
+                    if (EraFormat == EraFormatType.JapaneseFull || EraFormat == EraFormatType.JapaneseShort || EraFormat == EraFormatType.JapaneseMark && InputEraCode)
                     {
 
                         // Typing the digit that is already the era code at position 0 is dropped,
                         // so that the mask is not rebuilt for no change.
-                        if (DateMask != DateMaskType.TimeMMSS && DateMask != DateMaskType.TimeHHMMSS && pos == 0)
+                        if (DateMask != DateMaskType.HourMinute && DateMask != DateMaskType.Time && pos == 0)
                         {
                             if (strTran == DisplayText().Substring(0, 1))
                             {
@@ -3959,7 +3959,7 @@ namespace Norlanex.Win.Controls
                     return;
                 }
 
-                if (loc == DateCursorPosition.JpCode)
+                if (loc == DateCursorPosition.Era)
                 {
                     int iObj = 0;
                     int.TryParse(e.KeyChar.ToString(), out iObj);
@@ -4184,10 +4184,10 @@ namespace Norlanex.Win.Controls
                 if (e.ReturnValue == null)
                 {
                     if (GetFullInputCompleted()
-                        && (EraFormat == EraFormatType.FourDigitYear || EraFormat == EraFormatType.FourDigitYear)
-                        && (DateMask == DateMaskType.DateYYYYMMDD
-                        || DateMask == DateMaskType.DateYYYYMM
-                        || DateMask == DateMaskType.FullDateTime))
+                        && (EraFormat == EraFormatType.ChristianFull || EraFormat == EraFormatType.ChristianFull)
+                        && (DateMask == DateMaskType.Date
+                        || DateMask == DateMaskType.YearMonth
+                        || DateMask == DateMaskType.DateTime))
                     {
                         try
                         {
@@ -4250,12 +4250,12 @@ namespace Norlanex.Win.Controls
                         }
                     }
                     else if (GetFullInputCompleted()
-                        && (EraFormat == EraFormatType.JPEraYear_Text
-                        || EraFormat == EraFormatType.JPEraYear_Num_Text
-                        || EraFormat == EraFormatType.JPEraYear_Alph)
-                        && (DateMask == DateMaskType.DateYYYYMMDD
-                        || DateMask == DateMaskType.DateYYYYMM
-                        || DateMask == DateMaskType.FullDateTime))
+                        && (EraFormat == EraFormatType.JapaneseFull
+                        || EraFormat == EraFormatType.JapaneseShort
+                        || EraFormat == EraFormatType.JapaneseMark)
+                        && (DateMask == DateMaskType.Date
+                        || DateMask == DateMaskType.YearMonth
+                        || DateMask == DateMaskType.DateTime))
                     {
                         // The era name comes from the last committed value. When nothing has been
                         // committed yet, this branch is skipped and the era literal and code are
@@ -4353,12 +4353,12 @@ namespace Norlanex.Win.Controls
             {
                 // For era formats, the era comes from the literal in the mask. When there is none,
                 // it falls back to the committed value's era, then to the last era in the list.
-                if ((EraFormat == EraFormatType.JPEraYear_Text
-                        || EraFormat == EraFormatType.JPEraYear_Num_Text
-                        || EraFormat == EraFormatType.JPEraYear_Alph)
-                    && (DateMask == DateMaskType.DateYYYYMMDD
-                    || DateMask == DateMaskType.DateYYYYMM
-                    || DateMask == DateMaskType.FullDateTime))
+                if ((EraFormat == EraFormatType.JapaneseFull
+                        || EraFormat == EraFormatType.JapaneseShort
+                        || EraFormat == EraFormatType.JapaneseMark)
+                    && (DateMask == DateMaskType.Date
+                    || DateMask == DateMaskType.YearMonth
+                    || DateMask == DateMaskType.DateTime))
                 {
                     string gg = string.Empty;
                     gg = GetggLiteral();
@@ -4398,8 +4398,8 @@ namespace Norlanex.Win.Controls
                             // because the "gg" pattern in ParseExact takes only full names. If
                             // nothing matches, jpCode stays 0, and the resulting name makes the
                             // parse fail into the catch.
-                            case EraFormatType.JPEraYear_Num_Text:
-                            case EraFormatType.JPEraYear_Alph:
+                            case EraFormatType.JapaneseShort:
+                            case EraFormatType.JapaneseMark:
                                 int jpCode = 0;
                                 foreach (int jpCodeData in _JPCodeList)
                                 {
@@ -4410,7 +4410,7 @@ namespace Norlanex.Win.Controls
                                     }
                                 }
 
-                                gg = GetEraName(jpCode, EraFormatType.JPEraYear_Text);
+                                gg = GetEraName(jpCode, EraFormatType.JapaneseFull);
                                 break;
                         }
 
@@ -4456,10 +4456,10 @@ namespace Norlanex.Win.Controls
                         }
                     }
                 }
-                else if ((EraFormat == EraFormatType.FourDigitYear || EraFormat == EraFormatType.TwoDigitYear)
-                    && (DateMask == DateMaskType.DateYYYYMMDD
-                    || DateMask == DateMaskType.DateYYYYMM
-                    || DateMask == DateMaskType.FullDateTime))
+                else if ((EraFormat == EraFormatType.ChristianFull || EraFormat == EraFormatType.ChristianShort)
+                    && (DateMask == DateMaskType.Date
+                    || DateMask == DateMaskType.YearMonth
+                    || DateMask == DateMaskType.DateTime))
                 {
                     try
                     {

@@ -14,5 +14,9 @@ namespace Norlanex.Win.Controls
         Copy,
         View,
         Delete,
+        /// <summary>
+        /// 登録(コード入力待ち)。新規か修正かが決まる前の入力開始状態で、モード表示は空欄です。
+        /// </summary>
+        Regist,
     }
 }

@@ -138,7 +138,7 @@ namespace Norlanex.Win.Controls
             // _NorlanexModeLabel
             // 
             this._norlanexModeLabel.BorderColor = System.Drawing.Color.DimGray;
-            this._norlanexModeLabel.BorderStyle = Norlanex.Win.NorlanexBorderStyle.Solid;
+            this._norlanexModeLabel.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Solid;
             this._norlanexModeLabel.BorderWidth = 1;
             this._norlanexModeLabel.Curvature = 5;
             this._norlanexModeLabel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -147,7 +147,7 @@ namespace Norlanex.Win.Controls
             this._norlanexModeLabel.GradientColors.Add(System.Drawing.Color.Gray);
             this._norlanexModeLabel.GradientColors.Add(System.Drawing.Color.Gray);
             this._norlanexModeLabel.GradientColors.Add(System.Drawing.Color.Silver);
-            this._norlanexModeLabel.GradientMode = Norlanex.Win.NorlanexGradientMode.Vertical;
+            this._norlanexModeLabel.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             this._norlanexModeLabel.Location = new System.Drawing.Point(0, 0);
             this._norlanexModeLabel.Name = "_norlanexModeLabel";
             this._norlanexModeLabel.Size = new System.Drawing.Size(67, 21);

@@ -541,7 +541,7 @@ namespace Norlanex.Win.Controls
 
                 try
                 {
-                    return int.Parse(this.Text);
+                    return int.Parse(this.Text, System.Globalization.NumberStyles.Number);
                 }
                 catch (Exception ex)
                 {
@@ -585,7 +585,7 @@ namespace Norlanex.Win.Controls
 
                 try
                 {
-                    return byte.Parse(this.Text);
+                    return byte.Parse(this.Text, System.Globalization.NumberStyles.Number);
                 }
                 catch (Exception ex)
                 {
@@ -629,7 +629,7 @@ namespace Norlanex.Win.Controls
 
                 try
                 {
-                    return short.Parse(this.Text);
+                    return short.Parse(this.Text, System.Globalization.NumberStyles.Number);
                 }
                 catch (Exception ex)
                 {
@@ -673,7 +673,7 @@ namespace Norlanex.Win.Controls
 
                 try
                 {
-                    return long.Parse(this.Text);
+                    return long.Parse(this.Text, System.Globalization.NumberStyles.Number);
                 }
                 catch (Exception ex)
                 {

@@ -11,11 +11,6 @@ using System.Data;
 namespace Norlanex.Win.Controls
 {
     /// <summary>
-    /// Handler for the group's click event, which carries the selected index, key and text.
-    /// </summary>
-    public delegate void RadioClickEventHandler(object sender, NorlanexRadioClickEventArgs e);
-
-    /// <summary>
     /// Panel that builds one radio button per entry in Items and keeps the buttons matched to that
     /// list by position.
     /// </summary>

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using Norlanex.Win.Controls.Design;
 using Norlanex.Win.Controls.Interfaces;
 using System.Drawing.Design;
 

@@ -161,7 +161,7 @@ namespace Norlanex.Win.Forms
             this.editZipCode.FidFocusMaps.Cr = 100;
             this.editZipCode.FidFocusMaps.Down = 100;
             this.editZipCode.FidFocusMaps.Right = 100;
-            this.editZipCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.Default;
+            this.editZipCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editZipCode.HidePromptOnLeave = true;
             this.editZipCode.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.editZipCode.Location = new System.Drawing.Point(30, 17);

@@ -43,6 +43,22 @@ public static class Program
 		string sqlDir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), "sql");
 		if (Directory.Exists(sqlDir))
 			foreach (var f in Directory.GetFiles(sqlDir, "*.sql")) Translator.CollectNames(File.ReadAllText(f), SchemaNames);
+		// INFORMATION_SCHEMA names spelled as in sql/*.sql (tds.spelling, sql/common.sql).
+		foreach (var db in Config.Databases.GroupBy(p => p.Value, StringComparer.OrdinalIgnoreCase))
+		{
+			try
+			{
+				using var conn = Open(db.First().Key);
+				using var cmd = new NpgsqlCommand("INSERT INTO tds.spelling SELECT * FROM unnest($1, $2) ON CONFLICT DO NOTHING", conn);
+				cmd.Parameters.Add(new NpgsqlParameter { Value = SchemaNames.Keys.ToArray() });
+				cmd.Parameters.Add(new NpgsqlParameter { Value = SchemaNames.Values.ToArray() });
+				cmd.ExecuteNonQuery();
+			}
+			catch (Exception e) when (e is NpgsqlException || e is InvalidOperationException)
+			{
+				Console.WriteLine($"PostgreSQL {db.Key}: {e.Message}");
+			}
+		}
 
 		var listener = new TcpListener(IPAddress.Loopback, Config.Port);
 		listener.Start();

@@ -1,6 +1,7 @@
 // Stands in for the business suite's SQL Server: one TDS 7.2-7.4 client connection. Handles
 // PRELOGIN (no encryption), LOGIN7 (SQL authentication), SQL batches, RPC sp_executesql and RPC by
-// procedure name, transaction manager requests, the reset-connection flag and attention (cancel).
+// procedure name, bulk loads (SqlBulkCopy), transaction manager requests, the reset-connection flag
+// and attention (cancel).
 // Results go back with the TDS types the program casts to (int, tinyint for smallint columns,
 // bigint, bit, decimal, float, uniqueidentifier, datetime, nvarchar, varbinary).
 using System.Collections.Concurrent;
@@ -41,6 +42,7 @@ sealed class Session
 	NpgsqlTransaction tx;
 	long txId;
 	(byte Token, ushort Status, ushort Cmd, long Count)? pendingDone;
+	string bulkTable;
 
 	public Session(TcpClient client)
 	{
@@ -75,6 +77,7 @@ sealed class Session
 					case 0x01: Batch(m.Data); break;
 					case 0x03: Rpc(m.Data); break;
 					case 0x0E: TransactionRequest(m.Data); break;
+					case 0x07: BulkLoad(m.Data); break;
 					default: Error(0, "Unsupported TDS message type " + m.Type); Done(DONE, 0x02, 0, 0); break;
 				}
 				Flush(true);
@@ -356,6 +359,11 @@ sealed class Session
 				case StatementKind.Skip:
 					pendingDone ??= (doneToken, 0, 0, 0);
 					break;
+				case StatementKind.BulkInsert:
+					bulkTable = st.Text;
+					FlushPending();
+					pendingDone = (doneToken, 0, 0, 0);
+					break;
 				case StatementKind.Begin:
 				case StatementKind.Commit:
 				case StatementKind.Rollback:
@@ -528,6 +536,100 @@ sealed class Session
 		tx = null;
 		long id = txId;
 		Token(0xE3, () => { U8(commit ? 9 : 10); U8(0); U8(8); U64((ulong)id); });
+	}
+
+	/// <summary>Bulk load message after INSERT BULK t: COLMETADATA, then one ROW token per row, each inserted into t.</summary>
+	void BulkLoad(byte[] d)
+	{
+		var types = new List<byte[]>();
+		NpgsqlCommand cmd = null;
+		int off = 0;
+		long rows = 0;
+		bool savepoint = tx != null;
+		try
+		{
+			if (bulkTable == null) throw new InvalidOperationException("A bulk load must follow INSERT BULK.");
+			if (savepoint) tx.Save("standin_bulk");
+			while (off < d.Length && d[off] != DONE)
+			{
+				byte token = d[off++];
+				if (token == 0x81)
+				{
+					var names = new List<string>();
+					int count = Get16(d, off);
+					off += 2;
+					for (int i = 0; i < count; i++)
+					{
+						off += 6; // user type, flags
+						int start = off;
+						SkipTypeInfo(d, ref off);
+						types.Add(d[start..off]);
+						names.Add("\"" + Ucs2(d, off + 1, d[off]).ToLowerInvariant().Replace("\"", "\"\"") + "\"");
+						off += 1 + d[off] * 2;
+					}
+					cmd = new NpgsqlCommand($"INSERT INTO {bulkTable} ({string.Join(", ", names)}) VALUES ({string.Join(", ", names.Select((_, i) => "$" + (i + 1)))})", pg, tx);
+				}
+				else if (token == 0xD1 && cmd != null)
+				{
+					cmd.Parameters.Clear();
+					foreach (var type in types)
+					{
+						// Each value is read as an RPC parameter: no name, no status flags, the column's TYPE_INFO, the value.
+						int start = off, at = 0;
+						SkipValue(d, ref off, type);
+						var p = ReadParam([0, 0, .. type, .. d[start..off]], ref at);
+						cmd.Parameters.Add(new NpgsqlParameter { Value = p.Value ?? DBNull.Value, NpgsqlDbType = p.Type });
+					}
+					cmd.ExecuteNonQuery();
+					rows++;
+				}
+				else throw new NotSupportedException("TDS bulk load token 0x" + token.ToString("X2"));
+			}
+			if (savepoint) tx.Release("standin_bulk");
+			Done(DONE, 0x10, 0, rows);
+		}
+		catch (Exception e) when (e is NpgsqlException || e is InvalidCastException || e is InvalidOperationException || e is NotSupportedException)
+		{
+			Console.WriteLine($"error: {e.Message}\n  bulk load into {bulkTable}");
+			if (savepoint) tx.Rollback("standin_bulk");
+			Error((e as PostgresException)?.SqlState == "42P01" ? 208 : 50000, (e as PostgresException)?.MessageText ?? e.Message);
+			Done(DONE, 0x02, 0, 0);
+		}
+		finally
+		{
+			cmd?.Dispose();
+			bulkTable = null;
+		}
+	}
+
+	/// <summary>Steps over a TYPE_INFO of the types SqlClient sends in a bulk load's COLMETADATA.</summary>
+	static void SkipTypeInfo(byte[] d, ref int off)
+	{
+		switch (d[off++])
+		{
+			case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x24: case 0x2A: case 0xF1: off += 1; break; // length, scale or XML schema flag
+			case 0x6A: case 0x6C: off += 3; break; // length, precision, scale
+			case 0xA5: case 0xAD: off += 2; break; // maximum length
+			case 0xE7: case 0xA7: case 0xEF: case 0xAF: off += 7; break; // maximum length, collation
+		}
+	}
+
+	/// <summary>Steps over one ROW value of the column whose TYPE_INFO is type.</summary>
+	static void SkipValue(byte[] d, ref int off, byte[] type)
+	{
+		switch (type[0])
+		{
+			case 0x30: case 0x32: off += 1; break;
+			case 0x34: off += 2; break;
+			case 0x38: case 0x3B: off += 4; break;
+			case 0x7F: case 0x3E: case 0x3D: off += 8; break;
+			case 0xF1: Plp(d, ref off); break;
+			case 0xA5: case 0xAD: case 0xE7: case 0xA7: case 0xEF: case 0xAF:
+				if (Get16(type, 1) == 0xFFFF) Plp(d, ref off);
+				else off += 2 + (Get16(d, off) == 0xFFFF ? 0 : Get16(d, off));
+				break;
+			default: off += 1 + d[off]; break; // a length byte, then the value
+		}
 	}
 
 	// ---- RPC parameters ----

@@ -1,12 +1,13 @@
 // Stands in for the business suite's SQL Server: turns the T-SQL that the program sends into
 // PostgreSQL, for the constructs the program uses ([names], [dbo]., TOP n, CONVERT, .value(),
-// @parameters, comments, SET / transaction statements). ISNULL, str(), GETDATE(), string + and the
-// case-insensitive, trailing-blank-insensitive comparisons are PostgreSQL objects in sql/common.sql.
+// @parameters, comments, SET / transaction statements, INFORMATION_SCHEMA, constraint switches).
+// ISNULL, str(), GETDATE(), string + and the case-insensitive, trailing-blank-insensitive
+// comparisons are PostgreSQL objects in sql/common.sql.
 using System.Text;
 
 namespace SqlServerStandIn;
 
-public enum StatementKind { Sql, Skip, Begin, Commit, Rollback }
+public enum StatementKind { Sql, Skip, Begin, Commit, Rollback, BulkInsert }
 
 public sealed record Statement(StatementKind Kind, string Text);
 
@@ -115,10 +116,12 @@ public static class Translator
 				if (toks[i].Text == "(") depth++;
 				else if (toks[i].Text == ")") depth--;
 			}
-			if (i == toks.Count || (depth == 0 && toks[i].Kind == K.Punct && toks[i].Text == ";"))
+			// A SET option, the statement after it and EXEC start a statement even without a ";" before them.
+			bool starts = depth == 0 && i > from && (IsSetOption(toks, i) || AfterSetOption(toks, from, i) || Is(toks, i, K.Word, "EXEC") || Is(toks, i, K.Word, "EXECUTE"));
+			if (i == toks.Count || starts || (depth == 0 && toks[i].Kind == K.Punct && toks[i].Text == ";"))
 			{
 				var stmt = toks.GetRange(from, i - from);
-				from = i + 1;
+				from = starts ? i : i + 1;
 				int first = NextSig(stmt, -1);
 				if (first >= stmt.Count) continue;
 				string w = stmt[first].Kind == K.Word ? stmt[first].Text.ToUpperInvariant() : "";
@@ -126,15 +129,54 @@ public static class Translator
 				var kind = w switch
 				{
 					"SET" => StatementKind.Skip,
+					"ALTER" when IsConstraintSwitch(stmt) => StatementKind.Skip,
 					"BEGIN" when w2.StartsWith("TRAN") => StatementKind.Begin,
 					"COMMIT" => StatementKind.Commit,
 					"ROLLBACK" => StatementKind.Rollback,
+					"INSERT" when w2 == "BULK" => StatementKind.BulkInsert,
 					_ => StatementKind.Sql,
 				};
-				result.Add(new Statement(kind, kind == StatementKind.Sql ? Emit(stmt, 0, stmt.Count, paramIndex) : ""));
+				int name = NextSig(stmt, first);
+				if (kind == StatementKind.BulkInsert)
+				{
+					// INSERT BULK t (columns) WITH (...): the rows follow in a bulk load message; the text is the table.
+					name = NextSig(stmt, name);
+					int open = stmt.FindIndex(name, x => x.Kind == K.Punct && x.Text == "(");
+					result.Add(new Statement(kind, Emit(stmt, name, open < 0 ? stmt.Count : open, paramIndex).Trim()));
+				}
+				else if (w == "EXEC" || w == "EXECUTE")
+				{
+					// EXEC [db..]name args → SELECT * FROM name(args): the stand-in's procedures that give rows are functions.
+					while (NextSig(stmt, name) < stmt.Count && (Is(stmt, name, K.Punct, ".") || Is(stmt, NextSig(stmt, name), K.Punct, "."))) name = NextSig(stmt, name);
+					result.Add(new Statement(kind, "SELECT * FROM " + stmt[name].Text + "(" + Emit(stmt, name + 1, stmt.Count, paramIndex) + ")"));
+				}
+				else result.Add(new Statement(kind, kind == StatementKind.Sql ? Emit(stmt, 0, stmt.Count, paramIndex) : ""));
 			}
 		}
 		return result;
+	}
+
+	/// <summary>SET option ... (SET FMTONLY ON, SET IDENTITY_INSERT t OFF) starts a statement even without a ";" before it; UPDATE's SET col = is not one.</summary>
+	static bool IsSetOption(List<Tok> t, int i)
+	{
+		int name = NextSig(t, i);
+		return Is(t, i, K.Word, "SET") && name < t.Count && t[name].Kind == K.Word && NextSig(t, name) < t.Count && t[NextSig(t, name)].Kind != K.Punct;
+	}
+
+	/// <summary>A word after SET option ON / OFF / number starts the next statement (SET FMTONLY ON SELECT ...).</summary>
+	static bool AfterSetOption(List<Tok> t, int from, int i)
+	{
+		int first = NextSig(t, from - 1), prev = PrevSig(t, i);
+		return i < t.Count && t[i].Kind == K.Word && first < prev && IsSetOption(t, first)
+			&& (Is(t, prev, K.Word, "ON") || Is(t, prev, K.Word, "OFF") || t[prev].Kind == K.Num);
+	}
+
+	/// <summary>ALTER TABLE t [WITH CHECK] NOCHECK / CHECK CONSTRAINT ...: switches constraints; the stand-in's tables have no foreign keys.</summary>
+	static bool IsConstraintSwitch(List<Tok> t)
+	{
+		for (int i = 0; i < t.Count; i++)
+			if ((Is(t, i, K.Word, "CHECK") || Is(t, i, K.Word, "NOCHECK")) && Is(t, NextSig(t, i), K.Word, "CONSTRAINT")) return true;
+		return false;
 	}
 
 	static string Lower(string s)
@@ -191,6 +233,10 @@ public static class Translator
 				case K.Str:
 					sb.Append('\'').Append(k.Text.Replace("'", "''")).Append('\'');
 					break;
+				case K.Param when string.Equals(k.Text, "@@TRANCOUNT", StringComparison.OrdinalIgnoreCase):
+					// Asked by SqlBulkCopy, whose own connection has no transaction open.
+					sb.Append('0');
+					break;
 				case K.Param:
 					int n = paramIndex(Lower(k.Text.TrimStart('@')));
 					sb.Append(n > 0 ? "$" + n : k.Text);
@@ -210,6 +256,13 @@ public static class Translator
 					// [dbo].x and db..x: the schema / database part is dropped.
 					if (string.Equals(k.Text, "dbo", StringComparison.OrdinalIgnoreCase) && Is(t, next, K.Punct, "."))
 					{
+						i = next;
+						break;
+					}
+					// INFORMATION_SCHEMA.x: the stand-in's views tds.x (sql/common.sql).
+					if (string.Equals(k.Text, "INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase) && Is(t, next, K.Punct, "."))
+					{
+						sb.Append("tds.");
 						i = next;
 						break;
 					}

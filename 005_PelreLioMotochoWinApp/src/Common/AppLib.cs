@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Norlanex.Win.Forms;
-using Norlanex.Win.Win32;
 
 namespace PelreLio.Motocho.Win.App.Common
 {

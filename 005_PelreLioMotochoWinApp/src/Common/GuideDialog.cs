@@ -66,7 +66,7 @@ namespace PelreLio.Motocho.Win.App.Common
                 {
                     // When the end tag is missing, as for the last section, everything to the end
                     // of the file is kept.
-                    this.editRtf.Select(endPos, this.editRtf.Text.Length - 1);
+                    this.editRtf.Select(endPos, this.editRtf.Text.Length - 1 - endPos);
                     this.editRtf.SelectedRtf = string.Empty;
                 }
 

@@ -465,7 +465,7 @@ namespace PelreLio.Motocho.Win.App.Entities
 			//BuyHandy商品コード使用
 			this.UsingGoodsCodeBuyHandy = GoodsCodeKind.GoodsCode;
 			//BuyHandy商品名称使用
-			this.UsingGoodsNameBuyHandy = GoodsNameKind.GoodsNameKind;
+			this.UsingGoodsNameBuyHandy = GoodsNameKind.GoodsName1;
 			//得意先名称使用
 			this.UsingCustomerNameBuyHandy = CustomerNameKind.Abbreviation;
 			//仕入先名称使用
@@ -563,14 +563,14 @@ namespace PelreLio.Motocho.Win.App.Entities
 			//年号表示形式
 			this.EraIndicate = EraIndicateType.AD;
 			//商品コード２～５ 機能使用設定
-			this.ConfigSubCode1 = GoodsCodeType.DontDo;
+			this.ConfigSubCode1 = GoodsCodeType.NoUse;
 			// Every feature switch defaults to off, so a new or cleared configuration enables no
 			// optional slip fields or sub-codes until it is loaded or set.
-			this.ConfigSubCode2 = GoodsCodeType.DontDo;
-			this.ConfigSubCode3 = GoodsCodeType.DontDo;
-			this.ConfigSubCode4 = GoodsCodeType.DontDo;
+			this.ConfigSubCode2 = GoodsCodeType.NoUse;
+			this.ConfigSubCode3 = GoodsCodeType.NoUse;
+			this.ConfigSubCode4 = GoodsCodeType.NoUse;
 			// ConfigSubCode5 uses DoOrNot, so it is reset with DoOrNot.DontDo rather than
-			// GoodsCodeType.DontDo.
+			// GoodsCodeType.NoUse.
 			this.ConfigSubCode5 = DoOrNot.DontDo;
 			//商品名称２～６機能使用設定１～６
 			this.ConfigUseGoodsName2 = DoOrNot.DontDo;

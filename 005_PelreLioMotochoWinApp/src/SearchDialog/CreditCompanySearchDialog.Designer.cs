@@ -58,20 +58,20 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataCount
             // 
             this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.False;
+            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             // 
             // labelDataCountTitle
             // 
             this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.False;
+            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             // 
             // editCode
             // 
             this.editCode.CodeLength = 10;
             this.editCode.DBLength = 10;
-            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ThisControl;
+            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
             this.editCode.MaxLength = 10;
             this.editCode.Range.Max = 10;
@@ -85,10 +85,10 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // editName
             // 
-            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ThisControl;
+            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editName.FocusMessage.InputMessage = "信販会社名を入力して下さい。";
             this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
-            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.None;
+            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Narrow;
             this.editName.Enter += new System.EventHandler(this.editName_Enter);
             this.editName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
             this.editName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editName_KeyPress);
@@ -97,7 +97,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // comboSearch
             // 
-            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ThisControl;
+            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
             Norlanex.Win.Controls.Bases.NorlanexComboValue norlanexComboValue1 = new Norlanex.Win.Controls.Bases.NorlanexComboValue();
             norlanexComboValue1.Key = 1;
@@ -120,7 +120,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataEmptyMessage
             // 
             this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.False;
+            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
             this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
             this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);

@@ -121,20 +121,20 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataCount
             // 
             this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Enable;
-            this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BDiagonal;
+            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BackwardDiagonal;
             // 
             // labelDataCountTitle
             // 
             this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Enable;
-            this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BDiagonal;
+            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BackwardDiagonal;
             // 
             // editCode
             // 
             this.editCode.CodeLength = 20;
             this.editCode.DBLength = 20;
-            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.TextBox;
+            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
             this.editCode.MaxLength = 20;
             this.editCode.Range.Max = 20;
@@ -148,7 +148,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // editName
             // 
-            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.TextBox;
+            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editName.FocusMessage.InputMessage = "得意先名略称を入力して下さい。";
             this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
             this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Wide;
@@ -160,14 +160,14 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // comboSearch
             // 
-            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.TextBox;
+            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
             Norlanex.Win.Controls.Bases.NorlanexComboValue norlanexComboValue1 = new Norlanex.Win.Controls.Bases.NorlanexComboValue();
-            norlanexComboValue1.Key = ((long)(1));
+            norlanexComboValue1.Key = ((int)(1));
             norlanexComboValue1.Tag = null;
             norlanexComboValue1.Value = "コード検索";
             Norlanex.Win.Controls.Bases.NorlanexComboValue norlanexComboValue2 = new Norlanex.Win.Controls.Bases.NorlanexComboValue();
-            norlanexComboValue2.Key = ((long)(2));
+            norlanexComboValue2.Key = ((int)(2));
             norlanexComboValue2.Tag = null;
             norlanexComboValue2.Value = "略称検索";
             this.comboSearch.Items.Add(norlanexComboValue1);
@@ -183,8 +183,8 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataEmptyMessage
             // 
             this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Enable;
-            this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BDiagonal;
+            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BackwardDiagonal;
             this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
             this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);
             // 

@@ -1,8 +1,4 @@
-using Norlanex.Bugyo.Connection.Customer;
-using Norlanex.Bugyo.Sales.Data.CustomerDataSetTableAdapters;
-using Norlanex.Bugyo.Types.Kaikake.UriageChosei;
 using Norlanex.Data;
-using PelreLio.Motocho.Win.App.DataSet;
 using Norlanex.Types;
 using Norlanex.Utilities;
 using Norlanex.Win.Controls;
@@ -63,7 +59,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             if (this.comboSearch.SelectedKey == -1)
             {
                 //検索条件１＝コードに設定
-                this.comboSearch.SelectedKey = (long)SearchItems.Code;
+                this.comboSearch.SelectedKey = (int)SearchItems.Code;
             }
 
             //検索処理（頭一致）

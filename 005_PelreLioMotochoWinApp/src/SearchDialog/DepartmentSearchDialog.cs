@@ -760,23 +760,23 @@ namespace PelreLio.Motocho.Win.App.SearchDialog {
 			// labelDataCount
 			// 
 			this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.FixedSingle;
-			this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Prefix;
+			this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Horizontal;
 			// 
 			// labelDataCountTitle
 			// 
 			this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.FixedSingle;
-			this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Prefix;
+			this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Horizontal;
 			// 
 			// editCode
 			// 
 			this.editCode.CodeLength = 15;
 			this.editCode.DBLength = 15;
-			this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.StatusBar;
+			this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
 			this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
 			this.editCode.MaxLength = 15;
-			this.editCode.Range.Max = decimal.Parse("15");
+			this.editCode.Range.Max = (int)decimal.Parse("15");
 			this.editCode.Size = new System.Drawing.Size(116, 20);
 			this.editCode.Text = "123456789012345";
 			this.editCode.Enter += new System.EventHandler(this.editCode_Enter);
@@ -787,10 +787,10 @@ namespace PelreLio.Motocho.Win.App.SearchDialog {
 			// 
 			// editName
 			// 
-			this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.StatusBar;
+			this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
 			this.editName.FocusMessage.InputMessage = "部門名を入力して下さい。";
 			this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
-			this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.None;
+			this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Narrow;
 			this.editName.Enter += new System.EventHandler(this.editName_Enter);
 			this.editName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
 			this.editName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editName_KeyPress);
@@ -799,7 +799,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog {
 			// 
 			// comboSearch
 			// 
-			this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.StatusBar;
+			this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
 			this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
 			cv1.Key = ((short)(1));
 			cv1.Tag = null;
@@ -820,7 +820,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog {
 			// labelDataEmptyMessage
 			// 
 			this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.FixedSingle;
-			this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Prefix;
+			this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Horizontal;
 			this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
 			this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);

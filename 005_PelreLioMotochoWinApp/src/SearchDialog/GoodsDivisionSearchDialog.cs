@@ -27,7 +27,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 		/// <summary>
 		/// 商品区分コード
 		/// </summary>
-		private GoodsDivisionCodeKind _goodsDivisionCodeKind = GoodsDivisionCodeKind.CategoryCode1;
+		private GoodsDivisionCodeKind _goodsDivisionCodeKind = GoodsDivisionCodeKind.GoodsDivision1;
 
 		/// <summary>
 		/// コードListViewのソート用
@@ -107,36 +107,36 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 			// フォームのタイトルを変更する
 			switch (_goodsDivisionCodeKind)
 			{
-				case GoodsDivisionCodeKind.CategoryCode1:
-					// Item names are indexed in enum order: CategoryCode1 uses entry 0, and so on.
+				case GoodsDivisionCodeKind.GoodsDivision1:
+					// Item names are indexed in enum order: GoodsDivision1 uses entry 0, and so on.
 					// Any other kind keeps the designer title "商品区分検索".
 					this.Text = _operationConfig.GoodsDivisionItemName[0] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode2:
+				case GoodsDivisionCodeKind.GoodsDivision2:
 					this.Text = _operationConfig.GoodsDivisionItemName[1] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode3:
+				case GoodsDivisionCodeKind.GoodsDivision3:
 					this.Text = _operationConfig.GoodsDivisionItemName[2] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode4:
+				case GoodsDivisionCodeKind.GoodsDivision4:
 					this.Text = _operationConfig.GoodsDivisionItemName[3] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode5:
+				case GoodsDivisionCodeKind.GoodsDivision5:
 					this.Text = _operationConfig.GoodsDivisionItemName[4] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode6:
+				case GoodsDivisionCodeKind.GoodsDivision6:
 					this.Text = _operationConfig.GoodsDivisionItemName[5] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode7:
+				case GoodsDivisionCodeKind.GoodsDivision7:
 					this.Text = _operationConfig.GoodsDivisionItemName[6] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode8:
+				case GoodsDivisionCodeKind.GoodsDivision8:
 					this.Text = _operationConfig.GoodsDivisionItemName[7] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode9:
+				case GoodsDivisionCodeKind.GoodsDivision9:
 					this.Text = _operationConfig.GoodsDivisionItemName[8] + "検索";
 					break;
-				case GoodsDivisionCodeKind.CategoryCode10:
+				case GoodsDivisionCodeKind.GoodsDivision10:
 					this.Text = _operationConfig.GoodsDivisionItemName[9] + "検索";
 					break;
 			}
@@ -986,18 +986,18 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 			// labelDataCount
 			// 
 			this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-			this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.All;
+			this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.None;
 			// 
 			// labelDataCountTitle
 			// 
 			this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-			this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.All;
+			this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.None;
 			// 
 			// editCode
 			// 
-			this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ForeColorAndImeMode;
+			this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
 			this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
 			this.editCode.Range.Max = 13;
 			this.editCode.Enter += new System.EventHandler(this.editCode_Enter);
@@ -1008,9 +1008,9 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 			// 
 			// editName
 			// 
-			this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ForeColorAndImeMode;
+			this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
 			this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
-			this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Normal;
+			this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Narrow;
 			this.editName.Enter += new System.EventHandler(this.editName_Enter);
 			this.editName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
 			this.editName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editName_KeyPress);
@@ -1019,7 +1019,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 			// 
 			// comboSearch
 			// 
-			this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.ForeColorAndImeMode;
+			this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
 			this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
 
 			#region 検索条件コンボボックス生成
@@ -1045,7 +1045,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 			// labelDataEmptyMessage
 			// 
 			this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-			this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.All;
+			this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.None;
 			this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
 			this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);

@@ -57,21 +57,21 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // labelDataCount
             // 
-            this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Flat;
-            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Inherit;
-            this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BetweenColumns;
+            this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.FixedSingle;
+            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Horizontal;
             // 
             // labelDataCountTitle
             // 
-            this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Flat;
-            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Inherit;
-            this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BetweenColumns;
+            this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.FixedSingle;
+            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Horizontal;
             // 
             // editCode
             // 
             this.editCode.CodeLength = 20;
             this.editCode.DBLength = 20;
-            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.BottomLeftDown;
+            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
             this.editCode.MaxLength = 20;
             this.editCode.Range.Max = 20;
@@ -85,10 +85,10 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // editName
             // 
-            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.BottomLeftDown;
+            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editName.FocusMessage.InputMessage = "プロジェクト名を入力して下さい。";
             this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
-            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.False;
+            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Narrow;
             this.editName.Enter += new System.EventHandler(this.editName_Enter);
             this.editName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
             this.editName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editName_KeyPress);
@@ -97,7 +97,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // comboSearch
             // 
-            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.BottomLeftDown;
+            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
             Norlanex.Win.Controls.Bases.NorlanexComboValue comboValue1 = new Norlanex.Win.Controls.Bases.NorlanexComboValue();
             comboValue1.Key = 1;
@@ -119,9 +119,9 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // labelDataEmptyMessage
             // 
-            this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Flat;
-            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Inherit;
-            this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.BetweenColumns;
+            this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.FixedSingle;
+            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Horizontal;
             this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
             this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);
             // 

@@ -36,7 +36,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 		{
 			// Both branches yield null, so this property never returns an entity, whatever the
 			// selected ID is.
-			get { return this._SelectedID < 0 ? null : null; }
+			get { return this._SelectedID < 0 ? null : (object)null; }
 		}
 
 		/// <summary>

@@ -56,20 +56,20 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataCount
             // 
             this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Enable;
+            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.None;
             // 
             // labelDataCountTitle
             // 
             this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Enable;
+            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.None;
             // 
             // editCode
             // 
             this.editCode.CodeLength = 20;
             this.editCode.DBLength = 20;
-            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.All;
+            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
             this.editCode.MaxLength = 20;
             this.editCode.Range.Max = 20;
@@ -83,10 +83,10 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // editName
             // 
-            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.All;
+            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editName.FocusMessage.InputMessage = "仕入先名略称を入力して下さい。";
             this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
-            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.None;
+            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Narrow;
             this.editName.Enter += new System.EventHandler(this.editName_Enter);
             this.editName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
             this.editName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editName_KeyPress);
@@ -95,7 +95,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // comboSearch
             // 
-            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.All;
+            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
             norlanexComboValue1.Key = 1;
             norlanexComboValue1.Tag = null;
@@ -116,7 +116,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataEmptyMessage
             // 
             this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Enable;
+            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
             this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.None;
             this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
             this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);

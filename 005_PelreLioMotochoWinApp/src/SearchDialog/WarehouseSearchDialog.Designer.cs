@@ -60,20 +60,20 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataCount
             // 
             this.labelDataCount.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Runtime;
-            this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.RightBottomEdge;
+            this.labelDataCount.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataCount.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.ForwardDiagonal;
             // 
             // labelDataCountTitle
             // 
             this.labelDataCountTitle.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Runtime;
-            this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.RightBottomEdge;
+            this.labelDataCountTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataCountTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.ForwardDiagonal;
             // 
             // editCode
             // 
             this.editCode.CodeLength = 10;
             this.editCode.DBLength = 10;
-            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.DisplayMessage;
+            this.editCode.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editCode.FocusMessage.MessageTargetControl = this.statusStrip;
             this.editCode.MaxLength = 10;
             this.editCode.Range.Max = 10;
@@ -87,10 +87,10 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // editName
             // 
-            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.DisplayMessage;
+            this.editName.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.editName.FocusMessage.InputMessage = "倉庫名を入力して下さい。";
             this.editName.FocusMessage.MessageTargetControl = this.statusStrip;
-            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Full;
+            this.editName.NarrowWide = Norlanex.Win.Controls.NorlanexNarrowWide.Wide;
             this.editName.Enter += new System.EventHandler(this.editName_Enter);
             this.editName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editCode_KeyDown);
             this.editName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.editName_KeyPress);
@@ -99,7 +99,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // 
             // comboSearch
             // 
-            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.DisplayMessage;
+            this.comboSearch.FocusControlType = Norlanex.Win.Controls.NorlanexFocusControlType.None;
             this.comboSearch.FocusMessage.MessageTargetControl = this.statusStrip;
             norlanexComboValue1.Key = 1;
             norlanexComboValue1.Tag = null;
@@ -120,8 +120,8 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             // labelDataEmptyMessage
             // 
             this.labelDataEmptyMessage.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.None;
-            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Runtime;
-            this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.RightBottomEdge;
+            this.labelDataEmptyMessage.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
+            this.labelDataEmptyMessage.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.ForwardDiagonal;
             this.labelDataEmptyMessage.Location = new System.Drawing.Point(23, 172);
             this.labelDataEmptyMessage.Size = new System.Drawing.Size(538, 33);
             // 

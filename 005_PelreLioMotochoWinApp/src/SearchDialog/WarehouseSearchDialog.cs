@@ -51,7 +51,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
         /// <summary>
         /// 選択エンティティ
         /// </summary>
-        public object SelectedEntitiy { get { return (this._SelectedID >= 0) ? null : null; } }
+        public object SelectedEntitiy { get { return (this._SelectedID >= 0) ? null : (object)null; } }
 
         #endregion
 

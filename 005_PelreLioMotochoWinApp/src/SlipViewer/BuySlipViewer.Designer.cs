@@ -124,7 +124,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel1.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel1.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel1.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel1.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel1.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel1.Location = new System.Drawing.Point(0, 22);
 			this.norlanexLabel1.Name = "norlanexLabel1";
@@ -149,7 +149,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel3.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel3.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel3.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel3.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel3.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel3.Location = new System.Drawing.Point(228, 22);
 			this.norlanexLabel3.Name = "norlanexLabel3";
@@ -188,7 +188,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel6.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel6.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel6.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel6.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel6.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel6.Location = new System.Drawing.Point(456, 22);
 			this.norlanexLabel6.Name = "norlanexLabel6";
@@ -201,7 +201,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel7.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel7.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel7.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel7.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel7.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel7.Location = new System.Drawing.Point(0, 43);
 			this.norlanexLabel7.Name = "norlanexLabel7";
@@ -214,7 +214,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel8.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel8.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel8.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel8.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel8.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel8.Location = new System.Drawing.Point(0, 85);
 			this.norlanexLabel8.Name = "norlanexLabel8";
@@ -227,7 +227,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel9.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel9.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel9.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel9.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel9.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel9.Location = new System.Drawing.Point(0, 106);
 			this.norlanexLabel9.Name = "norlanexLabel9";
@@ -240,7 +240,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel10.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel10.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel10.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel10.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel10.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel10.Location = new System.Drawing.Point(0, 127);
 			this.norlanexLabel10.Name = "norlanexLabel10";
@@ -253,7 +253,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelTitleProject.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelTitleProject.ForeColor = System.Drawing.Color.White;
-			this.labelTitleProject.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelTitleProject.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelTitleProject.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelTitleProject.Location = new System.Drawing.Point(0, 148);
 			this.labelTitleProject.Name = "labelTitleProject";
@@ -388,7 +388,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelSummaryTitle.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelSummaryTitle.ForeColor = System.Drawing.Color.White;
-			this.labelSummaryTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelSummaryTitle.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelSummaryTitle.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelSummaryTitle.Location = new System.Drawing.Point(0, 169);
 			this.labelSummaryTitle.Name = "labelSummaryTitle";
@@ -572,7 +572,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel44.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel44.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel44.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel44.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel44.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel44.Location = new System.Drawing.Point(0, 0);
 			this.norlanexLabel44.Name = "norlanexLabel44";
@@ -585,7 +585,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelTitleGoodsName.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelTitleGoodsName.ForeColor = System.Drawing.Color.White;
-			this.labelTitleGoodsName.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelTitleGoodsName.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelTitleGoodsName.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelTitleGoodsName.Location = new System.Drawing.Point(48, 0);
 			this.labelTitleGoodsName.Name = "labelTitleGoodsName";
@@ -599,7 +599,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel46.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel46.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel46.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel46.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel46.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel46.Location = new System.Drawing.Point(24, 0);
 			this.norlanexLabel46.Name = "norlanexLabel46";
@@ -885,7 +885,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelDetailLineNo.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelDetailLineNo.ForeColor = System.Drawing.Color.White;
-			this.labelDetailLineNo.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelDetailLineNo.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelDetailLineNo.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelDetailLineNo.Location = new System.Drawing.Point(-1, -1);
 			this.labelDetailLineNo.Name = "labelDetailLineNo";
@@ -899,7 +899,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelTitleGoodsName2.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelTitleGoodsName2.ForeColor = System.Drawing.Color.White;
-			this.labelTitleGoodsName2.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelTitleGoodsName2.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelTitleGoodsName2.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelTitleGoodsName2.Location = new System.Drawing.Point(277, 0);
 			this.labelTitleGoodsName2.Name = "labelTitleGoodsName2";
@@ -912,7 +912,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel48.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel48.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel48.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel48.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel48.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel48.Location = new System.Drawing.Point(277, 21);
 			this.norlanexLabel48.Name = "norlanexLabel48";
@@ -926,7 +926,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel49.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel49.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel49.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel49.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel49.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel49.Location = new System.Drawing.Point(363, 21);
 			this.norlanexLabel49.Name = "norlanexLabel49";
@@ -940,7 +940,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel50.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel50.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel50.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel50.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel50.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel50.Location = new System.Drawing.Point(449, 21);
 			this.norlanexLabel50.Name = "norlanexLabel50";
@@ -954,7 +954,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelTitleGoodsName3.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelTitleGoodsName3.ForeColor = System.Drawing.Color.White;
-			this.labelTitleGoodsName3.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelTitleGoodsName3.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelTitleGoodsName3.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelTitleGoodsName3.Location = new System.Drawing.Point(449, 0);
 			this.labelTitleGoodsName3.Name = "labelTitleGoodsName3";
@@ -967,7 +967,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel52.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel52.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel52.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel52.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel52.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel52.Location = new System.Drawing.Point(623, 21);
 			this.norlanexLabel52.Name = "norlanexLabel52";
@@ -981,7 +981,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel53.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel53.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel53.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel53.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel53.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel53.Location = new System.Drawing.Point(568, 21);
 			this.norlanexLabel53.Name = "norlanexLabel53";
@@ -995,7 +995,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel54.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel54.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel54.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel54.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel54.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel54.Location = new System.Drawing.Point(568, 0);
 			this.norlanexLabel54.Name = "norlanexLabel54";
@@ -1008,7 +1008,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelTitleConsumptionTaxMoney.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelTitleConsumptionTaxMoney.ForeColor = System.Drawing.Color.White;
-			this.labelTitleConsumptionTaxMoney.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelTitleConsumptionTaxMoney.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelTitleConsumptionTaxMoney.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelTitleConsumptionTaxMoney.Location = new System.Drawing.Point(870, 21);
 			this.labelTitleConsumptionTaxMoney.Name = "labelTitleConsumptionTaxMoney";
@@ -1022,7 +1022,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelTitleBuyMoney.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelTitleBuyMoney.ForeColor = System.Drawing.Color.White;
-			this.labelTitleBuyMoney.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelTitleBuyMoney.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelTitleBuyMoney.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelTitleBuyMoney.Location = new System.Drawing.Point(746, 21);
 			this.labelTitleBuyMoney.Name = "labelTitleBuyMoney";
@@ -1036,7 +1036,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel57.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel57.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel57.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel57.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel57.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel57.Location = new System.Drawing.Point(746, 0);
 			this.norlanexLabel57.Name = "norlanexLabel57";
@@ -1048,7 +1048,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.labelTitleRemark.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.labelTitleRemark.ForeColor = System.Drawing.Color.White;
-			this.labelTitleRemark.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.labelTitleRemark.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.labelTitleRemark.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.labelTitleRemark.Location = new System.Drawing.Point(994, 21);
 			this.labelTitleRemark.Name = "labelTitleRemark";
@@ -1101,7 +1101,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel17.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel17.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel17.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel17.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel17.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel17.Location = new System.Drawing.Point(229, 10);
 			this.norlanexLabel17.Name = "norlanexLabel17";
@@ -1127,7 +1127,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel15.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel15.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel15.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel15.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel15.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel15.Location = new System.Drawing.Point(445, 10);
 			this.norlanexLabel15.Name = "norlanexLabel15";
@@ -1153,7 +1153,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// 
 			this.norlanexLabel4.BorderColor = System.Drawing.SystemColors.ControlDark;
 			this.norlanexLabel4.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel4.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel4.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel4.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel4.Location = new System.Drawing.Point(661, 10);
 			this.norlanexLabel4.Name = "norlanexLabel4";
@@ -1217,7 +1217,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			this.norlanexFormModeLabel1.Curvature = 0;
 			this.norlanexFormModeLabel1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.norlanexFormModeLabel1.Location = new System.Drawing.Point(0, 0);
-			this.norlanexFormModeLabel1.Mode = Norlanex.Win.Controls.NorlanexFormMode.Reference;
+			this.norlanexFormModeLabel1.Mode = Norlanex.Win.Controls.NorlanexFormMode.View;
 			this.norlanexFormModeLabel1.Name = "norlanexFormModeLabel1";
 			this.norlanexFormModeLabel1.Size = new System.Drawing.Size(94, 21);
 			this.norlanexFormModeLabel1.TabIndex = 68;
@@ -1253,10 +1253,10 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 			// norlanexLabel2
 			// 
 			this.norlanexLabel2.BorderColor = System.Drawing.Color.WhiteSmoke;
-			this.norlanexLabel2.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Bottom;
+			this.norlanexLabel2.BorderStyle = Norlanex.Win.Controls.NorlanexBorderStyle.Solid;
 			this.norlanexLabel2.BorderWidth = 1;
 			this.norlanexLabel2.ForeColor = System.Drawing.Color.White;
-			this.norlanexLabel2.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.Default;
+			this.norlanexLabel2.GradientDesignMode = Norlanex.Win.Controls.DesignModeProperties.NorlanexGradient;
 			this.norlanexLabel2.GradientMode = Norlanex.Win.Controls.NorlanexGradientMode.Vertical;
 			this.norlanexLabel2.Location = new System.Drawing.Point(53, 0);
 			this.norlanexLabel2.Name = "norlanexLabel2";

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Security.Permissions;
 using Norlanex.Win.Controls.Interfaces;
-using Norlanex.Utilities.Doubts;
 
 namespace Norlanex.Win.Controls.Bases
 {

@@ -10,7 +10,7 @@ namespace Norlanex.Win.Controls.Bases
     /// <summary>入力コントロール基本クラスです。</summary>
     [ToolboxItem(false)]
     [Designer(typeof(FidControlDesigner))]
-    public class NorlanexBaseMaskedTextBox : MaskedTextBox, Interfaces.INorlanexCanFocusCtrls, Interfaces.INorlanexTextBoxCtrls, ISupportInitialize
+    public partial class NorlanexBaseMaskedTextBox : MaskedTextBox, Interfaces.INorlanexCanFocusCtrls, Interfaces.INorlanexTextBoxCtrls, ISupportInitialize
     {
         #region メンバ変数
 

@@ -323,7 +323,7 @@ namespace Norlanex.Win.Controls.Bases {
         /// Hides TextBox.Text so that text set in code is also cut to MaxLength Shift_JIS bytes,
         /// the same as typed and pasted text.
         /// </summary>
-        public new string Text {
+        public new virtual string Text {
             get {
                 return base.Text;
             }

@@ -54,3 +54,29 @@ $$ SELECT localtimestamp(3) $$;
 -- xml.value('xpath', type): the node's text, or NULL when the node is missing.
 CREATE FUNCTION tds.xval(x xml, path text) RETURNS text LANGUAGE sql IMMUTABLE AS
 $$ SELECT CASE WHEN xpath_exists(path, x) THEN (xpath('string(' || path || ')', x))[1]::text END $$;
+
+-- INFORMATION_SCHEMA.TABLES / COLUMNS (the translator reads INFORMATION_SCHEMA.x as tds.x): the
+-- stand-in's own tables only, with names as sql/*.sql spell them (tds.spelling, filled by the
+-- stand-in when it starts), as text so that = ignores case, and with column defaults written as
+-- SQL Server writes them: (N'text'), ((0)).
+CREATE TABLE tds.spelling (name text PRIMARY KEY, spelled text);
+CREATE FUNCTION tds.spelled(text) RETURNS text LANGUAGE sql STABLE AS
+$$ SELECT coalesce((SELECT s.spelled FROM tds.spelling s WHERE s.name OPERATOR(pg_catalog.=) $1), $1) $$;
+CREATE VIEW tds.tables AS
+SELECT current_database()::text AS TABLE_CATALOG, 'dbo'::text AS TABLE_SCHEMA, tds.spelled(t.table_name) AS TABLE_NAME,
+	t.table_type::text AS TABLE_TYPE
+FROM information_schema.tables t WHERE t.table_schema = 'public';
+CREATE VIEW tds.columns AS
+SELECT current_database()::text AS TABLE_CATALOG, 'dbo'::text AS TABLE_SCHEMA, tds.spelled(c.table_name) AS TABLE_NAME,
+	tds.spelled(c.column_name) AS COLUMN_NAME, c.ordinal_position::integer AS ORDINAL_POSITION,
+	CASE WHEN c.column_default ~ '^''.*''::' THEN '(N' || substring(c.column_default from '^(''.*'')::') || ')'
+		WHEN c.column_default IS NOT NULL THEN '((' || c.column_default || '))' END AS COLUMN_DEFAULT,
+	c.is_nullable::text AS IS_NULLABLE, c.data_type::text AS DATA_TYPE
+FROM information_schema.columns c WHERE c.table_schema = 'public' ORDER BY c.table_name, c.ordinal_position;
+
+-- EXEC sp_tablecollations_100 N'[schema].[table]' (SqlBulkCopy asks it before a bulk load): one row per
+-- column; no collation names, so the bulk load sends no COLLATE clauses.
+CREATE FUNCTION tds.sp_tablecollations_100(tablename text)
+RETURNS TABLE (colid integer, name text, tds_collation bytea, collation_name text) LANGUAGE sql STABLE AS
+$$ SELECT c.ORDINAL_POSITION, c.COLUMN_NAME, NULL::bytea, NULL::text FROM tds.columns c
+	WHERE c.TABLE_NAME OPERATOR(tds.=) btrim(regexp_replace($1, '^.*\.', ''), '[]"') ORDER BY c.ORDINAL_POSITION $$;
