@@ -79,7 +79,7 @@ namespace PelreLio.Motocho.Win.App
                             drow.Cells[ColumnEntityCode.Index].Value = cx.EntityCode;
                             // Dates are shown in Western or era form depending on each company
                             // area's own display setting, not this dialog's.
-                            if (cx.CorpData.EraIndicate == EraIndicateType.Western)
+                            if (cx.CorpData.EraIndicate == EraIndicateType.ChristianEra)
                             {
                                 drow.Cells[ColumnPeriodStartDate.Index].Value = ((NorlanexFullDateTime)(NorlanexDate)cx.CorpData.PeriodStartDate).ToString("YY年MMM月ddd日");
                             }
@@ -97,7 +97,7 @@ namespace PelreLio.Motocho.Win.App
                             // 検索開始日と終了日が入っていたら
                             if (MotochoWinApp.ConnectDatabaseSetting.SubDatabaseID[subInx].SearchStartDate != null)
                             {
-                                if (cx.CorpData.EraIndicate == EraIndicateType.Western)
+                                if (cx.CorpData.EraIndicate == EraIndicateType.ChristianEra)
                                 {
                                     startDate = ((NorlanexFullDateTime)(NorlanexDate)MotochoWinApp.ConnectDatabaseSetting.SubDatabaseID[subInx].SearchStartDate.Value).ToString("YY年MMM月ddd日");
                                 }
@@ -108,7 +108,7 @@ namespace PelreLio.Motocho.Win.App
                             }
                             if (MotochoWinApp.ConnectDatabaseSetting.SubDatabaseID[subInx].SearchEndDate != null)
                             {
-                                if (cx.CorpData.EraIndicate == EraIndicateType.Western)
+                                if (cx.CorpData.EraIndicate == EraIndicateType.ChristianEra)
                                 {
                                     endDate = ((NorlanexFullDateTime)(NorlanexDate)MotochoWinApp.ConnectDatabaseSetting.SubDatabaseID[subInx].SearchEndDate.Value).ToString("YY年MMM月ddd日");
                                 }
@@ -184,7 +184,7 @@ namespace PelreLio.Motocho.Win.App
                     drow.Cells[ColumnDatabaseID.Index].Tag = corpList.SelectedCorpDatabaseContext;
                     drow.Cells[ColumnEntityCode.Index].Value = corpList.SelectedCorpDatabaseContext.EntityCode;
 
-                    if (corpList.SelectedCorpDatabaseContext.CorpData.EraIndicate == EraIndicateType.Western)
+                    if (corpList.SelectedCorpDatabaseContext.CorpData.EraIndicate == EraIndicateType.ChristianEra)
                     {
                         drow.Cells[ColumnPeriodStartDate.Index].Value = ((NorlanexFullDateTime)(NorlanexDate)corpList.SelectedCorpDatabaseContext.CorpData.PeriodStartDate).ToString("YY年MMM月ddd日");
                     }
@@ -312,7 +312,7 @@ namespace PelreLio.Motocho.Win.App
                 // 検索開始日と終了日が入っていたら
                 if (frm.SearchStartDate != null)
                 {
-                    if (cx.CorpData.EraIndicate == EraIndicateType.Western)
+                    if (cx.CorpData.EraIndicate == EraIndicateType.ChristianEra)
                     {
                         startDate = ((NorlanexFullDateTime)(NorlanexDate)frm.SearchStartDate.Value).ToString("YY年MMM月ddd日");
                     }
@@ -323,7 +323,7 @@ namespace PelreLio.Motocho.Win.App
                 }
                 if (frm.SearchEndDate != null)
                 {
-                    if (cx.CorpData.EraIndicate == EraIndicateType.Western)
+                    if (cx.CorpData.EraIndicate == EraIndicateType.ChristianEra)
                     {
                         endDate = ((NorlanexFullDateTime)(NorlanexDate)frm.SearchEndDate.Value).ToString("YY年MMM月ddd日");
                     }

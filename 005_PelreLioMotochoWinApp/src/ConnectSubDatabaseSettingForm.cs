@@ -49,9 +49,9 @@ namespace PelreLio.Motocho.Win.App
 
             labelEntityName1.Text = _EntityName1;
             labelEntityName2.Text = _EntityName2;
-            // The Western-year format is used only for DotNetCultureInfo. Every other setting
+            // The Western-year format is used only for ChristianEra. Every other setting
             // shows the Japanese era format.
-            if (EraIndicate == EraIndicateType.DotNetCultureInfo)
+            if (EraIndicate == EraIndicateType.ChristianEra)
             {
                 labelAccountingPeriod.Text = ((NorlanexFullDateTime)(_PeriodStartDate.HasValue ? (NorlanexDateTime)_PeriodStartDate.Value : null)).ToString("YY年MM月dd日") + " ～ " + ((NorlanexFullDateTime)(_PeriodEndDate.HasValue ? (NorlanexDateTime)_PeriodEndDate.Value : null)).ToString("YY年MM月dd日");
                 labelInputStartMonth.Text = ((NorlanexFullDateTime)(NorlanexDateTime)_InputStartMonth).ToString("YY年MM月dd日");

@@ -37,27 +37,27 @@ namespace PelreLio.Motocho.Win.App
         // 元帳上手で選択された会社の和暦は西暦指定
         public EraIndicateType EraIndicate { get; set; }
         /// <summary>
-        /// The date formats depend on EraIndicate. Only Seireki gives the Western-year form; any
+        /// The date formats depend on EraIndicate. Only ChristianEra gives the Western-year form; any
         /// other value gives the era form.
         /// </summary>
         public string ShortDateFormat
         {
-            get { return (EraIndicate == EraIndicateType.Seireki) ? "yy/MM/dd" : "ee/MM/dd"; }
+            get { return (EraIndicate == EraIndicateType.ChristianEra) ? "yy/MM/dd" : "ee/MM/dd"; }
         }
 
         public string LongDateFormat
         {
-            get { return (EraIndicate == EraIndicateType.Seireki) ? "YY/MM/dd" : "gee/MM/dd"; }
+            get { return (EraIndicate == EraIndicateType.ChristianEra) ? "YY/MM/dd" : "gee/MM/dd"; }
         }
 
         public string ShortDateFormatJP
         {
-            get { return (EraIndicate == EraIndicateType.Seireki) ? "yy年MM月dd日" : "ee年MM月dd日"; }
+            get { return (EraIndicate == EraIndicateType.ChristianEra) ? "yy年MM月dd日" : "ee年MM月dd日"; }
         }
 
         public string LongDateFormatJP
         {
-            get { return (EraIndicate == EraIndicateType.Seireki) ? "YY年MM月dd日" : "gggeee年MM月dd日"; }
+            get { return (EraIndicate == EraIndicateType.ChristianEra) ? "YY年MM月dd日" : "gggeee年MM月dd日"; }
         }
 
         // 起動時に指定されたフォルダ
@@ -103,7 +103,7 @@ namespace PelreLio.Motocho.Win.App
 
             // Starts with Western years until startup reads the company's own calendar setting
             // from its operation data.
-            EraIndicate = EraIndicateType.Seireki;
+            EraIndicate = EraIndicateType.ChristianEra;
 
             // 起動フォルダ取得
             Assembly assembly = Assembly.GetEntryAssembly();

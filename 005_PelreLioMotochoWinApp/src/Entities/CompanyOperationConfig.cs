@@ -561,7 +561,7 @@ namespace PelreLio.Motocho.Win.App.Entities
 			//仕入先区分桁数(4固定)
 			this.TheNoOfSupplierDivisionCodeFigure = new int[]{4, 4, 4, 4, 4, 4, 4, 4, 4, 4};
 			//年号表示形式
-			this.EraIndicate = EraIndicateType.AD;
+			this.EraIndicate = EraIndicateType.ChristianEra;
 			//商品コード２～５ 機能使用設定
 			this.ConfigSubCode1 = GoodsCodeType.NoUse;
 			// Every feature switch defaults to off, so a new or cleared configuration enables no

@@ -100,7 +100,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
             builder.OrderBy = this._codeColumn + " ASC";
             if (searchType == SearchItems.Name)
             {
-                builder.AddWhereAnd.Like("GoodsName1", this.editName.Text);
+                builder.Where = "WHERE GoodsName1 LIKE '%' + @Name + '%'";
             }
 
             try
@@ -109,8 +109,9 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
                 {
                     connection.Open();
                     using (SqlCommand command = new SqlCommand(builder.ToSQL(), connection))
-                    using (SqlDataReader reader = command.ExecuteReader())
                     {
+                        command.Parameters.AddWithValue("@Name", this.editName.Text);
+                        SqlDataReader reader = command.ExecuteReader();
                         while (reader.Read())
                         {
                             ListViewItem item = new ListViewItem(NorlanexCodeConvert.DBFormat(SqlLib.GetSqlDataRederFieldString(reader[1]), this.editCode.CodeLength));

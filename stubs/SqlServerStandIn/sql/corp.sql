@@ -22,7 +22,7 @@ CREATE TABLE tbProject (ProjectID int PRIMARY KEY, ProjectCode varchar(10), Proj
 CREATE TABLE tbSA_CorpBankBasic (CorpBankID int PRIMARY KEY, CorpBankCode varchar(4), CorpBankName varchar(40));
 CREATE TABLE tbCreditCompany (CreditCompanyID int PRIMARY KEY, CreditCompanyCode varchar(10), Abbreviation varchar(40), CreditCompanyName1 varchar(60), CreditCompanyName2 varchar(60), CodeContext smallint DEFAULT 0);
 CREATE TABLE tbWarehouse (WarehouseID int PRIMARY KEY, WarehouseCode varchar(10), WarehouseName varchar(40), CodeContext smallint DEFAULT 0);
-CREATE TABLE tbGoods (GoodsID int PRIMARY KEY, GoodsCode varchar(20), GoodsSubCode1 varchar(20), GoodsSubCode2 varchar(20), GoodsSubCode3 varchar(20), GoodsSubCode4 varchar(20), PrintingCode varchar(20), CodeContext smallint DEFAULT 0);
+CREATE TABLE tbGoods (GoodsID int PRIMARY KEY, GoodsCode varchar(20), GoodsSubCode1 varchar(20), GoodsSubCode2 varchar(20), GoodsSubCode3 varchar(20), GoodsSubCode4 varchar(20), PrintingCode varchar(20), CodeContext smallint DEFAULT 0, GoodsName1 varchar(60));
 CREATE TABLE tbDivisionCustomerRelation (CustomerID int, CategoryID int);
 CREATE TABLE tbDivisionSupplierRelation (SupplierID int, CategoryID int);
 CREATE TABLE tbDivisionGoodsRelation (GoodsID int, CategoryID int);
@@ -83,6 +83,9 @@ INSERT INTO tbCM_CorpOperationConfig VALUES ('<ZENVIVOXmlConfig><Config><Factor 
 INSERT INTO tbSA_CorpOperationConfig VALUES ('<ZENVIVOXmlConfig><Config><Factor UsingGoodsCodeAcceptOrderSlip="1" UsingGoodsCodeSalesSlip="1" UsingGoodsCodeOrderSlip="1" UsingGoodsCodeBuySlip="2" HonorificTitle1="様" HonorificTitle2="御中" HonorificTitle3="殿" HonorificTitle4="先生" IndicateMethodOfSlipNo="1" IndicateMethodOfBillPayNo="1" IndicateMethodOfGoodsCode="0" GoodsDivisionCount="3" CustomerDivisionCount="2" SupplierDivisionCount="2" GoodsDivision1ItemName="商品分類" GoodsDivision2ItemName="ブランド" GoodsDivision3ItemName="シーズン" CustomerDivision1ItemName="地区" CustomerDivision2ItemName="業種" SupplierDivision1ItemName="地区" SupplierDivision2ItemName="仕入形態" ConfigUseSubCode1="1" ConfigUseGoodsName2="1" ConfigUseGoodsName3="1" ConfigUseTheNoOfInclude2="1" ConfigUseProjectOfSalesSlip="1" ConfigUseProjectOfBuySlip="1" ConfigUseDetailRemarkOfSalesSlip="1" ConfigUseDetailRemarkOfBuySlip="1" ConfigSummaryCountOfSalesSlip="3" ConfigSummaryCountOfBuySlip="2" ManageWarehouse="1" ManageLocationInfo="0" ManageLot="0" GoodsPriceTaxEntryType="1" UnitCostPriceTaxEntryType="1" ProcessFractionCompositeGoodsMoney="3" ProcessFractionGoodsUnitPrice="2" ProcessFractionPartsMoney="3" ProcessFractionQuantity="2" ProcessFractionSalesPrice="3" ProcessFractionStocksMoney="3" ProcessFractionTransferToOtherWarehouseMoney="3"/></Config></ZENVIVOXmlConfig>');
 INSERT INTO tbSA_Division VALUES (1000, '地区'), (1001, '業種'), (2000, '地区'), (2001, '仕入形態'),
 	(3000, '商品分類'), (3001, 'ブランド'), (3002, 'シーズン'), (4000, '倉庫分類'), (5000, '担当者分類');
+-- The suite keeps ten division items per kind (1000-1009, 2000-2009, 3000-3009).
+INSERT INTO tbSA_Division SELECT k * 1000 + n, CASE k WHEN 1 THEN '得意先' WHEN 2 THEN '仕入先' ELSE '商品' END || '区分' || (n + 1)
+	FROM generate_series(1, 3) k, generate_series(0, 9) n WHERE k * 1000 + n NOT IN (SELECT DivisionID FROM tbSA_Division);
 INSERT INTO tbMasterAppellation VALUES (1, '部門', '部門'), (2, '案件', 'プロジェクト');
 INSERT INTO tbSalesAppellation VALUES (5, 'JANコード', 'サブコード1'), (6, 'サブコード2', 'サブコード2'), (10, '規格', '商品名2'),
 	(11, '色', '商品名3'), (15, '入数', '入数'), (16, '小入数', '入数2'), (17, '箱数', '箱数'), (18, '有効期限', 'ロット有効期限');

@@ -63,3 +63,6 @@ INSERT INTO tbBuySlipDetail VALUES
 (3, 2, 1, 0, 2, 3, 2, 3, 4, 0, 7, 0, 0, 'Actuator AX-100', NULL, NULL, NULL, NULL, NULL, 'GP-7781',
  0, 0, 0, 4, 'pcs', 1800, 7200, 720, 1, 1, 1, 1, 'Air freight', 0, 0, 0, 0, 0, 0, 0, 1, 0);
 INSERT INTO tbBuySlipSupplierChargePerson VALUES (1, '北村 一郎'), (2, 'Mary Brown');
+
+-- Goods names as the slips name them.
+UPDATE tbGoods g SET GoodsName1 = (SELECT min(d.GoodsName1) FROM tbSalesSlipDetail d WHERE d.GoodsID = g.GoodsID);

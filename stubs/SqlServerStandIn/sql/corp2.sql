@@ -37,3 +37,6 @@ INSERT INTO tbBuySlipDetail VALUES
 (1, 1, 1, 0, 1, 2, 1, 2, 3, 0, 2, 0, 0, '配電盤', NULL, NULL, NULL, NULL, NULL, 'PS-100',
  0, 0, 0, 1, '台', 18000, 18000, 1800, 1, 1, 1, 1, NULL, 0, 0, 0, 0, 0, 0, 0, 1, 0);
 INSERT INTO tbBuySlipSupplierChargePerson VALUES (1, 'Ken Ito');
+
+-- Goods names as the slips name them.
+UPDATE tbGoods g SET GoodsName1 = (SELECT min(d.GoodsName1) FROM tbSalesSlipDetail d WHERE d.GoodsID = g.GoodsID);
