@@ -147,6 +147,7 @@ namespace PelreLio.Motocho.Win.App
             this.listViewPatterns.UseCompatibleStateImageBehavior = false;
             this.listViewPatterns.View = System.Windows.Forms.View.Details;
             this.listViewPatterns.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewPatterns_MouseDoubleClick);
+            this.listViewPatterns.SelectedIndexChanged += new System.EventHandler(this.gridPatterns_SelectionChanged);
             // 
             // columnHeader1
             // 

@@ -23,7 +23,7 @@ namespace Norlanex.Tests.BugyoSalesData
             Assert.Equal("案件", config.ProjectItemName);
             Assert.Equal("JANコード", config.SubCode1ItemName);
             Assert.Equal("規格", config.GoodsName2ItemName);
-            Assert.Equal(new[] { "商品分類", "ブランド", "シーズン" }, config.GoodsDivisionItemName);
+            Assert.Equal(new[] { "商品分類", "ブランド", "シーズン", "商品区分4" }, config.GoodsDivisionItemName.Take(4));
         }
 
         [Fact]
@@ -53,9 +53,9 @@ namespace Norlanex.Tests.BugyoSalesData
         {
             CorpOperationConfig_SA config = new CorpOperationConfig_SA(StandIn.Corp("ZENVIVO1SC0001"));
 
-            Assert.Equal(new[] { 1000, 1001 }, config.CustomerDivisionItemID);
-            Assert.Equal(new[] { 2000, 2001 }, config.SupplierDivisionItemID);
-            Assert.Equal(new[] { 3000, 3001, 3002 }, config.GoodsDivisionItemID);
+            Assert.Equal(Enumerable.Range(1000, 10), config.CustomerDivisionItemID);
+            Assert.Equal(Enumerable.Range(2000, 10), config.SupplierDivisionItemID);
+            Assert.Equal(Enumerable.Range(3000, 10), config.GoodsDivisionItemID);
             Assert.Equal(4000, config.WarehouseDivisionItemID);
             Assert.Equal("担当者分類", config.ChargePersonDivisionItemName);
         }
