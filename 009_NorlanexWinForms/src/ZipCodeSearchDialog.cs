@@ -32,7 +32,7 @@ namespace Norlanex.Win.Forms
         /// <summary>
         /// フォームの状態
         /// </summary>
-        private class FormProperty
+        public class FormProperty
         {
             public Point Location { get; set; }
             public bool Prefectures { get; set; }
@@ -275,7 +275,7 @@ namespace Norlanex.Win.Forms
 						SELECT TOP 1 *
 						  FROM Posts
 						 WHERE ((PostCode1 + PostCode2) < @search)
-						ORDER BY PostCode1, PostCode2 DESC";
+						ORDER BY PostCode1 DESC, PostCode2 DESC";
                     break;
                 case ZipCodeSearchMode.Address:
                     // This is a substring match over the whole joined address, so a prefecture,
