@@ -28,6 +28,8 @@ namespace Norlanex.Tests.WinForms
         [Fact]
         public void CodeAndAddressSearchesPickAResultAndTheWindowSettingsAreKept()
         {
+            // A first use: no window settings saved yet (the dialog builds this path itself).
+            System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Norlanex\Common\ZipCodeSearchDialog.xml");
             ZipCodeSearchDialog dialog = new ZipCodeSearchDialog(Connection);
             dialog.InputCode = "100";
             dialog.Show();
