@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Norlanex.Bugyo.Connection;
 using Norlanex.Bugyo.Sales.Data;
@@ -256,6 +257,14 @@ namespace PelreLio.Motocho.Win.App
                 // GetClipboardContent reflects only the selected cells, so when not all rows were
                 // chosen the user's current selection decides what is copied.
                 DataObject tempData = gridResult.GetClipboardContent();
+                // Mono copies the hidden columns too, in Columns order and after an empty row-header cell: take the shown columns as .NET does
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    var columns = gridResult.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                    var lines = new List<string> { string.Join("\t", columns.Select(c => c.HeaderText)) };
+                    lines.AddRange(gridResult.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => string.Join("\t", columns.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)))));
+                    tempData = new DataObject(DataFormats.Text, string.Join("\r\n", lines));
+                }
 
                 //小計行を含まないクリップボードにする
                 DataObject temp2Data = new DataObject();

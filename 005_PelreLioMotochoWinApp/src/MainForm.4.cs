@@ -50,6 +50,10 @@ namespace PelreLio.Motocho.Win.App {
         private DataGridViewColumn GetFrozenColumn() {
             // Returns the rightmost column that is both frozen and visible, or null when no
             // visible column is frozen.
+            // Mono leaves Frozen out of a column's State, so the state filter finds nothing there: read the Frozen flags.
+            if (Type.GetType("Mono.Runtime") != null) {
+                return this.gridResult.Columns.Cast<DataGridViewColumn>().Where(c => c.Frozen && c.Visible).OrderBy(c => c.DisplayIndex).LastOrDefault();
+            }
             return this.gridResult.Columns.GetLastColumn(DataGridViewElementStates.Frozen | DataGridViewElementStates.Visible, DataGridViewElementStates.None);
         }
 
@@ -60,6 +64,10 @@ namespace PelreLio.Motocho.Win.App {
         private void FrozenColumn(int columnIndex) {
             // 現在固定されている列を確認。
             DataGridViewColumn frozenLastColumn = this.gridResult.Columns.GetLastColumn(DataGridViewElementStates.Frozen | DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            if (mono) {
+                frozenLastColumn = this.GetFrozenColumn();
+            }
 
             // 固定列なし。
             if (frozenLastColumn == null) {
@@ -76,6 +84,9 @@ namespace PelreLio.Motocho.Win.App {
             //「固定列を解除」処理
             // 固定されている先頭列を取得し、その列から固定を解除する。
             DataGridViewColumn frozenFirstColumn = this.gridResult.Columns.GetFirstColumn(DataGridViewElementStates.Frozen | DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+            if (mono) {
+                frozenFirstColumn = this.gridResult.Columns.Cast<DataGridViewColumn>().Where(c => c.Frozen && c.Visible).OrderBy(c => c.DisplayIndex).First();
+            }
             // With any column already frozen, the call unfreezes instead, whichever column was
             // clicked. Unfreezing the first frozen column also unfreezes the ones to its right.
             // The divider is then cleared on the old last frozen column.

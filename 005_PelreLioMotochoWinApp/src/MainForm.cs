@@ -367,6 +367,18 @@ namespace PelreLio.Motocho.Win.App
 		public MainForm()
 		{
 			InitializeComponent();
+			// Mono registers a menu shortcut (F5/F8/F11/F12) only when ShortcutKeys is set on an item already laid out on its strip
+			if (Type.GetType("Mono.Runtime") != null) {
+				this.menuStrip.PerformLayout();
+				foreach (ToolStripItem item in this.menuStrip.Items) {
+					ToolStripMenuItem menuItem = item as ToolStripMenuItem;
+					if (menuItem != null && menuItem.ShortcutKeys != Keys.None) {
+						Keys keys = menuItem.ShortcutKeys;
+						menuItem.ShortcutKeys = Keys.None;
+						menuItem.ShortcutKeys = keys;
+					}
+				}
+			}
 			var connectionString = MotochoWinApp.AppContainer.ResourceConnectionString;
 			corpDatabaseUtilities = new CorpDatabaseUtilities(connectionString);
 			fontSetting(Settings.Default.FontSetting);

@@ -44,6 +44,11 @@ namespace PelreLio.Motocho.Win.App
         {
             NorlanexCheckBox box;
             this.InitializeComponent();
+            // Mono sizes an AutoSize form by the one-column height of the top-down list and pushes the buttons off screen: keep the designed size
+            if (Type.GetType("Mono.Runtime") != null) {
+                base.AutoSize = false;
+                this.flowLayoutPanelData.AutoSize = false;
+            }
             this._grid = grid;
             this._originalGrid = new NorlanexDataGridView();
             this.labelPatternName.Text = string.Format("パターン{0}", this._patternName[patternNo]);
@@ -52,6 +57,10 @@ namespace PelreLio.Motocho.Win.App
                 // Clones are unfrozen so their DisplayIndex can be set freely; a frozen column
                 // would constrain reordering among the copies.
                 DataGridViewColumn column2 = (DataGridViewColumn)column.Clone();
+                // Mono's Clone shares the header cell, which would then belong to the copy grid (the live grid's header colours are lost)
+                if (Type.GetType("Mono.Runtime") != null) {
+                    column2.HeaderCell = (DataGridViewColumnHeaderCell)column.HeaderCell.Clone();
+                }
                 column2.Frozen = false;
                 this._originalGrid.Columns.Add(column2);
             }
@@ -121,6 +130,10 @@ namespace PelreLio.Motocho.Win.App
                     // Display indexes are set in panel order, so each assignment can shift others
                     // already set; the final order depends on this sequence.
                     column.DisplayIndex = box.UserData.Int2;
+                    // Mono puts a column given a taken DisplayIndex on either side of the holder; moving each to the end in list order builds the list order
+                    if (Type.GetType("Mono.Runtime") != null) {
+                        column.DisplayIndex = this._grid.Columns.Count;
+                    }
                 }
             }
             this._grid.ResumeLayout();

@@ -155,7 +155,7 @@ namespace PelreLio.Motocho.Win.App
 		/// <summary>
 		/// サブ接続データベースIDリストプロパティ
 		/// </summary>
-		public List<ConnectDatabaseSettingSubProperties> SubDatabaseID { get; set; }
+		public List<ConnectDatabaseSettingSubProperties> SubDatabaseID { get; set; } = new List<ConnectDatabaseSettingSubProperties>();
 
 	}
 

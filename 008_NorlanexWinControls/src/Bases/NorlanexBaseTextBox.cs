@@ -897,9 +897,10 @@ namespace Norlanex.Win.Controls.Bases {
             } else {
                 base.BackColor = this._disabledBackColor;
                 base.ForeColor = this._disabledForeColor;
-                // キャレットを非表示にする
+                // キャレットを非表示にする（ハンドル未作成の箱にはキャレットがない。ここでHandleを読むと、
+                // 親より先に作られたウィンドウがMonoでは親の下へ移されず、後で表示できない）
                 try {
-                    HideCaret(this.Handle);
+                    if (this.IsHandleCreated) HideCaret(this.Handle);
                 } catch (Exception) {
                 }
             }

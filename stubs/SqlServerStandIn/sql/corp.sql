@@ -16,9 +16,9 @@ CREATE TABLE tbCustomer (CustomerID int PRIMARY KEY, CustomerCode varchar(13), A
 CREATE TABLE tbSupplier (SupplierID int PRIMARY KEY, SupplierCode varchar(13), Abbreviation varchar(40), BusinessConnectionID int, PayeeRole smallint, PayRole smallint, CodeContext smallint DEFAULT 0);
 CREATE TABLE tbDemandInfo (DemandID int PRIMARY KEY, ClosingDateDivisionID int, InsideTaxDivisionConfig smallint);
 CREATE TABLE tbPayeeInfo (PayeeID int PRIMARY KEY, ClosingDateDivisionID int, InsideTaxDivisionConfig smallint);
-CREATE TABLE tbDepartment (DepartmentID int PRIMARY KEY, DepartmentCode varchar(10), DepartmentName varchar(40), CodeContext smallint DEFAULT 0);
+CREATE TABLE tbDepartment (DepartmentID int PRIMARY KEY, DepartmentCode varchar(15), DepartmentName varchar(40), CodeContext smallint DEFAULT 0);
 CREATE TABLE tbChargePerson (ChargePersonID int PRIMARY KEY, ChargePersonCode varchar(10), ChargePersonName varchar(40), ChargePersonKana varchar(40), CodeContext smallint DEFAULT 0);
-CREATE TABLE tbProject (ProjectID int PRIMARY KEY, ProjectCode varchar(10), ProjectName varchar(40), CodeContext smallint DEFAULT 0);
+CREATE TABLE tbProject (ProjectID int PRIMARY KEY, ProjectCode varchar(20), ProjectName varchar(40), CodeContext smallint DEFAULT 0);
 CREATE TABLE tbSA_CorpBankBasic (CorpBankID int PRIMARY KEY, CorpBankCode varchar(4), CorpBankName varchar(40));
 CREATE TABLE tbCreditCompany (CreditCompanyID int PRIMARY KEY, CreditCompanyCode varchar(10), Abbreviation varchar(40), CreditCompanyName1 varchar(60), CreditCompanyName2 varchar(60), CodeContext smallint DEFAULT 0);
 CREATE TABLE tbWarehouse (WarehouseID int PRIMARY KEY, WarehouseCode varchar(10), WarehouseName varchar(40), CodeContext smallint DEFAULT 0);

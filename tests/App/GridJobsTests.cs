@@ -1,0 +1,437 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Norlanex.Bugyo.Types;
+using Norlanex.Win.Controls;
+using PelreLio.Motocho.Win.App;
+using PelreLio.Motocho.Win.App.Common;
+using PelreLio.Motocho.Win.App.Properties;
+using Xunit;
+using static Norlanex.Tests.App.SearchHost;
+
+namespace Norlanex.Tests.App
+{
+    /// <summary>
+    /// The main window's result-grid and display jobs: mode switch, transfer, goods copy, display
+    /// patterns and their dialog, freeze/hide, header strips, per-area codes, always on top, font
+    /// and quit. Each test starts from designer layouts and puts the user settings back.
+    /// </summary>
+    [Collection("WinForms")]
+    public class GridJobsTests : IDisposable
+    {
+        private readonly Dictionary<string, object> _settings = new Dictionary<string, object>();
+
+        public GridJobsTests()
+        {
+            AppSetup.Start();
+            foreach (SettingsProperty p in Settings.Default.Properties)
+            {
+                _settings[p.Name] = Settings.Default[p.Name];
+            }
+            Settings.Default.LastSearchMode = (int)SlipKind.SalesSlip;
+            Settings.Default.LastDisplayPatternSalesSlip = 1;
+            Settings.Default.LastDisplayPatternBuySlip = 1;
+            Settings.Default.HeaderDisplayBusinessConnection = false;
+            Settings.Default.HeaderDisplayGoods = false;
+            Settings.Default.AlwaysOnTop = false;
+            Settings.Default.AlignCodeFigure = false;
+            Settings.Default.Save();
+            // Grid layouts of earlier runs (MainForm_<mode><pattern>.Config) are removed.
+            string folder = LayoutFolder();
+            if (Directory.Exists(folder))
+            {
+                foreach (string file in Directory.GetFiles(folder, "MainForm_*.Config"))
+                {
+                    File.Delete(file);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<string, object> item in _settings)
+            {
+                Settings.Default[item.Key] = item.Value;
+            }
+            Settings.Default.Save();
+        }
+
+        private static string LayoutFolder()
+        {
+            return (Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" +
+                System.Reflection.Assembly.GetEntryAssembly().GetName().Name).Replace('\\', Path.DirectorySeparatorChar);
+        }
+
+        private static T Field<T>(MainForm main, string name)
+        {
+            return Get<T>(main, name);
+        }
+
+        private static DataGridViewColumn Column(MainForm main, string name)
+        {
+            return Get<DataGridViewColumn>(main, name);
+        }
+
+        private static string[] ShownColumns(DataGridView grid)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToArray();
+        }
+
+        /// <summary>Acts on the first visible form that matches, once it is open (for modal dialogs).</summary>
+        private static System.Windows.Forms.Timer WhenOpen(Func<Form, bool> match, Action<Form> act)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form != null)
+                {
+                    timer.Stop();
+                    act(form);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+                if (watch.Elapsed > TimeSpan.FromSeconds(30))
+                {
+                    throw new TimeoutException();
+                }
+            }
+        }
+
+        /// <summary>Shows the main window as the program starts it; the first search dialog is cancelled.</summary>
+        private static void ShowMain(MainForm main)
+        {
+            bool shown = false;
+            main.Shown += (s, e) => shown = true;
+            using (WhenOpen(f => f is SearchConditionDialog, f => f.DialogResult = DialogResult.Cancel))
+            {
+                main.Show();
+                WaitFor(() => shown);
+            }
+        }
+
+        private static MainForm Searched(SlipKind mode)
+        {
+            MainForm main = NewMainForm(mode);
+            main.lastSearchCondition.IsReady = true;
+            Assert.StartsWith("検索が終了しました。", Refresh(main));
+            return main;
+        }
+
+        [Fact]
+        public void F12SwitchesToPurchaseSlipsAndEachModeKeepsItsOwnLayout()
+        {
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                Message key = Message.Create(grid.Handle, 0x100, (IntPtr)(int)Keys.F12, IntPtr.Zero);
+                Assert.True(grid.PreProcessMessage(ref key));
+                Assert.True(grid.PreProcessMessage(ref key));
+                Column(main, "ColumnCustomerName1").Width = 321;
+
+                Assert.True(grid.PreProcessMessage(ref key));
+                Assert.Equal(SlipKind.BuySlip, main.SearchMode);
+                Assert.Equal("仕入先コード", Column(main, "ColumnCustomerCode").HeaderText);
+                Assert.Equal("仕入金額", Column(main, "ColumnSalesMoney").HeaderText);
+                Assert.False(Column(main, "ColumnDestinationName1").Visible);
+                Assert.Equal(200, Column(main, "ColumnCustomerName1").Width);
+
+                Assert.True(grid.PreProcessMessage(ref key));
+                Assert.Equal(SlipKind.SalesSlip, main.SearchMode);
+                Assert.Equal("得意先コード", Column(main, "ColumnCustomerCode").HeaderText);
+                Assert.Equal(321, Column(main, "ColumnCustomerName1").Width);
+            }
+        }
+
+        [Fact]
+        public void TransferCopiesTheShownColumnsOfAllRowsAsText()
+        {
+            using (MainForm main = Searched(SlipKind.SalesSlip))
+            {
+                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                Column(main, "ColumnCustomerName2").Visible = false;
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                using (WhenOpen(f => f is ExportsDataDialog, f =>
+                {
+                    Get<NorlanexRadioGroup>(f, "radioGroupExportKind").SelectedKey = 2;
+                    Get<Button>(f, "buttonOK").PerformClick();
+                }))
+                using (AnswerMessageBoxOk())
+                {
+                    Call(main, "MenuItemExportData_Click", main, EventArgs.Empty);
+                }
+
+                string[] lines = Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.None);
+                string[] shown = ShownColumns(grid);
+                Assert.Equal(string.Join("\t", shown.Select(n => Column(main, n).HeaderText)), lines[0]);
+                Assert.Equal(grid.Rows.Count + 1, lines.Length);
+                Assert.Equal(Cell(main, grid.Rows[1], "ColumnSlipNo"), lines[2].Split('\t')[Array.IndexOf(shown, "ColumnSlipNo")]);
+                Assert.DoesNotContain("ZENVIVO1SC0001", lines[1]);
+            }
+        }
+
+        [Fact]
+        public void RowMenuCopiesTheGoodsCodeAndNamesUnderTheCompanysLabels()
+        {
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                ShowMain(main);
+                main.lastSearchCondition.IsReady = true;
+                Refresh(main);
+                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+                ContextMenuStrip menu = Field<ContextMenuStrip>(main, "contextMenuGrid");
+                Call(main, "gridResult_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(3, row.Index, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                Assert.True(menu.Visible);
+                Assert.True(row.Selected);
+                menu.Close();
+
+                var config = MotochoWinApp.CorpOperationConfig;
+                Assert.Equal(config.GoodsName2ItemName + "をコピー", Field<ToolStripMenuItem>(main, "menuCopyGoodsName2").Text);
+                Assert.Equal(config.ConfigSubCode1 == GoodsCodeType.Use, menu.Items.Contains(Field<ToolStripMenuItem>(main, "menuCopyGoodsCode2")));
+
+                Call(main, "menuCopyGoods_Click", Field<ToolStripMenuItem>(main, "menuCopyGoodsCode1"), EventArgs.Empty);
+                Assert.Equal(Cell(main, row, "ColumnGoodsCode1"), Clipboard.GetText());
+                Call(main, "menuCopyGoods_Click", Field<ToolStripMenuItem>(main, "menuCopyGoodsName1"), EventArgs.Empty);
+                Assert.Equal(Cell(main, row, "ColumnGoodsName1"), Clipboard.GetText());
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void DisplayPatternsKeepTheirOwnColumnsAcrossSwitchesAndRuns()
+        {
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                Field<RadioButton>(main, "radioDisplayPattern3").Checked = true;
+                Column(main, "ColumnSlipNo").Visible = false;
+                Column(main, "ColumnCustomerName1").Width = 150;
+
+                Field<RadioButton>(main, "radioDisplayPattern1").Checked = true;
+                Assert.True(Column(main, "ColumnSlipNo").Visible);
+                Assert.Equal(200, Column(main, "ColumnCustomerName1").Width);
+
+                Field<RadioButton>(main, "radioDisplayPattern3").Checked = true;
+                Assert.False(Column(main, "ColumnSlipNo").Visible);
+                Assert.Equal(150, Column(main, "ColumnCustomerName1").Width);
+            }
+            Settings.Default.Reload();
+            using (MainForm next = NewMainForm(SlipKind.SalesSlip))
+            {
+                Assert.True(Field<RadioButton>(next, "radioDisplayPattern3").Checked);
+                Assert.False(Column(next, "ColumnSlipNo").Visible);
+                Assert.Equal(150, Column(next, "ColumnCustomerName1").Width);
+            }
+        }
+
+        [Fact]
+        public void PatternDialogUnticksAndReordersColumnsAndOkKeepsThemInThePattern()
+        {
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                string[] designed = ShownColumns(grid);
+                Field<RadioButton>(main, "radioDisplayPattern2").Checked = true;
+                string name2 = Column(main, "ColumnCustomerName2").HeaderText;
+                string name1 = Column(main, "ColumnCustomerName1").HeaderText;
+                string goods = Column(main, "ColumnGoodsName1").HeaderText;
+                using (WhenOpen(f => f is MainFormColumnSetting, f =>
+                {
+                    NorlanexCheckBox[] boxes = Get<FlowLayoutPanel>(f, "flowLayoutPanelData").Controls.OfType<NorlanexCheckBox>().ToArray();
+                    boxes.First(b => b.Text == name2).Checked = false;
+                    // 商品名 dragged onto 得意先名１
+                    Call(f, "control_DragDrop", boxes.First(b => b.Text == name1),
+                        new DragEventArgs(new DataObject(boxes.First(b => b.Text == goods)), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                    Call(f, "buttonOK_Click", f, EventArgs.Empty);
+                }))
+                {
+                    Call(main, "buttonPatternSetteing_Click", main, EventArgs.Empty);
+                }
+
+                string[] expected = ShownColumns(grid);
+                Assert.DoesNotContain("ColumnCustomerName2", expected);
+                Assert.Equal(new[] { "ColumnCustomerCode", "ColumnGoodsName1", "ColumnCustomerName1" }, expected.Take(3));
+                Assert.Same(grid, grid.Columns[0].HeaderCell.DataGridView);
+
+                Field<RadioButton>(main, "radioDisplayPattern1").Checked = true;
+                Assert.Equal(designed, ShownColumns(grid));
+                Field<RadioButton>(main, "radioDisplayPattern2").Checked = true;
+                Assert.Equal(expected, ShownColumns(grid));
+            }
+        }
+
+        [Fact]
+        public void HeaderMenuFreezesUnfreezesAndHidesAColumn()
+        {
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                ContextMenuStrip menu = Field<ContextMenuStrip>(main, "contextMenuColumnHeader");
+                ToolStripMenuItem frozen = Field<ToolStripMenuItem>(main, "menuItemFrozenColumn");
+                Action<string> rightClick = name =>
+                {
+                    Call(main, "gridResult_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(Column(main, name).Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                    menu.Close();
+                };
+                DataGridViewColumn date = Column(main, "ColumnSalesDate");
+
+                rightClick("ColumnSalesDate");
+                Assert.False(frozen.Checked);
+                Call(main, "menuItemFrozenColumn_Click", frozen, EventArgs.Empty);
+                Assert.True(date.Frozen);
+                Assert.Equal(2, date.DividerWidth);
+
+                rightClick("ColumnSlipNo");
+                Assert.True(frozen.Checked);
+                Call(main, "menuItemFrozenColumn_Click", frozen, EventArgs.Empty);
+                Assert.False(date.Frozen);
+                Assert.Equal(0, date.DividerWidth);
+
+                rightClick("ColumnSlipNo");
+                Call(main, "menuItemInvisibleColumn_Click", main, EventArgs.Empty);
+                Assert.False(Column(main, "ColumnSlipNo").Visible);
+                Field<RadioButton>(main, "radioDisplayPattern2").Checked = true;
+                Field<RadioButton>(main, "radioDisplayPattern1").Checked = true;
+                Assert.False(Column(main, "ColumnSlipNo").Visible);
+            }
+        }
+
+        [Fact]
+        public void HeaderStripsShowTheCurrentRowsCustomerAndGoodsOnceTheirColumnsAreHidden()
+        {
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                ShowMain(main);
+                main.lastSearchCondition.IsReady = true;
+                Refresh(main);
+                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                Column(main, "ColumnCustomerName2").Visible = false;
+                Column(main, "ColumnGoodsName1").Visible = false;
+                Call(main, "menuItemHeaderDisplayBusinessConnection_Click", main, EventArgs.Empty);
+                Call(main, "menuItemHeaderDisplayGoods_Click", main, EventArgs.Empty);
+                Assert.True(Field<Panel>(main, "panelBusinessConnection").Visible);
+                Assert.True(Field<Panel>(main, "panelGoods").Visible);
+
+                DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+                grid.CurrentCell = row.Cells[Column(main, "ColumnSlipNo").Index];
+                Assert.Equal(Cell(main, row, "ColumnCustomerName1"), Field<Label>(main, "labelCustomerName1").Text);
+                Assert.Equal(Cell(main, row, "ColumnGoodsName1"), Field<Label>(main, "labelGoodsName1").Text);
+                main.Close();
+            }
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.HeaderDisplayBusinessConnection && Settings.Default.HeaderDisplayGoods);
+        }
+
+        [Fact]
+        public void AreaCodeFormatIsStoredAndTheNextSearchReadsEachAreasSettings()
+        {
+            ConnectDatabaseSettings settings = MotochoWinApp.ConnectDatabaseSetting;
+            List<ConnectDatabaseSettingSubProperties> subs = settings.SubDatabaseID;
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                try
+                {
+                    settings.SubDatabaseID = new List<ConnectDatabaseSettingSubProperties> {
+                        new ConnectDatabaseSettingSubProperties { DatabaseID = new Guid("c0f1d2e3-0000-4000-8000-000000000002"), Index = 1 } };
+                    Call(main, "menuItemAlignCodeFigure_Click", main, EventArgs.Empty);
+                    Assert.True(Field<ToolStripMenuItem>(main, "menuItemAlignCodeFigure").Checked);
+                    Settings.Default.Reload();
+                    Assert.True(Settings.Default.AlignCodeFigure);
+
+                    main.lastSearchCondition.IsReady = true;
+                    Assert.StartsWith("検索が終了しました。", Refresh(main));
+                    // Area 0002's customer code, padded to that area's 6 figures.
+                    DataGridViewRow row = Rows(main).First(r => Cell(main, r, "ColumnDatabaseName") == "ZENVIVO1SC0002");
+                    Assert.Equal("000001", Cell(main, row, "ColumnCustomerCode"));
+                }
+                finally
+                {
+                    settings.SubDatabaseID = subs;
+                }
+            }
+        }
+
+        [Fact]
+        public void AlwaysOnTopIsAppliedAndKeptForTheNextRun()
+        {
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                Call(main, "menuItemAlwaysOnFront_Click", main, EventArgs.Empty);
+                Assert.True(main.TopMost);
+            }
+            Settings.Default.Reload();
+            using (MainForm next = NewMainForm(SlipKind.SalesSlip))
+            {
+                Assert.True(Field<ToolStripMenuItem>(next, "menuItemAlwaysOnTop").Checked);
+                Assert.True(next.TopMost);
+            }
+        }
+
+        [Fact]
+        public void FontDialogsChoiceGoesToTheGridAndIsSavedOnQuit()
+        {
+            Settings.Default.FontSetting = new Font("DejaVu Sans", 12f);
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            {
+                ShowMain(main);
+                using (WhenOpen(f => f.AcceptButton != null && f.GetType().Namespace == "System.Windows.Forms", f => ((Button)f.AcceptButton).PerformClick()))
+                {
+                    Call(main, "menuItemFont_Click", main, EventArgs.Empty);
+                }
+                Assert.Equal(12f, Field<DataGridView>(main, "gridResult").Font.Size);
+                Assert.Equal("DejaVu Sans", Field<MenuStrip>(main, "menuStrip").Font.FontFamily.Name);
+                main.Close();
+            }
+            Settings.Default.Reload();
+            using (MainForm next = NewMainForm(SlipKind.SalesSlip))
+            {
+                Assert.Equal(12f, Field<DataGridView>(next, "gridResult").Font.Size);
+            }
+        }
+
+        [Fact]
+        public void QuitIsRefusedWhileASearchRunsThenSavesTheModeAndLayout()
+        {
+            Settings.Default.LastSearchMode = (int)SlipKind.BuySlip;
+            using (MainForm main = NewMainForm(SlipKind.BuySlip))
+            {
+                ShowMain(main);
+                Column(main, "ColumnSlipNo").Visible = false;
+                main.lastSearchCondition.IsReady = true;
+                Search(main, () =>
+                {
+                    Call(main, "RefleshData");
+                    main.Close();
+                    Assert.False(main.IsDisposed);
+                    Assert.True(main.Visible);
+                });
+                main.Close();
+                Assert.True(main.IsDisposed);
+            }
+            Settings.Default.LastSearchMode = 0;
+            Settings.Default.Reload();
+            Assert.Equal((int)SlipKind.BuySlip, Settings.Default.LastSearchMode);
+            using (MainForm next = NewMainForm(SlipKind.BuySlip))
+            {
+                Assert.False(Column(next, "ColumnSlipNo").Visible);
+            }
+        }
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PelreLio.Motocho.Win.App;
+using PelreLio.Motocho.Win.App.Common;
+
+namespace Norlanex.Tests.App
+{
+    /// <summary>
+    /// Drives the program's search forms the way their own handlers do: the private members are
+    /// reached by name, the background search runs on its own worker while the test pumps messages.
+    /// </summary>
+    internal static class SearchHost
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object target, string name)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (f != null)
+                {
+                    return (T)f.GetValue(target);
+                }
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(Any | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
+                if (m != null)
+                {
+                    try
+                    {
+                        return m.Invoke(target, args);
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        throw ex.InnerException;
+                    }
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
+        }
+
+        /// <summary>Clicks a handler of a form: (sender, EventArgs.Empty).</summary>
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        public static SearchConditionPatternSettings Conditions(SlipKind kind)
+        {
+            SearchConditionPatternSettings c = new SearchConditionPatternSettings();
+            c.Clear();
+            c.SlipKind = kind;
+            return c;
+        }
+
+        /// <summary>The main window in the given mode, with no conditions yet (as after start-up, before Shown).</summary>
+        public static MainForm NewMainForm(SlipKind mode)
+        {
+            AppSetup.Start();
+            // A fresh context on this thread: the worker reports back through it (a context left by an
+            // earlier test may have lost its window).
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            MainForm form = new MainForm();
+            form.SearchMode = mode;
+            form.lastSearchCondition = Conditions(mode);
+            form.lastSearchConditionEx = Conditions(mode);
+            return form;
+        }
+
+        /// <summary>Starts a search the way a user does (an action on the form) and waits for the end report.</summary>
+        public static string Search(MainForm form, Action start)
+        {
+            System.ComponentModel.BackgroundWorker worker = Get<System.ComponentModel.BackgroundWorker>(form, "bwSearchData");
+            ToolStripStatusLabel footer = Get<ToolStripStatusLabel>(form, "statusLabelFooter");
+            footer.Text = string.Empty;
+            start();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (worker.IsBusy || !(footer.Text.StartsWith("検索が") || footer.Text.StartsWith("検索を") || footer.Text.StartsWith("検索中に")))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                {
+                    throw new TimeoutException("search did not end: " + footer.Text);
+                }
+            }
+            Application.DoEvents();
+            return footer.Text;
+        }
+
+        /// <summary>Runs the search with the conditions the form holds (what 更新(F5) does).</summary>
+        public static string Refresh(MainForm form)
+        {
+            return Search(form, () => Call(form, "RefleshData"));
+        }
+
+        public static DataGridViewRow[] Rows(MainForm form)
+        {
+            return Get<DataGridView>(form, "gridResult").Rows.Cast<DataGridViewRow>().ToArray();
+        }
+
+        public static string Cell(MainForm form, DataGridViewRow row, string column)
+        {
+            return Convert.ToString(row.Cells[Get<DataGridViewColumn>(form, column).Index].Value);
+        }
+
+        /// <summary>Answers the next message box with OK when it appears (the dialog's own confirmations).</summary>
+        public static System.Windows.Forms.Timer AnswerMessageBoxOk()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        timer.Stop();
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
