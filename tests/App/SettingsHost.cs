@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Norlanex.Tests.App
+{
+    /// <summary>
+    /// Drives the program's settings forms through their own handlers: private members are reached
+    /// by name, and the modal dialogs they open are answered by <see cref="SettingsModalAnswers"/>.
+    /// </summary>
+    internal static class SettingsHost
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object target, string name)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (f != null)
+                {
+                    return (T)f.GetValue(target);
+                }
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(Any | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
+                if (m != null)
+                {
+                    try
+                    {
+                        return m.Invoke(target, args);
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        throw ex.InnerException;
+                    }
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
+        }
+
+        /// <summary>Runs a button handler of a form, as its click does.</summary>
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        public static void Show(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public static string TempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "motocho-settings-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs a handler opens, in order: each answer gets the dialog and returns
+    /// true once it has set the dialog's result. The texts of the dialogs answered are kept.
+    /// </summary>
+    internal sealed class SettingsModalAnswers : IDisposable
+    {
+        private readonly Queue<Func<Form, bool>> _answers;
+        private readonly Timer _timer = new Timer { Interval = 100 };
+
+        public List<string> Texts { get; private set; }
+
+        public SettingsModalAnswers(params Func<Form, bool>[] answers)
+        {
+            Texts = new List<string>();
+            _answers = new Queue<Func<Form, bool>>(answers);
+            _timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null || _answers.Count == 0)
+                {
+                    return;
+                }
+                // A message box keeps its text in a field of its own; other dialogs give their title.
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                string seen = text != null ? (string)text.GetValue(dialog) : dialog.Text;
+                if (_answers.Peek()(dialog))
+                {
+                    _answers.Dequeue();
+                    Texts.Add(seen);
+                }
+            };
+            _timer.Start();
+        }
+
+        public int Pending { get { return _answers.Count; } }
+
+        /// <summary>Presses the given button of a message box or dialog.</summary>
+        public static Func<Form, bool> Press(DialogResult result)
+        {
+            return f =>
+            {
+                f.DialogResult = result;
+                return true;
+            };
+        }
+
+        /// <summary>Fills a dialog of the given type, then lets <paramref name="finish"/> close it (a handler of its own).</summary>
+        public static Func<Form, bool> Fill<T>(Action<T> finish) where T : Form
+        {
+            return f =>
+            {
+                T dialog = f as T;
+                if (dialog == null)
+                {
+                    return false;
+                }
+                finish(dialog);
+                return true;
+            };
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+}
