@@ -347,7 +347,9 @@ namespace PelreLio.Motocho.Win.App
 
                 // When no master name is found, the row keeps only its code cell. Code that reads
                 // SubItems[1] and SubItems[2] from such a row will not find those cells.
-                if (_bugyoMasterUtil.GetCustomerName(NorlanexCodeConvert.DBFormat(detail.DetailCode, MotochoWinApp.CorpOperationConfig.TheNoOfCustomerCodeFigure), ref noOfCustomer, ref customer1, ref customer2) == true)
+                if ((this.Mode == SlipKind.SalesSlip
+                    ? _bugyoMasterUtil.GetCustomerName(NorlanexCodeConvert.DBFormat(detail.DetailCode, MotochoWinApp.CorpOperationConfig.TheNoOfCustomerCodeFigure), ref noOfCustomer, ref customer1, ref customer2)
+                    : _bugyoMasterUtil.GetSupplierName(NorlanexCodeConvert.DBFormat(detail.DetailCode, MotochoWinApp.CorpOperationConfig.TheNoOfSupplierCodeFigure), ref noOfCustomer, ref customer1, ref customer2)) == true)
                 {
                     item.SubItems.Add(customer1);
                     item.SubItems.Add(customer2);
@@ -961,7 +963,8 @@ namespace PelreLio.Motocho.Win.App
         private void editDetailCode_Validating(object sender, CancelEventArgs e)
         {
             // 一覧や、グループコードからの移動は対象外
-            if (listData.Focused == true || this.editGroupCode.Focused == true)
+            // (Mono validates before the focus moves; ActiveControl already names the control being entered.)
+            if (listData.Focused == true || this.editGroupCode.Focused == true || this.ActiveControl == listData || this.ActiveControl == this.editGroupCode)
             {
                 return;
             }

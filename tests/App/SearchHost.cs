@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -70,9 +72,6 @@ namespace Norlanex.Tests.App
         public static MainForm NewMainForm(SlipKind mode)
         {
             AppSetup.Start();
-            // A fresh context on this thread: the worker reports back through it (a context left by an
-            // earlier test may have lost its window).
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             MainForm form = new MainForm();
             form.SearchMode = mode;
             form.lastSearchCondition = Conditions(mode);
@@ -86,19 +85,52 @@ namespace Norlanex.Tests.App
             System.ComponentModel.BackgroundWorker worker = Get<System.ComponentModel.BackgroundWorker>(form, "bwSearchData");
             ToolStripStatusLabel footer = Get<ToolStripStatusLabel>(form, "statusLabelFooter");
             footer.Text = string.Empty;
-            start();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (worker.IsBusy || !(footer.Text.StartsWith("検索が") || footer.Text.StartsWith("検索を") || footer.Text.StartsWith("検索中に")))
+            // The worker reports back through the context it starts under. Mono's Windows Forms context
+            // sends every report to the thread that made the first such context, which need not be this
+            // test's thread, so the reports are queued here and run on this thread.
+            SynchronizationContext previous = SynchronizationContext.Current;
+            PumpedContext reports = new PumpedContext();
+            SynchronizationContext.SetSynchronizationContext(reports);
+            try
             {
-                Application.DoEvents();
-                Thread.Sleep(10);
-                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                start();
+                Stopwatch watch = Stopwatch.StartNew();
+                while (worker.IsBusy || !(footer.Text.StartsWith("検索が") || footer.Text.StartsWith("検索を") || footer.Text.StartsWith("検索中に")))
                 {
-                    throw new TimeoutException("search did not end: " + footer.Text);
+                    reports.Pump();
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                    if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                    {
+                        throw new TimeoutException("search did not end: " + footer.Text);
+                    }
+                }
+                Application.DoEvents();
+                return footer.Text;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        private sealed class PumpedContext : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>> _posts = new ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _posts.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
+            }
+
+            public void Pump()
+            {
+                KeyValuePair<SendOrPostCallback, object> post;
+                while (_posts.TryDequeue(out post))
+                {
+                    post.Key(post.Value);
                 }
             }
-            Application.DoEvents();
-            return footer.Text;
         }
 
         /// <summary>Runs the search with the conditions the form holds (what 更新(F5) does).</summary>
