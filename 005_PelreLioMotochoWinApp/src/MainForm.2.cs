@@ -13,6 +13,7 @@ using PelreLio.Motocho.Win.App.Common;
 using Norlanex.Types;
 using Norlanex.Utilities;
 using Norlanex.Win.Controls;
+using Norlanex.Win.Controls.Bases;
 using Norlanex.Win.Forms;
 
 namespace PelreLio.Motocho.Win.App
@@ -258,7 +259,7 @@ namespace PelreLio.Motocho.Win.App
                 // chosen the user's current selection decides what is copied.
                 DataObject tempData = gridResult.GetClipboardContent();
                 // Mono copies the hidden columns too, in Columns order and after an empty row-header cell: take the shown columns as .NET does
-                if (Type.GetType("Mono.Runtime") != null)
+                if (MonoHost.IsMono)
                 {
                     var columns = gridResult.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
                     var lines = new List<string> { string.Join("\t", columns.Select(c => c.HeaderText)) };

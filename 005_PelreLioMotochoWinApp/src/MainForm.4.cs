@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using PelreLio.Motocho.Win.App.Properties;
 using Norlanex.Types;
 using Norlanex.Utilities;
 using Norlanex.Win.Controls;
+using Norlanex.Win.Controls.Bases;
 using Norlanex.Win.Forms;
 
 namespace PelreLio.Motocho.Win.App {
@@ -50,11 +52,18 @@ namespace PelreLio.Motocho.Win.App {
         private DataGridViewColumn GetFrozenColumn() {
             // Returns the rightmost column that is both frozen and visible, or null when no
             // visible column is frozen.
-            // Mono leaves Frozen out of a column's State, so the state filter finds nothing there: read the Frozen flags.
-            if (Type.GetType("Mono.Runtime") != null) {
-                return this.gridResult.Columns.Cast<DataGridViewColumn>().Where(c => c.Frozen && c.Visible).OrderBy(c => c.DisplayIndex).LastOrDefault();
+            if (MonoHost.IsMono) {
+                return this.FrozenColumnsByFlag().LastOrDefault();
             }
             return this.gridResult.Columns.GetLastColumn(DataGridViewElementStates.Frozen | DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+        }
+
+        /// <summary>
+        /// Mono leaves Frozen out of a column's State, so there the state filter finds nothing: the
+        /// frozen, visible columns read from their Frozen flags, in display order.
+        /// </summary>
+        private IEnumerable<DataGridViewColumn> FrozenColumnsByFlag() {
+            return this.gridResult.Columns.Cast<DataGridViewColumn>().Where(c => c.Frozen && c.Visible).OrderBy(c => c.DisplayIndex);
         }
 
         /// <summary>
@@ -64,8 +73,7 @@ namespace PelreLio.Motocho.Win.App {
         private void FrozenColumn(int columnIndex) {
             // 現在固定されている列を確認。
             DataGridViewColumn frozenLastColumn = this.gridResult.Columns.GetLastColumn(DataGridViewElementStates.Frozen | DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            if (mono) {
+            if (MonoHost.IsMono) {
                 frozenLastColumn = this.GetFrozenColumn();
             }
 
@@ -84,8 +92,8 @@ namespace PelreLio.Motocho.Win.App {
             //「固定列を解除」処理
             // 固定されている先頭列を取得し、その列から固定を解除する。
             DataGridViewColumn frozenFirstColumn = this.gridResult.Columns.GetFirstColumn(DataGridViewElementStates.Frozen | DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-            if (mono) {
-                frozenFirstColumn = this.gridResult.Columns.Cast<DataGridViewColumn>().Where(c => c.Frozen && c.Visible).OrderBy(c => c.DisplayIndex).First();
+            if (MonoHost.IsMono) {
+                frozenFirstColumn = this.FrozenColumnsByFlag().First();
             }
             // With any column already frozen, the call unfreezes instead, whichever column was
             // clicked. Unfreezing the first frozen column also unfreezes the ones to its right.

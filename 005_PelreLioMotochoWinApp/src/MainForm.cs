@@ -10,6 +10,7 @@ using Norlanex.Extensions;
 using Norlanex.Utilities;
 using Norlanex.Win.Forms;
 using Norlanex.Win.Controls;
+using Norlanex.Win.Controls.Bases;
 using Norlanex.Bugyo.Sales.Data;
 using Norlanex.Bugyo.Win.Forms;
 using PelreLio.Motocho.Win.App.Common;
@@ -368,7 +369,7 @@ namespace PelreLio.Motocho.Win.App
 		{
 			InitializeComponent();
 			// Mono registers a menu shortcut (F5/F8/F11/F12) only when ShortcutKeys is set on an item already laid out on its strip
-			if (Type.GetType("Mono.Runtime") != null) {
+			if (MonoHost.IsMono) {
 				this.menuStrip.PerformLayout();
 				foreach (ToolStripItem item in this.menuStrip.Items) {
 					ToolStripMenuItem menuItem = item as ToolStripMenuItem;

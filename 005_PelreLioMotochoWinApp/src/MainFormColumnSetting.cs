@@ -3,6 +3,7 @@ namespace PelreLio.Motocho.Win.App
     using Norlanex.Bugyo.Win.Forms;
     using PelreLio.Motocho.Win.App.Common;
     using Norlanex.Win.Controls;
+    using Norlanex.Win.Controls.Bases;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -45,7 +46,7 @@ namespace PelreLio.Motocho.Win.App
             NorlanexCheckBox box;
             this.InitializeComponent();
             // Mono sizes an AutoSize form by the one-column height of the top-down list and pushes the buttons off screen: keep the designed size
-            if (Type.GetType("Mono.Runtime") != null) {
+            if (MonoHost.IsMono) {
                 base.AutoSize = false;
                 this.flowLayoutPanelData.AutoSize = false;
             }
@@ -58,7 +59,7 @@ namespace PelreLio.Motocho.Win.App
                 // would constrain reordering among the copies.
                 DataGridViewColumn column2 = (DataGridViewColumn)column.Clone();
                 // Mono's Clone shares the header cell, which would then belong to the copy grid (the live grid's header colours are lost)
-                if (Type.GetType("Mono.Runtime") != null) {
+                if (MonoHost.IsMono) {
                     column2.HeaderCell = (DataGridViewColumnHeaderCell)column.HeaderCell.Clone();
                 }
                 column2.Frozen = false;
@@ -131,7 +132,7 @@ namespace PelreLio.Motocho.Win.App
                     // already set; the final order depends on this sequence.
                     column.DisplayIndex = box.UserData.Int2;
                     // Mono puts a column given a taken DisplayIndex on either side of the holder; moving each to the end in list order builds the list order
-                    if (Type.GetType("Mono.Runtime") != null) {
+                    if (MonoHost.IsMono) {
                         column.DisplayIndex = this._grid.Columns.Count;
                     }
                 }

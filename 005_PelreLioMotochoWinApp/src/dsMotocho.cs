@@ -40,8 +40,6 @@ namespace PelreLio.Motocho.Win.App
         public class dtCustomerGroupDataTable : DataTable
         {
             public DataColumn CustomerGroupIDColumn { get { return this.Columns["CustomerGroupID"]; } }
-            public DataColumn CustomerGroupCodeColumn { get { return this.Columns["CustomerGroupCode"]; } }
-            public DataColumn CustomerGroupNameColumn { get { return this.Columns["CustomerGroupName"]; } }
 
             public dtCustomerGroupDataTable() : base("dtCustomerGroup")
             {
@@ -81,7 +79,6 @@ namespace PelreLio.Motocho.Win.App
         public class dtCustomerGroupDetailDataTable : DataTable
         {
             public DataColumn CustomerGroupIDColumn { get { return this.Columns["CustomerGroupID"]; } }
-            public DataColumn CustomerCodeColumn { get { return this.Columns["CustomerCode"]; } }
 
             public dtCustomerGroupDetailDataTable() : base("dtCustomerGroupDetail")
             {
@@ -160,8 +157,6 @@ namespace PelreLio.Motocho.Win.App
         public class dtSupplierGroupDataTable : DataTable
         {
             public DataColumn SupplierGroupIDColumn { get { return this.Columns["SupplierGroupID"]; } }
-            public DataColumn SupplierGroupCodeColumn { get { return this.Columns["SupplierGroupCode"]; } }
-            public DataColumn SupplierGroupNameColumn { get { return this.Columns["SupplierGroupName"]; } }
 
             public dtSupplierGroupDataTable() : base("dtSupplierGroup")
             {
@@ -201,7 +196,6 @@ namespace PelreLio.Motocho.Win.App
         public class dtSupplierGroupDetailDataTable : DataTable
         {
             public DataColumn SupplierGroupIDColumn { get { return this.Columns["SupplierGroupID"]; } }
-            public DataColumn SupplierCodeColumn { get { return this.Columns["SupplierCode"]; } }
 
             public dtSupplierGroupDetailDataTable() : base("dtSupplierGroupDetail")
             {

@@ -8,7 +8,7 @@ namespace Norlanex.Win.Controls.Bases
     /// DataGridViewTextBoxCell differ from the .NET Framework ones that the controls were written
     /// for (see NorlanexBaseMaskedTextBox.Mono.cs and the Norlanex DataGridView cells).
     /// </summary>
-    internal static class MonoHost
+    public static class MonoHost
     {
         /// <summary>Mono上で動作しているか</summary>
         public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
@@ -20,7 +20,7 @@ namespace Norlanex.Win.Controls.Bases
         /// after this step. This hands them over first, as the .NET Framework DataGridView does; the
         /// grid then sets the value and style itself.
         /// </summary>
-        public static void InitializeEditingControl(DataGridViewCell cell, int rowIndex)
+        internal static void InitializeEditingControl(DataGridViewCell cell, int rowIndex)
         {
             IDataGridViewEditingControl ctl = cell.DataGridView.EditingControl as IDataGridViewEditingControl;
             if (ctl != null)
