@@ -5,6 +5,7 @@ using System.Threading;
 using Norlanex.Bugyo.Sales.Data;
 using Norlanex.Bugyo.Win.Forms;
 using Norlanex.Extensions;
+using Norlanex.Tests.Data;
 using Norlanex.Types;
 using PelreLio.Motocho.Win.App;
 
@@ -17,9 +18,6 @@ namespace Norlanex.Tests.App
     internal static class AppSetup
     {
         private static readonly object _lock = new object();
-
-        public static readonly string DataSource =
-            Environment.GetEnvironmentVariable("STANDIN_DATASOURCE") ?? "127.0.0.1,14330";
 
         /// <summary>Sets up MotochoWinApp's statics once, as Main does after the serial check.</summary>
         public static void Start()
@@ -37,7 +35,7 @@ namespace Norlanex.Tests.App
                 container.ConfigFileFolder = Path.Combine(Path.GetTempPath(), "motocho-tests-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
                 BugyoDatabaseConfig config = new BugyoDatabaseConfig(container.ConfigFileFolder);
                 // What the connection settings form saves for "i8 スタンドアロン" on the stand-in.
-                config.DataSource = DataSource;
+                config.DataSource = Database.DataSource;
                 config.BugyoGrade = BugyoGrade.STDN2;
                 config.Grade = BugyoGrade.STDN2.GetGrade();
                 config.Version = BugyoGrade.STDN2.GetDBVersion();

@@ -43,7 +43,7 @@ namespace Norlanex.Tests.App
             Settings.Default.AlignCodeFigure = false;
             Settings.Default.Save();
             // Grid layouts of earlier runs (MainForm_<mode><pattern>.Config) are removed.
-            string folder = LayoutFolder();
+            string folder = LocalDataFolder;
             if (Directory.Exists(folder))
             {
                 foreach (string file in Directory.GetFiles(folder, "MainForm_*.Config"))
@@ -62,17 +62,6 @@ namespace Norlanex.Tests.App
             Settings.Default.Save();
         }
 
-        private static string LayoutFolder()
-        {
-            return (Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" +
-                System.Reflection.Assembly.GetEntryAssembly().GetName().Name).Replace('\\', Path.DirectorySeparatorChar);
-        }
-
-        private static T Field<T>(MainForm main, string name)
-        {
-            return Get<T>(main, name);
-        }
-
         private static DataGridViewColumn Column(MainForm main, string name)
         {
             return Get<DataGridViewColumn>(main, name);
@@ -81,23 +70,6 @@ namespace Norlanex.Tests.App
         private static string[] ShownColumns(DataGridView grid)
         {
             return grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToArray();
-        }
-
-        /// <summary>Acts on the first visible form that matches, once it is open (for modal dialogs).</summary>
-        private static System.Windows.Forms.Timer WhenOpen(Func<Form, bool> match, Action<Form> act)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (form != null)
-                {
-                    timer.Stop();
-                    act(form);
-                }
-            };
-            timer.Start();
-            return timer;
         }
 
         private static void WaitFor(Func<bool> done)
@@ -119,7 +91,7 @@ namespace Norlanex.Tests.App
         {
             bool shown = false;
             main.Shown += (s, e) => shown = true;
-            using (WhenOpen(f => f is SearchConditionDialog, f => f.DialogResult = DialogResult.Cancel))
+            using (new ModalDialogAnswers(ModalDialogAnswers.Fill<SearchConditionDialog>(f => f.DialogResult = DialogResult.Cancel)))
             {
                 main.Show();
                 WaitFor(() => shown);
@@ -139,7 +111,7 @@ namespace Norlanex.Tests.App
         {
             using (MainForm main = NewMainForm(SlipKind.SalesSlip))
             {
-                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                DataGridView grid = Get<DataGridView>(main, "gridResult");
                 Message key = Message.Create(grid.Handle, 0x100, (IntPtr)(int)Keys.F12, IntPtr.Zero);
                 Assert.True(grid.PreProcessMessage(ref key));
                 Assert.True(grid.PreProcessMessage(ref key));
@@ -164,16 +136,17 @@ namespace Norlanex.Tests.App
         {
             using (MainForm main = Searched(SlipKind.SalesSlip))
             {
-                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                DataGridView grid = Get<DataGridView>(main, "gridResult");
                 Column(main, "ColumnCustomerName2").Visible = false;
                 grid.ClearSelection();
                 grid.Rows[0].Selected = true;
-                using (WhenOpen(f => f is ExportsDataDialog, f =>
-                {
-                    Get<NorlanexRadioGroup>(f, "radioGroupExportKind").SelectedKey = 2;
-                    Get<Button>(f, "buttonOK").PerformClick();
-                }))
-                using (AnswerMessageBoxOk())
+                using (new ModalDialogAnswers(
+                    ModalDialogAnswers.Fill<ExportsDataDialog>(f =>
+                    {
+                        Get<NorlanexRadioGroup>(f, "radioGroupExportKind").SelectedKey = 2;
+                        Get<Button>(f, "buttonOK").PerformClick();
+                    }),
+                    ModalDialogAnswers.Press(DialogResult.OK)))
                 {
                     Call(main, "MenuItemExportData_Click", main, EventArgs.Empty);
                 }
@@ -195,21 +168,21 @@ namespace Norlanex.Tests.App
                 ShowMain(main);
                 main.lastSearchCondition.IsReady = true;
                 Refresh(main);
-                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                DataGridView grid = Get<DataGridView>(main, "gridResult");
                 DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
-                ContextMenuStrip menu = Field<ContextMenuStrip>(main, "contextMenuGrid");
+                ContextMenuStrip menu = Get<ContextMenuStrip>(main, "contextMenuGrid");
                 Call(main, "gridResult_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(3, row.Index, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
                 Assert.True(menu.Visible);
                 Assert.True(row.Selected);
                 menu.Close();
 
                 var config = MotochoWinApp.CorpOperationConfig;
-                Assert.Equal(config.GoodsName2ItemName + "をコピー", Field<ToolStripMenuItem>(main, "menuCopyGoodsName2").Text);
-                Assert.Equal(config.ConfigSubCode1 == GoodsCodeType.Use, menu.Items.Contains(Field<ToolStripMenuItem>(main, "menuCopyGoodsCode2")));
+                Assert.Equal(config.GoodsName2ItemName + "をコピー", Get<ToolStripMenuItem>(main, "menuCopyGoodsName2").Text);
+                Assert.Equal(config.ConfigSubCode1 == GoodsCodeType.Use, menu.Items.Contains(Get<ToolStripMenuItem>(main, "menuCopyGoodsCode2")));
 
-                Call(main, "menuCopyGoods_Click", Field<ToolStripMenuItem>(main, "menuCopyGoodsCode1"), EventArgs.Empty);
+                Call(main, "menuCopyGoods_Click", Get<ToolStripMenuItem>(main, "menuCopyGoodsCode1"), EventArgs.Empty);
                 Assert.Equal(Cell(main, row, "ColumnGoodsCode1"), Clipboard.GetText());
-                Call(main, "menuCopyGoods_Click", Field<ToolStripMenuItem>(main, "menuCopyGoodsName1"), EventArgs.Empty);
+                Call(main, "menuCopyGoods_Click", Get<ToolStripMenuItem>(main, "menuCopyGoodsName1"), EventArgs.Empty);
                 Assert.Equal(Cell(main, row, "ColumnGoodsName1"), Clipboard.GetText());
                 main.Close();
             }
@@ -220,22 +193,22 @@ namespace Norlanex.Tests.App
         {
             using (MainForm main = NewMainForm(SlipKind.SalesSlip))
             {
-                Field<RadioButton>(main, "radioDisplayPattern3").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern3").Checked = true;
                 Column(main, "ColumnSlipNo").Visible = false;
                 Column(main, "ColumnCustomerName1").Width = 150;
 
-                Field<RadioButton>(main, "radioDisplayPattern1").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern1").Checked = true;
                 Assert.True(Column(main, "ColumnSlipNo").Visible);
                 Assert.Equal(200, Column(main, "ColumnCustomerName1").Width);
 
-                Field<RadioButton>(main, "radioDisplayPattern3").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern3").Checked = true;
                 Assert.False(Column(main, "ColumnSlipNo").Visible);
                 Assert.Equal(150, Column(main, "ColumnCustomerName1").Width);
             }
             Settings.Default.Reload();
             using (MainForm next = NewMainForm(SlipKind.SalesSlip))
             {
-                Assert.True(Field<RadioButton>(next, "radioDisplayPattern3").Checked);
+                Assert.True(Get<RadioButton>(next, "radioDisplayPattern3").Checked);
                 Assert.False(Column(next, "ColumnSlipNo").Visible);
                 Assert.Equal(150, Column(next, "ColumnCustomerName1").Width);
             }
@@ -246,13 +219,13 @@ namespace Norlanex.Tests.App
         {
             using (MainForm main = NewMainForm(SlipKind.SalesSlip))
             {
-                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                DataGridView grid = Get<DataGridView>(main, "gridResult");
                 string[] designed = ShownColumns(grid);
-                Field<RadioButton>(main, "radioDisplayPattern2").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern2").Checked = true;
                 string name2 = Column(main, "ColumnCustomerName2").HeaderText;
                 string name1 = Column(main, "ColumnCustomerName1").HeaderText;
                 string goods = Column(main, "ColumnGoodsName1").HeaderText;
-                using (WhenOpen(f => f is MainFormColumnSetting, f =>
+                using (new ModalDialogAnswers(ModalDialogAnswers.Fill<MainFormColumnSetting>(f =>
                 {
                     NorlanexCheckBox[] boxes = Get<FlowLayoutPanel>(f, "flowLayoutPanelData").Controls.OfType<NorlanexCheckBox>().ToArray();
                     boxes.First(b => b.Text == name2).Checked = false;
@@ -260,7 +233,7 @@ namespace Norlanex.Tests.App
                     Call(f, "control_DragDrop", boxes.First(b => b.Text == name1),
                         new DragEventArgs(new DataObject(boxes.First(b => b.Text == goods)), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
                     Call(f, "buttonOK_Click", f, EventArgs.Empty);
-                }))
+                })))
                 {
                     Call(main, "buttonPatternSetteing_Click", main, EventArgs.Empty);
                 }
@@ -270,9 +243,9 @@ namespace Norlanex.Tests.App
                 Assert.Equal(new[] { "ColumnCustomerCode", "ColumnGoodsName1", "ColumnCustomerName1" }, expected.Take(3));
                 Assert.Same(grid, grid.Columns[0].HeaderCell.DataGridView);
 
-                Field<RadioButton>(main, "radioDisplayPattern1").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern1").Checked = true;
                 Assert.Equal(designed, ShownColumns(grid));
-                Field<RadioButton>(main, "radioDisplayPattern2").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern2").Checked = true;
                 Assert.Equal(expected, ShownColumns(grid));
             }
         }
@@ -282,9 +255,9 @@ namespace Norlanex.Tests.App
         {
             using (MainForm main = NewMainForm(SlipKind.SalesSlip))
             {
-                DataGridView grid = Field<DataGridView>(main, "gridResult");
-                ContextMenuStrip menu = Field<ContextMenuStrip>(main, "contextMenuColumnHeader");
-                ToolStripMenuItem frozen = Field<ToolStripMenuItem>(main, "menuItemFrozenColumn");
+                DataGridView grid = Get<DataGridView>(main, "gridResult");
+                ContextMenuStrip menu = Get<ContextMenuStrip>(main, "contextMenuColumnHeader");
+                ToolStripMenuItem frozen = Get<ToolStripMenuItem>(main, "menuItemFrozenColumn");
                 Action<string> rightClick = name =>
                 {
                     Call(main, "gridResult_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(Column(main, name).Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
@@ -307,8 +280,8 @@ namespace Norlanex.Tests.App
                 rightClick("ColumnSlipNo");
                 Call(main, "menuItemInvisibleColumn_Click", main, EventArgs.Empty);
                 Assert.False(Column(main, "ColumnSlipNo").Visible);
-                Field<RadioButton>(main, "radioDisplayPattern2").Checked = true;
-                Field<RadioButton>(main, "radioDisplayPattern1").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern2").Checked = true;
+                Get<RadioButton>(main, "radioDisplayPattern1").Checked = true;
                 Assert.False(Column(main, "ColumnSlipNo").Visible);
             }
         }
@@ -321,18 +294,18 @@ namespace Norlanex.Tests.App
                 ShowMain(main);
                 main.lastSearchCondition.IsReady = true;
                 Refresh(main);
-                DataGridView grid = Field<DataGridView>(main, "gridResult");
+                DataGridView grid = Get<DataGridView>(main, "gridResult");
                 Column(main, "ColumnCustomerName2").Visible = false;
                 Column(main, "ColumnGoodsName1").Visible = false;
                 Call(main, "menuItemHeaderDisplayBusinessConnection_Click", main, EventArgs.Empty);
                 Call(main, "menuItemHeaderDisplayGoods_Click", main, EventArgs.Empty);
-                Assert.True(Field<Panel>(main, "panelBusinessConnection").Visible);
-                Assert.True(Field<Panel>(main, "panelGoods").Visible);
+                Assert.True(Get<Panel>(main, "panelBusinessConnection").Visible);
+                Assert.True(Get<Panel>(main, "panelGoods").Visible);
 
                 DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
                 grid.CurrentCell = row.Cells[Column(main, "ColumnSlipNo").Index];
-                Assert.Equal(Cell(main, row, "ColumnCustomerName1"), Field<Label>(main, "labelCustomerName1").Text);
-                Assert.Equal(Cell(main, row, "ColumnGoodsName1"), Field<Label>(main, "labelGoodsName1").Text);
+                Assert.Equal(Cell(main, row, "ColumnCustomerName1"), Get<Label>(main, "labelCustomerName1").Text);
+                Assert.Equal(Cell(main, row, "ColumnGoodsName1"), Get<Label>(main, "labelGoodsName1").Text);
                 main.Close();
             }
             Settings.Default.Reload();
@@ -351,7 +324,7 @@ namespace Norlanex.Tests.App
                     settings.SubDatabaseID = new List<ConnectDatabaseSettingSubProperties> {
                         new ConnectDatabaseSettingSubProperties { DatabaseID = new Guid("c0f1d2e3-0000-4000-8000-000000000002"), Index = 1 } };
                     Call(main, "menuItemAlignCodeFigure_Click", main, EventArgs.Empty);
-                    Assert.True(Field<ToolStripMenuItem>(main, "menuItemAlignCodeFigure").Checked);
+                    Assert.True(Get<ToolStripMenuItem>(main, "menuItemAlignCodeFigure").Checked);
                     Settings.Default.Reload();
                     Assert.True(Settings.Default.AlignCodeFigure);
 
@@ -379,7 +352,7 @@ namespace Norlanex.Tests.App
             Settings.Default.Reload();
             using (MainForm next = NewMainForm(SlipKind.SalesSlip))
             {
-                Assert.True(Field<ToolStripMenuItem>(next, "menuItemAlwaysOnTop").Checked);
+                Assert.True(Get<ToolStripMenuItem>(next, "menuItemAlwaysOnTop").Checked);
                 Assert.True(next.TopMost);
             }
         }
@@ -391,18 +364,18 @@ namespace Norlanex.Tests.App
             using (MainForm main = NewMainForm(SlipKind.SalesSlip))
             {
                 ShowMain(main);
-                using (WhenOpen(f => f.AcceptButton != null && f.GetType().Namespace == "System.Windows.Forms", f => ((Button)f.AcceptButton).PerformClick()))
+                using (new ModalDialogAnswers(ModalDialogAnswers.Fill<Form>(f => ((Button)f.AcceptButton).PerformClick())))
                 {
                     Call(main, "menuItemFont_Click", main, EventArgs.Empty);
                 }
-                Assert.Equal(12f, Field<DataGridView>(main, "gridResult").Font.Size);
-                Assert.Equal("DejaVu Sans", Field<MenuStrip>(main, "menuStrip").Font.FontFamily.Name);
+                Assert.Equal(12f, Get<DataGridView>(main, "gridResult").Font.Size);
+                Assert.Equal("DejaVu Sans", Get<MenuStrip>(main, "menuStrip").Font.FontFamily.Name);
                 main.Close();
             }
             Settings.Default.Reload();
             using (MainForm next = NewMainForm(SlipKind.SalesSlip))
             {
-                Assert.Equal(12f, Field<DataGridView>(next, "gridResult").Font.Size);
+                Assert.Equal(12f, Get<DataGridView>(next, "gridResult").Font.Size);
             }
         }
 

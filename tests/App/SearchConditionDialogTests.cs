@@ -31,8 +31,7 @@ namespace Norlanex.Tests.App
             using (SearchConditionDialog dialog = new SearchConditionDialog())
             {
                 dialog.SearchMode = SlipKind.BuySlip;
-                dialog.Show();
-                Application.DoEvents();
+                Show(dialog);
                 NorlanexComboBox pattern = Get<NorlanexComboBox>(dialog, "comboBoxSelectPattern");
                 NorlanexComboBox item1 = Get<NorlanexComboBox>(dialog, "comboBoxTargetItem1");
                 NorlanexCodeTextBox start1 = Get<NorlanexCodeTextBox>(dialog, "codeEditStart1");
@@ -66,8 +65,7 @@ namespace Norlanex.Tests.App
             using (SearchConditionDialog dialog = new SearchConditionDialog())
             {
                 dialog.SearchMode = SlipKind.SalesSlip;
-                dialog.Show();
-                Application.DoEvents();
+                Show(dialog);
                 NorlanexTextBox text1 = Get<NorlanexTextBox>(dialog, "textBoxString1Ex");
 
                 // Switching tabs disables the page for a moment; the hidden box must not get a window

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -149,24 +150,91 @@ namespace Norlanex.Tests.App
             return Convert.ToString(row.Cells[Get<DataGridViewColumn>(form, column).Index].Value);
         }
 
-        /// <summary>Answers the next message box with OK when it appears (the dialog's own confirmations).</summary>
-        public static System.Windows.Forms.Timer AnswerMessageBoxOk()
+        /// <summary>The program's per-user folder (LocalApplicationData\entry assembly): grid layouts, history, groups, patterns.</summary>
+        public static string LocalDataFolder
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Assembly.GetEntryAssembly().GetName().Name); }
+        }
+
+        public static void Show(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public static string TempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "motocho-settings-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs a handler opens, in order: each answer gets the dialog and returns
+    /// true once it has set the dialog's result. The texts of the dialogs answered are kept.
+    /// </summary>
+    internal sealed class ModalDialogAnswers : IDisposable
+    {
+        private readonly Queue<Func<Form, bool>> _answers;
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public List<string> Texts { get; private set; }
+
+        public ModalDialogAnswers(params Func<Form, bool>[] answers)
+        {
+            Texts = new List<string>();
+            _answers = new Queue<Func<Form, bool>>(answers);
+            _timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null || _answers.Count == 0)
                 {
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        timer.Stop();
-                        f.DialogResult = DialogResult.OK;
-                        f.Close();
-                    }
+                    return;
+                }
+                // A message box keeps its text in a field of its own; other dialogs give their title.
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                string seen = text != null ? (string)text.GetValue(dialog) : dialog.Text;
+                if (_answers.Peek()(dialog))
+                {
+                    _answers.Dequeue();
+                    Texts.Add(seen);
                 }
             };
-            timer.Start();
-            return timer;
+            _timer.Start();
+        }
+
+        public int Pending { get { return _answers.Count; } }
+
+        /// <summary>Presses the given button of a message box or dialog.</summary>
+        public static Func<Form, bool> Press(DialogResult result)
+        {
+            return f =>
+            {
+                f.DialogResult = result;
+                return true;
+            };
+        }
+
+        /// <summary>Fills a dialog of the given type, then lets <paramref name="finish"/> close it (a handler of its own).</summary>
+        public static Func<Form, bool> Fill<T>(Action<T> finish) where T : Form
+        {
+            return f =>
+            {
+                T dialog = f as T;
+                if (dialog == null)
+                {
+                    return false;
+                }
+                finish(dialog);
+                return true;
+            };
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
         }
     }
 }

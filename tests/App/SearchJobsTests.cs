@@ -34,15 +34,14 @@ namespace Norlanex.Tests.App
             using (SearchConditionDialog dialog = new SearchConditionDialog())
             {
                 dialog.SearchMode = SlipKind.SalesSlip;
-                dialog.Show();
-                Application.DoEvents();
+                Show(dialog);
                 Click(dialog, "buttonClear_Click");
                 Get<NorlanexComboBox>(dialog, "comboBoxTargetItem1").SelectedKey = 61;
                 Get<NorlanexCodeTextBox>(dialog, "codeEditStart1").Text = "10000002";
                 Get<NorlanexCodeTextBox>(dialog, "codeEditEnd1").Text = "10000001";
                 Get<NorlanexDateMaskedTextBox>(dialog, "dateStart").DateTimeValue = new DateTime(2024, 5, 1);
                 Get<NorlanexDateMaskedTextBox>(dialog, "dateEnd").DateTimeValue = new DateTime(2024, 6, 30);
-                using (AnswerMessageBoxOk())
+                using (new ModalDialogAnswers(ModalDialogAnswers.Press(DialogResult.OK)))
                 {
                     Click(dialog, "buttonOK_Click");
                 }
@@ -147,9 +146,7 @@ namespace Norlanex.Tests.App
         [Fact]
         public void QuickSearchFindsTheWordAndKeepsItsHistoryAcrossRuns()
         {
-            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" +
-                System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
-            Directory.CreateDirectory(folder.Replace('\\', Path.DirectorySeparatorChar));
+            Directory.CreateDirectory(LocalDataFolder);
             using (MainForm main = NewMainForm(SlipKind.SalesSlip))
             {
                 ToolStripComboBox box = Get<ToolStripComboBox>(main, "comboBoxQuickSearch");
@@ -218,23 +215,16 @@ namespace Norlanex.Tests.App
                 row.Selected = true;
 
                 string seen = null;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
+                using (new ModalDialogAnswers(ModalDialogAnswers.Fill<SalesSlipViewer>(viewer =>
                 {
-                    SalesSlipViewer viewer = Application.OpenForms.OfType<SalesSlipViewer>().FirstOrDefault();
-                    if (viewer == null)
-                    {
-                        return;
-                    }
-                    timer.Stop();
                     FlowLayoutPanel lines = Get<FlowLayoutPanel>(viewer, "flowLayoutPanelDateil");
                     seen = Get<NorlanexLabel>(viewer, "labelSlipNo").Text + " " + Get<NorlanexLabel>(viewer, "labelCustomerCode").Text
                         + " " + lines.Controls.Count + " " + Get<NorlanexLabel>(viewer, "labelTotalSalesMoney").Text;
                     viewer.Close();
-                };
-                timer.Start();
-                Call(main, "gridResult_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, row.Index, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
-                timer.Dispose();
+                })))
+                {
+                    Call(main, "gridResult_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, row.Index, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
+                }
                 Assert.Equal("000101 000001 2 33,000", seen);
             }
         }

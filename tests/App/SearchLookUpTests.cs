@@ -59,8 +59,7 @@ namespace Norlanex.Tests.App
         {
             using (Form dialog = Open(kind))
             {
-                dialog.Show();
-                Application.DoEvents();
+                Show(dialog);
                 // DivisionSearchDialog has the members of SearchDialogInterface without naming it.
                 Assert.True((int)Call(dialog, "SearchData", SearchItems.Code) > 0);
                 ListViewItem item = Get<ListView>(dialog, "listViewResult").Items.Cast<ListViewItem>().Single(i => i.Text.TrimEnd() == code);
@@ -86,8 +85,7 @@ namespace Norlanex.Tests.App
             {
                 using (Form dialog = Open(kind))
                 {
-                    dialog.Show();
-                    Application.DoEvents();
+                    Show(dialog);
                     ((SearchDialogInterface)dialog).SearchData(SearchItems.Code);
                     Assert.Contains("G9", Codes(dialog));
                 }
@@ -98,29 +96,17 @@ namespace Norlanex.Tests.App
             }
         }
 
-        [Fact]
-        public void NameSearchKeepsTheMatchingRows()
+        [Theory]
+        [InlineData("Customer", "ABC", SearchItems.Name, "ABC01")]
+        [InlineData("ChargePerson", "ｻﾄｳ", SearchItems.Kana, "0002")]
+        public void NameAndKanaSearchesKeepTheMatchingRows(string kind, string typed, SearchItems by, string code)
         {
-            using (Form dialog = Open("Customer"))
+            using (Form dialog = Open(kind))
             {
-                dialog.Show();
-                Application.DoEvents();
-                Get<Norlanex.Win.Controls.NorlanexTextBox>(dialog, "editName").Text = "ABC";
-                Assert.Equal(1, ((SearchDialogInterface)dialog).SearchData(SearchItems.Name));
-                Assert.Equal(new[] { "ABC01" }, Codes(dialog));
-            }
-        }
-
-        [Fact]
-        public void ChargePersonsAreFoundByKana()
-        {
-            using (Form dialog = Open("ChargePerson"))
-            {
-                dialog.Show();
-                Application.DoEvents();
-                Get<Norlanex.Win.Controls.NorlanexTextBox>(dialog, "editName").Text = "ｻﾄｳ";
-                Assert.Equal(1, ((SearchDialogInterface)dialog).SearchData(SearchItems.Kana));
-                Assert.Equal(new[] { "0002" }, Codes(dialog));
+                Show(dialog);
+                Get<Norlanex.Win.Controls.NorlanexTextBox>(dialog, "editName").Text = typed;
+                Assert.Equal(1, ((SearchDialogInterface)dialog).SearchData(by));
+                Assert.Equal(new[] { code }, Codes(dialog));
             }
         }
 
@@ -129,8 +115,7 @@ namespace Norlanex.Tests.App
         {
             using (Form dialog = Open("Department"))
             {
-                dialog.Show();
-                Application.DoEvents();
+                Show(dialog);
                 // No department 150: the next code from it is 200.
                 Get<Norlanex.Win.Controls.NorlanexCodeTextBox>(dialog, "editCode").Text = "150";
                 Click(dialog, "buttonSearch_Click");
@@ -144,8 +129,7 @@ namespace Norlanex.Tests.App
         {
             using (Form dialog = Open("Goods"))
             {
-                dialog.Show();
-                Application.DoEvents();
+                Show(dialog);
                 ((SearchDialogInterface)dialog).SearchData(SearchItems.Code);
                 ListView list = Get<ListView>(dialog, "listViewResult");
                 Call(dialog, "listViewResult_ColumnClick", list, new ColumnClickEventArgs(0));

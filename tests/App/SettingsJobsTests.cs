@@ -7,13 +7,13 @@ using System.Windows.Forms;
 using Norlanex.Bugyo.Connection;
 using Norlanex.Bugyo.Sales.Data;
 using Norlanex.Types;
+using Norlanex.Tests.Data;
 using Norlanex.Utilities;
 using Norlanex.Win.Controls;
 using PelreLio.Motocho.Win.App;
 using PelreLio.Motocho.Win.App.Common;
 using Xunit;
 using static Norlanex.Tests.App.SearchHost;
-using static Norlanex.Tests.App.SettingsHost;
 
 namespace Norlanex.Tests.App
 {
@@ -24,14 +24,6 @@ namespace Norlanex.Tests.App
     [Collection("WinForms")]
     public class SettingsJobsTests
     {
-        private static string LocalDataFolder
-        {
-            get
-            {
-                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Assembly.GetEntryAssembly().GetName().Name);
-            }
-        }
-
         /// <summary>Runs a job with the data-area settings in a folder of its own, then puts the program's back.</summary>
         private static void WithOwnDataAreaSettings(Action job)
         {
@@ -81,14 +73,14 @@ namespace Norlanex.Tests.App
                 ComboBox grades = Get<ComboBox>(form, "comboProductGrade");
                 Assert.Equal(6, grades.Items.Count);
 
-                Get<ComboBox>(form, "comboServerName").Text = AppSetup.DataSource;
+                Get<ComboBox>(form, "comboServerName").Text = Database.DataSource;
                 grades.SelectedIndex = grades.Items.IndexOf(BugyoGrade.STDN3.GetTitle());
                 Click(form, "buttonExecute_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
             BugyoDatabaseConfig saved = new BugyoDatabaseConfig(folder);
-            Assert.Equal(AppSetup.DataSource, saved.DataSource);
+            Assert.Equal(Database.DataSource, saved.DataSource);
             Assert.Equal("STDN3", saved.Grade);
             Assert.Equal(3, saved.Version);
         }
@@ -102,15 +94,15 @@ namespace Norlanex.Tests.App
                 MotochoWinApp.ConnectDatabaseSetting = new ConnectDatabaseSettings(main);
                 List<string> offered = new List<string>();
                 using (ConnectDatabaseSettingForm form = new ConnectDatabaseSettingForm())
-                using (SettingsModalAnswers answers = new SettingsModalAnswers(
-                    SettingsModalAnswers.Fill<CorpDatabaseSelectForm>(picker =>
+                using (ModalDialogAnswers answers = new ModalDialogAnswers(
+                    ModalDialogAnswers.Fill<CorpDatabaseSelectForm>(picker =>
                     {
                         ListView list = Get<ListView>(picker, "listViewCorp");
                         offered.AddRange(list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
                         list.Items[0].Selected = true;
                         Click(picker, "buttonOK_Click");
                     }),
-                    SettingsModalAnswers.Fill<ConnectSubDatabaseSettingForm>(period =>
+                    ModalDialogAnswers.Fill<ConnectSubDatabaseSettingForm>(period =>
                     {
                         Click(period, "buttonSetLastAccountingPeriod_Click");
                         Click(period, "buttonOK_Click");
@@ -173,9 +165,9 @@ namespace Norlanex.Tests.App
             WithOwnGroupMasters(area =>
             {
                 using (GroupMasterForm form = new GroupMasterForm())
-                using (SettingsModalAnswers answers = new SettingsModalAnswers(
-                    SettingsModalAnswers.Press(DialogResult.OK),       // 登録します。よろしいですか？
-                    SettingsModalAnswers.Press(DialogResult.OK)))      // 指定したコードはすでに登録されています。
+                using (ModalDialogAnswers answers = new ModalDialogAnswers(
+                    ModalDialogAnswers.Press(DialogResult.OK),       // 登録します。よろしいですか？
+                    ModalDialogAnswers.Press(DialogResult.OK)))      // 指定したコードはすでに登録されています。
                 {
                     form.Mode = SlipKind.SalesSlip;
                     Show(form);
@@ -264,11 +256,11 @@ namespace Norlanex.Tests.App
                     Click(form, "SearchConditionPatternsSettingForm_Shown");
                     ListView list = Get<ListView>(form, "listViewPatterns");
                     count = list.Items.Count;
-                    using (SettingsModalAnswers answers = new SettingsModalAnswers(
-                        SettingsModalAnswers.Fill<SearchConditionPatternNameInput>(d => { d.PatternName = "TestA"; d.DialogResult = DialogResult.OK; }),
-                        SettingsModalAnswers.Fill<SearchConditionPatternNameInput>(d => { d.PatternName = "TestB"; d.DialogResult = DialogResult.OK; }),
-                        SettingsModalAnswers.Fill<SearchConditionPatternNameInput>(d => { d.PatternName = "TestA2"; d.DialogResult = DialogResult.OK; }),
-                        SettingsModalAnswers.Press(DialogResult.OK)))   // 削除します。よろしいですか？
+                    using (ModalDialogAnswers answers = new ModalDialogAnswers(
+                        ModalDialogAnswers.Fill<SearchConditionPatternNameInput>(d => { d.PatternName = "TestA"; d.DialogResult = DialogResult.OK; }),
+                        ModalDialogAnswers.Fill<SearchConditionPatternNameInput>(d => { d.PatternName = "TestB"; d.DialogResult = DialogResult.OK; }),
+                        ModalDialogAnswers.Fill<SearchConditionPatternNameInput>(d => { d.PatternName = "TestA2"; d.DialogResult = DialogResult.OK; }),
+                        ModalDialogAnswers.Press(DialogResult.OK)))   // 削除します。よろしいですか？
                     {
                         Click(form, "buttonNew_Click");
                         Click(form, "buttonNew_Click");
@@ -357,7 +349,7 @@ namespace Norlanex.Tests.App
             try
             {
                 using (SerialNoInputDialog dialog = new SerialNoInputDialog())
-                using (SettingsModalAnswers answers = new SettingsModalAnswers(SettingsModalAnswers.Press(DialogResult.OK)))
+                using (ModalDialogAnswers answers = new ModalDialogAnswers(ModalDialogAnswers.Press(DialogResult.OK)))
                 {
                     Show(dialog);
                     string[] typed = { "1234", "5678", "ABCD", "1234", "ZZZZ" };

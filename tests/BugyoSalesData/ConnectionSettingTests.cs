@@ -38,9 +38,10 @@ namespace Norlanex.Tests.BugyoSalesData
                 {
                     ConnectionSetting.Save();
                 }
-                else if (Directory.Exists(ConnectionSetting.SettingFileDir))
+                else
                 {
-                    Directory.Delete(ConnectionSetting.SettingFileDir, true);
+                    // Only this file: the folder is the program's, shared with the other tests.
+                    File.Delete(file);
                 }
             }
         }

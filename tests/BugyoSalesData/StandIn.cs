@@ -1,5 +1,6 @@
 using System;
 using Norlanex.Bugyo.Sales.Data;
+using Norlanex.Tests.Data;
 
 namespace Norlanex.Tests.BugyoSalesData
 {
@@ -9,9 +10,6 @@ namespace Norlanex.Tests.BugyoSalesData
     /// </summary>
     internal static class StandIn
     {
-        public static readonly string DataSource =
-            Environment.GetEnvironmentVariable("STANDIN_DATASOURCE") ?? "127.0.0.1,14330";
-
         private static BugyoDatabaseConfig Config(string dataSource)
         {
             // A folder with no BugyoDB.Config gives the defaults (grade STDN, version 1); nothing is saved.
@@ -21,9 +19,9 @@ namespace Norlanex.Tests.BugyoSalesData
             return config;
         }
 
-        public static string Resource { get { return Config(DataSource).GetResourceConnectionString(); } }
+        public static string Resource { get { return Config(Database.DataSource).GetResourceConnectionString(); } }
 
-        public static string Corp(string databaseName) { return Config(DataSource).GetCorpConnectionString(databaseName); }
+        public static string Corp(string databaseName) { return Config(Database.DataSource).GetCorpConnectionString(databaseName); }
 
         /// <summary>A server nothing listens on, so every connection fails at once.</summary>
         public static string Unreachable { get { return Config("127.0.0.1,1").GetResourceConnectionString(); } }

@@ -1,29 +1,17 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
-using Norlanex.Data;
 using Norlanex.Win.Forms;
+using Norlanex.Tests.Data;
 using Xunit;
+using static Norlanex.Tests.App.SearchHost;
 
 namespace Norlanex.Tests.WinForms
 {
     [Collection("WinForms")]
     public class ZipCodeSearchDialogTests
     {
-        private static readonly string Connection = SqlLib.CreateConnectionString(
-            Environment.GetEnvironmentVariable("STANDIN_DATASOURCE") ?? "127.0.0.1,14330", "NORLANEX.Post");
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-            Application.DoEvents();
-        }
+        private static readonly string Connection = Database.Connection("NORLANEX.Post");
 
         [Fact]
         public void CodeAndAddressSearchesPickAResultAndTheWindowSettingsAreKept()
@@ -34,7 +22,7 @@ namespace Norlanex.Tests.WinForms
             dialog.InputCode = "100";
             dialog.Show();
             Application.DoEvents();
-            ListView list = Field<ListView>(dialog, "listData");
+            ListView list = Get<ListView>(dialog, "listData");
             Assert.Equal(new[] { "100-0001", "100-0005" }, new[] { list.Items[0].Text, list.Items[1].Text });
             Assert.Equal("東京都千代田区千代田", list.SelectedItems[0].SubItems[1].Text);
 
@@ -46,10 +34,10 @@ namespace Norlanex.Tests.WinForms
             Assert.Equal("100-0005", list.SelectedItems[0].Text);
 
             Click(dialog, "buttonSwitch_Click");
-            Field<Control>(dialog, "editAddress").Text = "大阪";
+            Get<Control>(dialog, "editAddress").Text = "大阪";
             Click(dialog, "editWork_Enter");
             Assert.Equal("530-0001", list.SelectedItems[0].Text);
-            Field<CheckBox>(dialog, "checkPrefectures").Checked = false;
+            Get<CheckBox>(dialog, "checkPrefectures").Checked = false;
             Application.DoEvents();
             Click(dialog, "buttonOk_Click");
             Assert.Equal("530-0001", dialog.ResultCode);
@@ -61,7 +49,7 @@ namespace Norlanex.Tests.WinForms
             again.Show();
             Application.DoEvents();
             Assert.Equal(new Point(40, 60), again.Location);
-            Assert.False(Field<CheckBox>(again, "checkPrefectures").Checked);
+            Assert.False(Get<CheckBox>(again, "checkPrefectures").Checked);
             again.Close();
         }
     }
