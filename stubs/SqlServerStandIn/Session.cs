@@ -273,12 +273,12 @@ sealed class Session
 		U8(token); U16(status); U16(cmd); U64((ulong)count);
 	}
 
-	/// <summary>Writes the DONE held back for the last statement, flagged "more follows".</summary>
-	void FlushPending()
+	/// <summary>Writes the DONE held back for the last statement, flagged "more follows" unless it ends the response.</summary>
+	void FlushPending(bool more = true)
 	{
 		if (pendingDone is not { } p) return;
 		pendingDone = null;
-		U8(p.Token); U16(p.Status | 0x01); U16(p.Cmd); U64((ulong)p.Count);
+		U8(p.Token); U16(p.Status | (more ? 0x01 : 0)); U16(p.Cmd); U64((ulong)p.Count);
 	}
 
 	void Error(int number, string message, int severity = 16)
@@ -299,7 +299,7 @@ sealed class Session
 		string sql = Encoding.Unicode.GetString(d, off, d.Length - off);
 		bool ok = RunSql(sql, new List<Param>(), DONE, out bool aborted);
 		if (aborted) return;
-		if (pendingDone is { } p) { pendingDone = null; U8(DONE); U16(p.Status); U16(p.Cmd); U64((ulong)p.Count); }
+		if (pendingDone != null) FlushPending(more: false);
 		else Done(DONE, ok ? 0 : 0x02, 0, 0);
 	}
 
@@ -333,7 +333,7 @@ sealed class Session
 			U8(0x79); U32(ok ? 0 : 1); // RETURNSTATUS
 			pendingDone = (DONEPROC, (ushort)(ok ? 0 : 0x02), 0, 0);
 		}
-		if (pendingDone is { } p) { pendingDone = null; U8(p.Token); U16(p.Status); U16(p.Cmd); U64((ulong)p.Count); }
+		FlushPending(more: false);
 	}
 
 	/// <summary>Runs a T-SQL batch; leaves the last DONE pending. False after an error; aborted after attention.</summary>
@@ -454,7 +454,7 @@ sealed class Session
 
 	bool CallProcedure(string proc, List<Param> ps)
 	{
-		string name = proc.Split('.')[^1].Trim('[', ']').ToLowerInvariant();
+		string name = Translator.Lower(proc.Split('.')[^1].Trim('[', ']'));
 		char kind = '\0';
 		bool isVoid = false;
 		using (var cmd = new NpgsqlCommand("SELECT p.prokind, p.prorettype = 'void'::regtype FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = 'public' AND p.proname = $1 LIMIT 1", pg, tx))
@@ -564,7 +564,7 @@ sealed class Session
 						int start = off;
 						SkipTypeInfo(d, ref off);
 						types.Add(d[start..off]);
-						names.Add("\"" + Ucs2(d, off + 1, d[off]).ToLowerInvariant().Replace("\"", "\"\"") + "\"");
+						names.Add(Translator.QuoteName(Ucs2(d, off + 1, d[off])));
 						off += 1 + d[off] * 2;
 					}
 					cmd = new NpgsqlCommand($"INSERT INTO {bulkTable} ({string.Join(", ", names)}) VALUES ({string.Join(", ", names.Select((_, i) => "$" + (i + 1)))})", pg, tx);
@@ -637,7 +637,7 @@ sealed class Session
 	static Param ReadParam(byte[] d, ref int off)
 	{
 		int nameLen = d[off++];
-		string name = Ucs2(d, off, nameLen).TrimStart('@').ToLowerInvariant();
+		string name = Translator.Lower(Ucs2(d, off, nameLen).TrimStart('@'));
 		off += nameLen * 2;
 		off++; // status flags
 		byte type = d[off++];

@@ -92,9 +92,11 @@ public static class Translator
 	}
 
 	/// <summary>Records the spelling of every name in sql (first spelling wins).</summary>
-	public static void CollectNames(string sql, Dictionary<string, string> names)
+	public static void CollectNames(string sql, Dictionary<string, string> names) => CollectNames(Lex(sql), names);
+
+	static void CollectNames(List<Tok> toks, Dictionary<string, string> names)
 	{
-		foreach (var t in Lex(sql))
+		foreach (var t in toks)
 			if (t.Kind == K.Ident || t.Kind == K.Word) names.TryAdd(Lower(t.Text), t.Text);
 	}
 
@@ -105,8 +107,8 @@ public static class Translator
 	/// </summary>
 	public static List<Statement> Translate(string sql, Func<string, int> paramIndex, Dictionary<string, string> names)
 	{
-		CollectNames(sql, names);
 		var toks = Lex(sql);
+		CollectNames(toks, names);
 		var result = new List<Statement>();
 		int depth = 0, from = 0;
 		for (int i = 0; i <= toks.Count; i++)
@@ -179,14 +181,14 @@ public static class Translator
 		return false;
 	}
 
-	static string Lower(string s)
+	internal static string Lower(string s)
 	{
 		var a = s.ToCharArray();
 		for (int i = 0; i < a.Length; i++) if (a[i] >= 'A' && a[i] <= 'Z') a[i] = (char)(a[i] + 32);
 		return new string(a);
 	}
 
-	static string QuoteName(string name) => "\"" + Lower(name).Replace("\"", "\"\"") + "\"";
+	internal static string QuoteName(string name) => "\"" + Lower(name).Replace("\"", "\"\"") + "\"";
 
 	static int NextSig(List<Tok> t, int i)
 	{

@@ -41,8 +41,8 @@ load() { # load DATABASE FILE...
 	"${PSQL[@]}" -d "$db" "${args[@]}" >/dev/null
 }
 load standin_resource resource
-load standin_corp1 corp corp1
-load standin_corp2 corp corp2
+load standin_corp1 corp corp1 corp_end
+load standin_corp2 corp corp2 corp_end
 load standin_post post
 
 # This machine (as Environment.MachineName gives it) and user01 have selected company 0001.
@@ -64,12 +64,11 @@ done
 
 # The login the program sends, from the project's own code.
 if [ -z "${STANDIN_LOGIN:-}" ]; then
-	find_dll() { for f in "$REPO"/bin/Debug/Norlanex.Data.dll; do [ -f "$f" ] && echo "$f" && break; done; true; }
+	find_dll() { [ -f "$REPO/bin/Debug/Norlanex.Data.dll" ] && echo "$REPO/bin/Debug/Norlanex.Data.dll"; true; }
 	DLL="${STANDIN_CREDENTIALS_DLL:-$(find_dll)}"
 	if [ -z "$DLL" ]; then (cd "$REPO/003_NorlanexData" && dotnet build -nologo -v q >/dev/null); DLL="$(find_dll)"; fi
 	TYPE="${STANDIN_CREDENTIALS_TYPE:-Norlanex.Data.DbSettings}"
-	STANDIN_LOGIN="$(csharp -r:"$DLL" -e "print($TYPE.NorlanexAdminLogin);" | tail -n 1)"
-	STANDIN_PASSWORD="$(csharp -r:"$DLL" -e "print($TYPE.NorlanexAdminPassword);" | tail -n 1)"
+	{ read -r STANDIN_LOGIN; read -r STANDIN_PASSWORD; } < <(csharp -r:"$DLL" -e "print($TYPE.NorlanexAdminLogin); print($TYPE.NorlanexAdminPassword);" | tail -n 2)
 fi
 export STANDIN_LOGIN STANDIN_PASSWORD="${STANDIN_PASSWORD:-}"
 

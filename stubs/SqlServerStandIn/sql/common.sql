@@ -6,18 +6,22 @@
 -- collation, padded codes).
 CREATE SCHEMA tds;
 
+-- A text as these operators compare it.
+CREATE FUNCTION tds.fold(text) RETURNS text LANGUAGE sql IMMUTABLE AS
+$$ SELECT lower(normalize(rtrim($1), NFKC)) $$;
+
 CREATE FUNCTION tds.eq(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
-$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.=) lower(normalize(rtrim($2), NFKC)) $$;
+$$ SELECT tds.fold($1) OPERATOR(pg_catalog.=) tds.fold($2) $$;
 CREATE FUNCTION tds.ne(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
-$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.<>) lower(normalize(rtrim($2), NFKC)) $$;
+$$ SELECT tds.fold($1) OPERATOR(pg_catalog.<>) tds.fold($2) $$;
 CREATE FUNCTION tds.lt(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
-$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.<) lower(normalize(rtrim($2), NFKC)) $$;
+$$ SELECT tds.fold($1) OPERATOR(pg_catalog.<) tds.fold($2) $$;
 CREATE FUNCTION tds.le(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
-$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.<=) lower(normalize(rtrim($2), NFKC)) $$;
+$$ SELECT tds.fold($1) OPERATOR(pg_catalog.<=) tds.fold($2) $$;
 CREATE FUNCTION tds.gt(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
-$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.>) lower(normalize(rtrim($2), NFKC)) $$;
+$$ SELECT tds.fold($1) OPERATOR(pg_catalog.>) tds.fold($2) $$;
 CREATE FUNCTION tds.ge(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
-$$ SELECT lower(normalize(rtrim($1), NFKC)) OPERATOR(pg_catalog.>=) lower(normalize(rtrim($2), NFKC)) $$;
+$$ SELECT tds.fold($1) OPERATOR(pg_catalog.>=) tds.fold($2) $$;
 CREATE FUNCTION tds.lk(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
 $$ SELECT normalize($1, NFKC) OPERATOR(pg_catalog.~~*) normalize($2, NFKC) $$;
 CREATE FUNCTION tds.nlk(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS

@@ -63,14 +63,3 @@ INSERT INTO tbBuySlipDetail VALUES
 (3, 2, 1, 0, 2, 3, 2, 3, 4, 0, 7, 0, 0, 'Actuator AX-100', NULL, NULL, NULL, NULL, NULL, 'GP-7781',
  0, 0, 0, 4, 'pcs', 1800, 7200, 720, 1, 1, 1, 1, 'Air freight', 0, 0, 0, 0, 0, 0, 0, 1, 0);
 INSERT INTO tbBuySlipSupplierChargePerson VALUES (1, '北村 一郎'), (2, 'Mary Brown');
-
--- Goods names as the slips name them.
-UPDATE tbGoods g SET GoodsName1 = (SELECT min(d.GoodsName1) FROM tbSalesSlipDetail d WHERE d.GoodsID = g.GoodsID);
-
--- Codes whose database width is fixed (MaxCodeLength) are kept zero-filled to it, as the program pads the codes it looks for.
-UPDATE tbDepartment SET DepartmentCode = lpad(DepartmentCode, 15, '0');
-UPDATE tbChargePerson SET ChargePersonCode = lpad(ChargePersonCode, 10, '0');
-UPDATE tbProject SET ProjectCode = lpad(ProjectCode, 20, '0');
-UPDATE tbWarehouse SET WarehouseCode = lpad(WarehouseCode, 10, '0');
-UPDATE tbCreditCompany SET CreditCompanyCode = lpad(CreditCompanyCode, 10, '0');
-UPDATE tbSA_DivisionCategory SET CategoryCode = lpad(CategoryCode, 10, '0');

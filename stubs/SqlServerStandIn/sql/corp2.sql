@@ -37,14 +37,3 @@ INSERT INTO tbBuySlipDetail VALUES
 (1, 1, 1, 0, 1, 2, 1, 2, 3, 0, 2, 0, 0, '配電盤', NULL, NULL, NULL, NULL, NULL, 'PS-100',
  0, 0, 0, 1, '台', 18000, 18000, 1800, 1, 1, 1, 1, NULL, 0, 0, 0, 0, 0, 0, 0, 1, 0);
 INSERT INTO tbBuySlipSupplierChargePerson VALUES (1, 'Ken Ito');
-
--- Goods names as the slips name them.
-UPDATE tbGoods g SET GoodsName1 = (SELECT min(d.GoodsName1) FROM tbSalesSlipDetail d WHERE d.GoodsID = g.GoodsID);
-
--- Codes whose database width is fixed (MaxCodeLength) are kept zero-filled to it, as the program pads the codes it looks for.
-UPDATE tbDepartment SET DepartmentCode = lpad(DepartmentCode, 15, '0');
-UPDATE tbChargePerson SET ChargePersonCode = lpad(ChargePersonCode, 10, '0');
-UPDATE tbProject SET ProjectCode = lpad(ProjectCode, 20, '0');
-UPDATE tbWarehouse SET WarehouseCode = lpad(WarehouseCode, 10, '0');
-UPDATE tbCreditCompany SET CreditCompanyCode = lpad(CreditCompanyCode, 10, '0');
-UPDATE tbSA_DivisionCategory SET CategoryCode = lpad(CategoryCode, 10, '0');
