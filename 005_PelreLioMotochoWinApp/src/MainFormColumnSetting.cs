@@ -286,9 +286,13 @@ namespace PelreLio.Motocho.Win.App
                 if (!rectangle.Contains(e.X, e.Y))
                 {
                     NorlanexCheckBox box = sender as NorlanexCheckBox;
+                    // DoDragDrop blocks until the drop ends; clearing the press stops a second drag
+                    // starting on it. Mono hands the drag's own mouse moves back here while it runs,
+                    // so there it is cleared before the drag starts.
+                    if (MonoHost.IsMono) {
+                        this.mouseDownPoint = Point.Empty;
+                    }
                     box.DoDragDrop(box, DragDropEffects.Copy | DragDropEffects.Link | DragDropEffects.Move | DragDropEffects.Scroll);
-                    // DoDragDrop blocks until the drop ends; clearing afterwards stops a second
-                    // drag starting on the same press.
                     this.mouseDownPoint = Point.Empty;
                 }
             }

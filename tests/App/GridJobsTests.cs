@@ -82,6 +82,14 @@ namespace Norlanex.Tests.App
             Application.DoEvents();
         }
 
+        /// <summary>Esc as the X11 driver queues a key (Mono's internal XplatUI.PostMessage): it cancels a running drag.</summary>
+        private static void PostEscape(Control to)
+        {
+            MethodInfo post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")
+                .GetMethods(BindingFlags.Static | BindingFlags.NonPublic).First(m => m.Name == "PostMessage" && m.GetParameters().Length == 4);
+            post.Invoke(null, new object[] { to.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0x100), (IntPtr)0x1B, IntPtr.Zero });
+        }
+
         [Fact]
         public void F12SwitchesToPurchaseSlipsAndEachModeKeepsItsOwnLayout()
         {
@@ -266,6 +274,32 @@ namespace Norlanex.Tests.App
         }
 
         [Fact]
+        public void PatternDialogsDragStartsNoSecondDragWhileItRuns()
+        {
+            bool nested = false;
+            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            using (new ModalDialogAnswers(ModalDialogAnswers.Fill<MainFormColumnSetting>(f =>
+            {
+                NorlanexCheckBox box = Get<FlowLayoutPanel>(f, "flowLayoutPanelData").Controls.OfType<NorlanexCheckBox>().First();
+                MouseEventArgs away = new MouseEventArgs(MouseButtons.Left, 0, 100, 100, 0);
+                bool moveReturned = false;
+                // While the drag runs, a mouse move of its own comes back to the box (as under Mono); Esc then ends the drag.
+                Timer move = new Timer { Interval = 50 }, end = new Timer { Interval = 500 };
+                move.Tick += (s, e) => { move.Stop(); Call(f, "control_MouseMove", box, away); moveReturned = true; };
+                end.Tick += (s, e) => { end.Stop(); nested = !moveReturned; PostEscape(box); };
+                Call(f, "control_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                move.Start();
+                end.Start();
+                Call(f, "control_MouseMove", box, away);
+                Get<Button>(f, "buttonCancel").PerformClick();
+            })))
+            {
+                Call(main, "buttonPatternSetteing_Click", main, EventArgs.Empty);
+            }
+            Assert.False(nested);
+        }
+
+        [Fact]
         public void HeaderMenuFreezesUnfreezesAndHidesAColumn()
         {
             using (MainForm main = NewMainForm(SlipKind.SalesSlip))
@@ -399,17 +433,30 @@ namespace Norlanex.Tests.App
         public void FontDialogsChoiceGoesToTheGridAndIsSavedOnQuit()
         {
             Settings.Default.FontSetting = new Font("DejaVu Sans", 12f);
-            using (MainForm main = NewMainForm(SlipKind.SalesSlip))
+            using (MainForm main = Searched(SlipKind.SalesSlip, true))
             {
-                ShowMain(main);
                 using (new ModalDialogAnswers(ModalDialogAnswers.Fill<Form>(f => ((Button)f.AcceptButton).PerformClick())))
                 {
                     Call(main, "menuItemFont_Click", main, EventArgs.Empty);
                 }
-                Font cells = Get<DataGridView>(main, "gridResult").DefaultCellStyle.Font;
+                DataGridView grid = Get<DataGridView>(main, "gridResult");
+                Font cells = grid.DefaultCellStyle.Font;
                 Assert.Equal(12f, cells.Size);
                 Assert.Equal("DejaVu Sans", cells.FontFamily.Name);
                 Assert.Equal("DejaVu Sans", Get<MenuStrip>(main, "menuStrip").Font.FontFamily.Name);
+                // A line of the chosen font is taller than the row: the code and date cells still show their text.
+                using (Bitmap shot = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
+                    foreach (string name in new[] { "ColumnCustomerCode", "ColumnSalesDate" })
+                    {
+                        Rectangle cell = grid.GetCellDisplayRectangle(Column(main, name).Index, 1, false);
+                        int dark = Enumerable.Range(cell.Left, cell.Width - 2)
+                            .SelectMany(x => Enumerable.Range(cell.Top, cell.Height - 2), (x, y) => shot.GetPixel(x, y).GetBrightness())
+                            .Count(b => b < 0.3f);
+                        Assert.True(dark > 20, name);
+                    }
+                }
                 main.Close();
             }
             Settings.Default.Reload();

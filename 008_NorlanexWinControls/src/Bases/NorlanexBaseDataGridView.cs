@@ -1406,6 +1406,24 @@ namespace Norlanex.Win.Controls.Bases
 		{
 			base.OnCellPainting(e);
 
+			// Mono のテキストセルは一行がセルより高い文字列を描かない（.NET は描いてセルで切る）ため、切って描く
+			if ( MonoHost.IsMono && !e.Handled && e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.FormattedValue is string
+				&& ( e.PaintParts & DataGridViewPaintParts.ContentForeground ) != 0 && this.Columns[e.ColumnIndex].CellTemplate is DataGridViewTextBoxCell
+				&& !( this.IsCurrentCellInEditMode && this.CurrentCellAddress == new Point(e.ColumnIndex, e.RowIndex) ) )
+			{
+				// 配置の値は横が Left 0x111・Center 0x222・Right 0x444、縦が Top 0x00F・Middle 0x0F0・Bottom 0xF00 のビット
+				int align = (int)e.CellStyle.Alignment;
+				e.Paint(e.ClipBounds, e.PaintParts & ( DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground ));
+				TextRenderer.DrawText(e.Graphics, (string)e.FormattedValue, e.CellStyle.Font,
+					new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 2, e.CellBounds.Height - 2),
+					( e.State & DataGridViewElementStates.Selected ) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+					TextFormatFlags.EndEllipsis
+					| ( ( align & 0x444 ) != 0 ? TextFormatFlags.Right : ( align & 0x222 ) != 0 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left )
+					| ( align >= 0x100 ? TextFormatFlags.Bottom : align >= 0x10 ? TextFormatFlags.VerticalCenter : TextFormatFlags.Top ));
+				e.Paint(e.ClipBounds, e.PaintParts & ( DataGridViewPaintParts.Border | DataGridViewPaintParts.Focus | DataGridViewPaintParts.ErrorIcon ));
+				e.Handled = true;
+			}
+
 			// 行番号表示
 			if ( !this._rowNumberVisible || !this.RowHeadersVisible ) return;
 
