@@ -1411,7 +1411,7 @@ namespace Norlanex.Win.Controls.Bases
 				&& ( e.PaintParts & DataGridViewPaintParts.ContentForeground ) != 0 && this.Columns[e.ColumnIndex].CellTemplate is DataGridViewTextBoxCell
 				&& !( this.IsCurrentCellInEditMode && this.CurrentCellAddress == new Point(e.ColumnIndex, e.RowIndex) ) )
 			{
-				// 配置の値は横が Left 0x111・Center 0x222・Right 0x444、縦が Top 0x00F・Middle 0x0F0・Bottom 0xF00 のビット
+				// 配置の値は横が Left 0x111・Center 0x222・Right 0x444、縦が Top 0x007・Middle 0x070・Bottom 0x700 のビット
 				int align = (int)e.CellStyle.Alignment;
 				e.Paint(e.ClipBounds, e.PaintParts & ( DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground ));
 				TextRenderer.DrawText(e.Graphics, (string)e.FormattedValue, e.CellStyle.Font,
