@@ -1179,16 +1179,16 @@ namespace Norlanex.Bugyo.Sales.Data
 		/// <summary>現在の年号補正値</summary>
 		public int CurrentEraCorrection
 		{
-			// A fixed offset, not read from the database. The era year is the western year minus
-			// this, e.g. 2000 − 1988 = 12.
-			get { return 1988; }
+			// An offset chosen by today's date, not read from the database. The era year is the
+			// western year minus this, e.g. 2000 − 1988 = 12.
+			get { return DateTime.Today >= new DateTime(2019, 5, 1) ? 2018 : 1988; }
 		}
 		/// <summary>現在の年号名</summary>
 		public string CurrentEraName
 		{
-			// A fixed era name that pairs with the fixed offset above. Both are constants and
+			// An era name that pairs with the offset above. Both are chosen by the same date and
 			// change together.
-			get { return "平成"; }
+			get { return DateTime.Today >= new DateTime(2019, 5, 1) ? "令和" : "平成"; }
 		}
 		/// <summary>会計期間開始月日</summary>
 		public DateTime PeriodStartDate { get; set; }
