@@ -598,9 +598,9 @@ namespace Norlanex.Bugyo.Sales.Data
 					this.PeriodStartDate = (DateTime)reader["_PeriodStartDate"];
 					this.PeriodEndDate = (DateTime)reader["_PeriodEndDate"];
 
-					this.FinancialYearEnd = (Int32)reader["_FinancialYearEnd"];
-					this.OpeningBalanceInputMonth = (DateTime)reader["_OpeningBalanceInputMonth"];
-					this.InputStartMonth = (DateTime)reader["_InputStartMonth_SA"];
+					this.FinancialYearEnd = reader["_FinancialYearEnd"] == DBNull.Value ? 0 : (Int32)reader["_FinancialYearEnd"];
+					this.OpeningBalanceInputMonth = reader["_OpeningBalanceInputMonth"] == DBNull.Value ? DateTime.MinValue : (DateTime)reader["_OpeningBalanceInputMonth"];
+					this.InputStartMonth = reader["_InputStartMonth_SA"] == DBNull.Value ? DateTime.MinValue : (DateTime)reader["_InputStartMonth_SA"];
 					// The tinyint flag counts as complete only when it equals InfoVaild; the
 					// query's ISNULL turns a missing node into 0.
 					this.InitializeSA = (Byte)reader["_InitializeSA"] == (int)VaildTypeFlg.InfoVaild;
