@@ -64,7 +64,13 @@ namespace Norlanex.Tests.BugyoWinForms
                 Keyboard.Type(code, typed);
                 Keyboard.Press(code, Keys.Return);
 
-                Assert.Equal(selected, Get<ListView>(dialog, "searchListView").SelectedItems[0].Text);
+                ListView list = Get<ListView>(dialog, "searchListView");
+                Assert.Equal(selected, list.SelectedItems[0].Text);
+                // In the list only Enter takes the selected row; another key leaves the dialog open.
+                Keyboard.Type(list, "a");
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Keyboard.Press(list, Keys.Return);
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
         }
     }

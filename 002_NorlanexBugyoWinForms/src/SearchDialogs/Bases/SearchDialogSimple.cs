@@ -316,7 +316,10 @@ namespace Norlanex.Bugyo.Win.Forms.SearchDialogs.Bases
         /// <param name="e">イベント データを格納している EventArgs</param>
         private void searchListView_KeyPress( object sender, KeyPressEventArgs e )
         {
-            this.OkAction();
+            if ( ( int )e.KeyChar == 13 )   // Enterキー押下時
+            {
+                this.OkAction();
+            }
         }
 
         /// <summary>
@@ -431,7 +434,7 @@ namespace Norlanex.Bugyo.Win.Forms.SearchDialogs.Bases
                 dr = sqlCm.ExecuteReader();
 
                 // The return value is true only when at least one row came back; an exception is
-                // swallowed and returns false, showing the no-data message.
+                // shown to the user and returns false.
                 if ( dr.HasRows )
                 {
                     while ( dr.Read() )
@@ -451,8 +454,9 @@ namespace Norlanex.Bugyo.Win.Forms.SearchDialogs.Bases
                     flg = false;
                 }
             }
-            catch
+            catch ( Exception ex )
             {
+                MessageDialog.Error( ex.Message );
             }
             finally
             {
