@@ -290,9 +290,10 @@ namespace Norlanex.Data
         /// <returns>クエリの結果を表すDataTableオブジェクト</returns>
         public DataTable Execute()
         {
-            // This overload does not pass the current transaction to the adapter.
+            // This overload passes the current transaction to the adapter's select command.
             using (OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(_quearyString, _connection))
             {
+                oleDbDataAdapter.SelectCommand.Transaction = _transaction;
                 DataSet dataSet = new DataSet();
                 oleDbDataAdapter.Fill(dataSet);
 
@@ -467,11 +468,14 @@ namespace Norlanex.Data
         /// <param name="disposing">解放するリソース</param>
         protected virtual void Dispose(bool disposing)
         {
-            // Dispose only sets the flag; the connection and transaction are not closed here, so
-            // callers should call Close first.
+            // An explicit Dispose closes the connection and transaction before setting the flag.
             if (disposed)
             {
                 return;
+            }
+            if (disposing)
+            {
+                Close();
             }
             disposed = true;
         }
