@@ -271,7 +271,10 @@ namespace Norlanex.Data
         {
             try
             {
-                string masterConnectionString = "Server=" + serverName + ";Database=master;User ID=sa;Password=YOUR_PASSWORD";
+                SqlConnectionStringBuilder masterBuilder = new SqlConnectionStringBuilder(_companyConnectionString);
+                masterBuilder.DataSource = serverName;
+                masterBuilder.InitialCatalog = "master";
+                string masterConnectionString = masterBuilder.ConnectionString;
                 using (SqlConnection connection = new SqlConnection(masterConnectionString))
                 {
                     if (connection.State != ConnectionState.Open)
