@@ -641,8 +641,8 @@ namespace Norlanex.Data
                     if (IsNullValue(sValue) == false)
                     {
                         _parentSqlBuilder.Where += lParentheses
-                            + "(" + fieldName + ">=" + ToValue(sValue)
-                            + ")OR(" + codeContextName + "=255)" + rParentheses;
+                            + "((" + fieldName + ">=" + ToValue(sValue)
+                            + ")OR(" + codeContextName + "=255))" + rParentheses;
                     }
                 }
                 else if (bToMin)
@@ -668,8 +668,8 @@ namespace Norlanex.Data
                     else if (IsNullValue(sValue) == false)
                     {
                         _parentSqlBuilder.Where += lParentheses
-                            + "(" + fieldName + ">=" + ToValue(sValue) 
-                            + ")OR(" + codeContextName + "=255)" + rParentheses;
+                            + "((" + fieldName + ">=" + ToValue(sValue) 
+                            + ")OR(" + codeContextName + "=255))" + rParentheses;
                     }
                 }
             }
