@@ -258,6 +258,10 @@ namespace PelreLio.Motocho.Win.App
                 // GetClipboardContent reflects only the selected cells, so when not all rows were
                 // chosen the user's current selection decides what is copied.
                 DataObject tempData = gridResult.GetClipboardContent();
+                if (tempData == null)
+                {
+                    return;
+                }
                 // Mono copies the hidden columns too, in Columns order and after an empty
                 // row-header cell: take the shown columns as .NET does
                 if (MonoHost.IsMono)
