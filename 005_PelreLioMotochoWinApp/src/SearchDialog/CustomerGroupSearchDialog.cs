@@ -342,73 +342,20 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 		{
 			string firstCode = string.Empty;
 
-			SqlSelectCommandBuilder ssb = new SqlSelectCommandBuilder();
-			// Finds the nearest code at or above the input, ordered by CodeContext first and then
-			// by code.
-			ssb.Select = "SELECT TOP 1 DepartmentID, DepartmentCode, DepartmentName";
-			ssb.From = "FROM tbDepartment";
-			ssb.OrderBy = "CodeContext ASC, DepartmentCode ASC";
-			ssb.Where = "DepartmentCode >= @pCode";
-
-			try
+			// Groups are this program's own data (GroupMasters), so the nearest code at or above the
+			// input is looked up in that table, or the nearest below it when none lies above.
+			DataTable table = MotochoWinApp.GroupMasters.DataSet.dtCustomerGroup;
+			string code = whereCode.Replace("'", "''");
+			DataRow[] rows = table.Select("CustomerGroupCode >= '" + code + "'", "CustomerGroupCode ASC");
+			if (rows.Length == 0)
 			{
-				using (SqlConnection conn = new SqlConnection(this.AppContainer.CorpConnectionString))
-				{
-					if (conn.State != ConnectionState.Open)
-					{
-						conn.Open();
-					}
-
-					using (SqlCommand cmd = new SqlCommand(ssb.ToSQL(), conn))
-					{
-						cmd.Parameters.AddWithValue("pCode", whereCode);
-
-						SqlDataReader reader = cmd.ExecuteReader();
-						while (reader.Read())
-						{
-							firstCode = SqlLib.GetSqlDataRederFieldString(reader["DepartmentCode"]);
-						}
-					}
-
-					// The connection is closed between the two queries and opened again only when
-					// the fallback is needed.
-					if (conn.State == ConnectionState.Open)
-					{
-						conn.Close();
-					}
-
-					// If nothing lies at or above the input, this falls back to the nearest code
-					// below it. With codes 0010 and 0100, an input of 0050 gives 0100, and an
-					// input of 9000 gives 0100 from this second query.
-					if (firstCode == string.Empty)
-					{
-						if (conn.State != ConnectionState.Open)
-						{
-							conn.Open();
-						}
-
-						ssb.OrderBy = "CodeContext ASC, DepartmentCode DESC";
-						ssb.Where = "DepartmentCode <= @pCode";
-
-						using (SqlCommand cmd = new SqlCommand(ssb.ToSQL(), conn))
-						{
-							cmd.Parameters.AddWithValue("pCode", whereCode);
-
-							SqlDataReader reader = cmd.ExecuteReader();
-							while (reader.Read())
-							{
-								firstCode = SqlLib.GetSqlDataRederFieldString(reader["DepartmentCode"]);
-							}
-						}
-					}
-				}
+				rows = table.Select("CustomerGroupCode <= '" + code + "'", "CustomerGroupCode DESC");
 			}
-			catch
+			if (rows.Length > 0)
 			{
+				firstCode = rows[0]["CustomerGroupCode"].ToString();
 			}
 
-			// Any database error yields an empty string, so CodeValidate then finds no row and
-			// leaves the selection as it was.
 			return firstCode;
 		}
 
