@@ -451,8 +451,11 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
                             }
                         }
                     }
-                    catch
-                    { /* ignore */ }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 // Setting DialogResult on a modal form closes it and returns OK to the caller.
                 this.DialogResult = DialogResult.OK;
