@@ -234,7 +234,10 @@ namespace Norlanex.Tests.App
                 Assert.True(viewer.SetSlipData("ZENVIVO1SC0001", 1));
                 Assert.Equal("000201", Get<NorlanexLabel>(viewer, "labelSlipNo").Text);
                 Assert.Equal("000101", Get<NorlanexLabel>(viewer, "labelSupplierCode").Text);
-                Assert.Equal(2, Get<FlowLayoutPanel>(viewer, "flowLayoutPanelDateil").Controls.Count);
+                FlowLayoutPanel lines = Get<FlowLayoutPanel>(viewer, "flowLayoutPanelDateil");
+                Assert.Equal(2, lines.Controls.Count);
+                // With the slip's tax notice set to 1, each line shows its tax: 600 on the second.
+                Assert.Contains("600", lines.Controls[1].Controls.Cast<Control>().Select(c => c.Text));
                 Assert.Equal("18,000", Get<NorlanexLabel>(viewer, "labelTotalBuyMoney").Text);
             }
         }

@@ -517,6 +517,8 @@ LEFT OUTER JOIN [dbo].[tbBuySlipSupplierChargePerson] AS [SlipSupplierPerson] ON
 							// values keep the label's previous text.
 							if (int.TryParse(_reader["NoticeTaxMoney"].ToString(), out _taxTypeDivision))
 							{
+								_insideTaxDivision = _taxTypeDivision;
+
 								switch (_taxTypeDivision)
 								{
 									case 0:
