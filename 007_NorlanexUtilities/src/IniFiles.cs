@@ -579,8 +579,8 @@ namespace Norlanex.Utilities
                 byte[] readByte = new byte[1024];
                 uint readLength = IniFileHandler.GetPrivateProfileStringByByteArray(null, null, null, readByte, (uint)readByte.Length, fileName);
 
-                string getString = System.Text.Encoding.Default.GetString(readByte, 0, (int)readLength - 1);
-                String[] iniFields = getString.Trim('\0').Split('\0');
+                string getString = System.Text.Encoding.Default.GetString(readByte, 0, (int)readLength);
+                String[] iniFields = getString.Trim('\0').Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
 
                 foreach (string s in iniFields)
                 {
@@ -608,8 +608,8 @@ namespace Norlanex.Utilities
                 byte[] readByte = new byte[1024];
                 uint readLength = IniFileHandler.GetPrivateProfileStringByByteArray(section, null, null, readByte, (uint)readByte.Length, fileName);
 
-                string getString = System.Text.Encoding.Default.GetString(readByte, 0, (int)readLength - 1);
-                String[] iniFields = getString.Trim('\0').Split('\0');
+                string getString = System.Text.Encoding.Default.GetString(readByte, 0, (int)readLength);
+                String[] iniFields = getString.Trim('\0').Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
 
                 foreach (string s in iniFields)
                 {
@@ -637,14 +637,17 @@ namespace Norlanex.Utilities
                 byte[] readByte = new byte[2048];
                 int readLength = IniFileHandler.GetPrivateProfileSection(section, readByte, (uint)readByte.Length, fileName);
 
-                string getString = System.Text.Encoding.Default.GetString(readByte, 0, readLength - 1);
-                String[] iniFields = getString.Trim('\0').Split('\0');
+                string getString = System.Text.Encoding.Default.GetString(readByte, 0, readLength);
+                String[] iniFields = getString.Trim('\0').Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
 
                 String[] keyValues;
                 foreach (string s in iniFields)
                 {
-                    keyValues = s.Split('=');
-                    keyValuePairs.Add(keyValues[0], keyValues[1]);
+                    keyValues = s.Split(new char[] { '=' }, 2);
+                    if (keyValues.Length == 2)
+                    {
+                        keyValuePairs[keyValues[0]] = keyValues[1];
+                    }
                 }
             }
             catch
