@@ -138,7 +138,7 @@ namespace Norlanex.Utilities
             _cultureInfoJP.DateTimeFormat.Calendar = new JapaneseCalendar();
 
             this._year = info.GetInt32("Year");
-            if (Thread.CurrentThread.CurrentCulture.Calendar.GetType() == typeof(JapaneseCalendar))
+            if (this._year != NullUnit && Thread.CurrentThread.CurrentCulture.Calendar.GetType() == typeof(JapaneseCalendar))
             {
                 DateTime date = new DateTime(this._year, 1, 1);
                 if (date >= _cultureInfoJP.DateTimeFormat.Calendar.MinSupportedDateTime)
@@ -257,15 +257,13 @@ namespace Norlanex.Utilities
                 //こんな事して大丈夫なのか？
                 if (this._japaneseYear != NullUnit)
                 {
-                    // With a Japanese thread calendar the era year is written without an era name,
-                    // so ja-JP parsing reads it in the current era.
-                    wkdate += this._japaneseYear.ToString();
+                    // The Gregorian year is written, so the era follows from the date itself.
+                    wkdate += (this._year != NullUnit ? this._year : DateTime.Now.Year).ToString();
                 }
                 else
                 {
-                    // This uses the culture's Calendar property, not DateTimeFormat.Calendar, so
-                    // it is not the Japanese calendar set in the constructors.
-                    wkdate += _cultureInfoJP.Calendar.GetYear(DateTime.Now).ToString();
+                    // The stored Gregorian year is used, or the current year when it is empty.
+                    wkdate += (this._year != NullUnit ? this._year : DateTime.Now.Year).ToString();
                 }
             }
 
@@ -299,7 +297,7 @@ namespace Norlanex.Utilities
             }
             else
             {
-                wkcvt = DateTime.Parse(wkdate, _cultureInfoJP);
+                wkcvt = DateTime.Parse(wkdate, CultureInfo.InvariantCulture);
             }
 
             return wkcvt;
@@ -1168,7 +1166,7 @@ namespace Norlanex.Utilities
         {
             // The spaces are part of the format, so equality, ordering and hashing compare this
             // spaced text.
-            return this.ToString("yy / MM / dd");
+            return this.ToString("yyyy / MM / dd");
         }
         #endregion
     }
@@ -1412,7 +1410,7 @@ namespace Norlanex.Utilities
 
             // This text drives equality, hashing and ordering for NorlanexDateTime. Milliseconds are
             // not printed, so values that differ only in milliseconds compare equal.
-            return this.ToString("yy / MM / dd  HH : mm : ss", new NorlanexDateTimeFormatInfo());
+            return this.ToString("yyyy / MM / dd  HH : mm : ss", new NorlanexDateTimeFormatInfo());
         }
         #endregion
     }
