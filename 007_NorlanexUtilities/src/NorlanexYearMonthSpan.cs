@@ -171,6 +171,10 @@ namespace Norlanex.Utilities
             int tsk = 0;
 
             try{
+                bool minus = format.TrimStart().StartsWith("-", StringComparison.Ordinal);
+                if (minus){
+                    format = format.TrimStart().Substring(1);
+                }
                 string[] spt = format.Split(new string[] { "年", "月", "-", ":", ".", "：", "時", "分", "秒", "/" }, StringSplitOptions.None);
                 if (spt.Length >= 1){
                     int.TryParse(spt[0].ToString(), out sai);
@@ -178,7 +182,7 @@ namespace Norlanex.Utilities
                 if (spt.Length >= 2){
                     int.TryParse(spt[1].ToString(), out tsk);
                 }
-                return new NorlanexYearMonthSpan(sai, tsk);
+                return minus ? new NorlanexYearMonthSpan(-sai, -tsk) : new NorlanexYearMonthSpan(sai, tsk);
             } catch (Exception ex){
                  throw new FormatException(ex.Message);
             }
@@ -260,7 +264,7 @@ namespace Norlanex.Utilities
 
         /// <summary>NorlanexTimeSpan の絶対値を返します。</summary>
         public NorlanexYearMonthSpan Duration(){
-            return this.Clone();
+            return (Years < 0 || Months < 0) ? this.Negate() : this.Clone();
         }
         
         /// <summary>指定された NorlanexTimeSpan と、このインスタンスが等しいかどうかを示す値を返します。</summary>
@@ -359,7 +363,7 @@ namespace Norlanex.Utilities
             sai_K = Years;
             sai_M = Months;
 
-            signStr = sai_M < 0 ? "-" : "";
+            signStr = (sai_K < 0 || sai_M < 0) ? "-" : "";
 
             sai_K = sai_K < 0 ? sai_K * -1 : sai_K;
             sai_M = sai_M < 0 ? sai_M * -1 : sai_M;
