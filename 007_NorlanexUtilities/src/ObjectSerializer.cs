@@ -229,6 +229,8 @@ namespace Norlanex.Utilities
                 }
                 catch (Exception)
                 {
+                    saveFile.Close();
+                    throw;
                 }
                 saveFile.Close();
             }
