@@ -87,7 +87,7 @@ namespace Norlanex.Utilities
             for (int i = 0; i < value.Length; i++)
             {
                 tmp.Append(value[i]);
-                if (System.Text.Encoding.GetEncoding("Shift-Jis").GetByteCount(tmp.ToString()) > iKeta)
+                if (tmp.Length > 1 && System.Text.Encoding.GetEncoding("Shift-Jis").GetByteCount(tmp.ToString()) > iKeta)
                 {
                     tmp.Remove(tmp.Length - 1, 1);
                     i--;
