@@ -198,6 +198,8 @@ namespace Norlanex.Win.Controls.Bases
                     e.Handled = true;
                 }
             }
+
+            base.OnKeyPress(e);
         }
 
         /// <summary>
