@@ -408,7 +408,7 @@ namespace Norlanex.Win.Controls.Bases
 			{
 				// Searches the whole tree by node Name; on duplicate names the first match found
 				// wins. An unknown key, or no match, clears the control.
-				TreeNode[] selectedNode =ComboTreeView.Nodes.Find(value,true);
+				TreeNode[] selectedNode = string.IsNullOrEmpty(value) ? new TreeNode[0] : ComboTreeView.Nodes.Find(value,true);
 
 				if( selectedNode.Length > 0 )
 				{
@@ -750,7 +750,7 @@ namespace Norlanex.Win.Controls.Bases
 		{
 			// A double click closes the drop-down only on a leaf; on a branch it is left to the
 			// tree to expand or collapse.
-			if( this.ComboTreeView.SelectedNode.Nodes.Count == 0 )
+			if( this.ComboTreeView.SelectedNode != null && this.ComboTreeView.SelectedNode.Nodes.Count == 0 )
 			{
 				dropDown.Close();
 			}
@@ -760,7 +760,7 @@ namespace Norlanex.Win.Controls.Bases
 		/// <remarks></remarks>
 		private void treeView_Click( object sender, EventArgs e )
 		{
-			if( this.ComboTreeView.SelectedNode.Nodes.Count == 0 )
+			if( this.ComboTreeView.SelectedNode != null && this.ComboTreeView.SelectedNode.Nodes.Count == 0 )
 			{
 			}
 		}
@@ -773,7 +773,7 @@ namespace Norlanex.Win.Controls.Bases
 			{
 				// Enter accepts a leaf and closes the drop-down; Space on a branch toggles it open
 				// or shut.
-				if( this.ComboTreeView.SelectedNode.Nodes.Count == 0 )
+				if( this.ComboTreeView.SelectedNode != null && this.ComboTreeView.SelectedNode.Nodes.Count == 0 )
 				{
 					this.dropDown.Close();
 					e.Handled = true;
