@@ -1118,6 +1118,7 @@ namespace Norlanex.Win.Controls.Bases
 			// OnCellValidating reads this flag while the CurrentCell assignments below run. It is
 			// cleared again on every dialog or grid key press.
 			_isEnterLast = true; // エンターキーフラグオン
+			_cellValidatingCancel = false;
 
 			DataGridViewCell current = this.CurrentCell;
 
@@ -1483,12 +1484,12 @@ namespace Norlanex.Win.Controls.Bases
 			else if ( this.Columns[e.ColumnIndex] is NorlanexDataGridViewNumericTextBoxColumn ) 
 			{
 				// 数値
-				using ( NorlanexDataGridViewNumericTextBoxColumn col = this.Columns[e.ColumnIndex] as NorlanexDataGridViewNumericTextBoxColumn )
+				NorlanexDataGridViewNumericTextBoxColumn col = this.Columns[e.ColumnIndex] as NorlanexDataGridViewNumericTextBoxColumn;
 				{
 					if ( col == null || !( this[e.ColumnIndex, e.RowIndex] is NorlanexDataGridViewNumericTextBoxCell ) )
 						return;
 
-					using ( NorlanexDataGridViewNumericTextBoxCell cell = this[e.ColumnIndex, e.RowIndex] as NorlanexDataGridViewNumericTextBoxCell )
+					NorlanexDataGridViewNumericTextBoxCell cell = this[e.ColumnIndex, e.RowIndex] as NorlanexDataGridViewNumericTextBoxCell;
 					{
 
 						// Cells with no DecimalDigits of their own keep the base formatting.
