@@ -226,8 +226,8 @@ namespace Norlanex.Win.Controls.Bases
         {
             get
             {
-                // An empty Text maps to DBNull before the mask is checked.
-                if (this.Text == string.Empty)
+                // No input (IsNull) maps to DBNull before the mask is checked.
+                if (this.IsNull)
                 {
                     return DBNull.Value;
                 }
@@ -648,6 +648,8 @@ namespace Norlanex.Win.Controls.Bases
         /// </remarks>
         protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
         {
+            base.OnPreviewKeyDown(e);
+
             // Tab must be an input key or the form would move focus before OnKeyDown could route
             // it through the Fid map.
             if (e.KeyCode == Keys.Tab && _tabToEnter == true && AcceptsTab == false)
