@@ -543,12 +543,13 @@ namespace Norlanex.Win.Controls.Bases
 		/// <param name="e"></param>
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
-			// base.OnKeyPress is not called, so the KeyPress event is not raised for any key. In
-			// Fid mode, Return is also marked handled.
+			// In Fid mode, Return is marked handled before the KeyPress event is raised.
 			if ((e.KeyChar == '\r') && (this.FocusControlType == NorlanexFocusControlType.Fid))
 			{
 				e.Handled = true;
 			}
+
+			base.OnKeyPress(e);
 		}
 
 		/// <summary>
