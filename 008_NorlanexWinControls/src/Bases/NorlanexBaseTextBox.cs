@@ -332,12 +332,10 @@ namespace Norlanex.Win.Controls.Bases {
                 // MaxLength, so a double-byte character is never split. Example: with MaxLength 5
                 // and "abcあい" (3 + 2 + 2 = 7 bytes), "い" is removed and "abcあ" (5 bytes) is kept.
                 var enc = System.Text.Encoding.GetEncoding("Shift_JIS");
-                int byteLength = enc.GetByteCount(value);
+                int byteLength = value == null ? 0 : enc.GetByteCount(value);
                 string inputText = value;
-                // When MaxLength is 0 or less and the value is not empty, the loop runs until the
-                // string is empty, because even an empty string has a byte count of 0, which is
-                // more than a negative limit. With MaxLength 0 it stops at an empty string.
-                while (byteLength > this.MaxLength) {
+                // When MaxLength is 0 there is no limit and the value is kept as it is.
+                while (this.MaxLength > 0 && byteLength > this.MaxLength) {
                     inputText = inputText.Remove(inputText.Length - 1, 1);
                     byteLength = enc.GetByteCount(inputText);
                 }
@@ -830,6 +828,9 @@ namespace Norlanex.Win.Controls.Bases {
         /// bytes that remain.
         /// </summary>
         protected virtual void OnPaste(EventArgs e) {
+            if (base.ReadOnly) {
+                return;
+            }
             // データオブジェクトを取得して形式がTEXTかチェック
             object data = System.Windows.Forms.Clipboard.GetDataObject().GetData(System.Windows.Forms.DataFormats.Text);
             if (data == null) {
