@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Norlanex.Win.Controls.Bases;
 using Norlanex.Win.Controls.Interfaces;
@@ -83,7 +84,7 @@ namespace Norlanex.Win.Controls
                                                 // The chained search restarts from self's top-level
                                                 // form, because the next field may sit in a
                                                 // different container.
-                                                nextCtrl = FindNextFocusControl(self.TopLevelControl, c, key);
+                                                nextCtrl = FindChainedFocusControl(self.TopLevelControl, c, key);
                                                 if (nextCtrl != null)
                                                 {
                                                     break;
@@ -108,7 +109,7 @@ namespace Norlanex.Win.Controls
                                     }
                                     if (nextCtrl != null)
                                     {
-                                        continue;
+                                        break;
                                     }
 
                                     // There is no tab page, or the page could not help, so the
@@ -119,7 +120,7 @@ namespace Norlanex.Win.Controls
                                         break;
                                     }
 
-                                    nextCtrl = FindNextFocusControl(self.TopLevelControl, c, key);
+                                    nextCtrl = FindChainedFocusControl(self.TopLevelControl, c, key);
                                     if (nextCtrl != null)
                                     {
                                         break;
@@ -137,7 +138,7 @@ namespace Norlanex.Win.Controls
                                     break;
                                 }
 
-                                nextCtrl = FindNextFocusControl(self.TopLevelControl, c, key);
+                                nextCtrl = FindChainedFocusControl(self.TopLevelControl, c, key);
                                 if (nextCtrl != null)
                                 {
                                     break;
@@ -163,6 +164,29 @@ namespace Norlanex.Win.Controls
                 }
             }
             return nextCtrl;
+        }
+
+        [ThreadStatic]
+        private static HashSet<Control> chainVisited;
+
+        private static Control FindChainedFocusControl(Control top, Control c, Keys key)
+        {
+            if (chainVisited == null)
+            {
+                chainVisited = new HashSet<Control>();
+            }
+            if (!chainVisited.Add(c))
+            {
+                return null;
+            }
+            try
+            {
+                return FindNextFocusControl(top, c, key);
+            }
+            finally
+            {
+                chainVisited.Remove(c);
+            }
         }
 
         /// <summary>
