@@ -85,6 +85,19 @@ namespace Norlanex.Win.Controls
 
 
         /// <summary>
+        /// セルのコピーを作成する。
+        /// </summary>
+        public override object Clone()
+        {
+            NorlanexDataGridViewNumericTextBoxCell cell = (NorlanexDataGridViewNumericTextBoxCell)base.Clone();
+            cell._decimalDigits = this._decimalDigits;
+            return cell;
+        }
+
+
+
+
+        /// <summary>
 		/// DataGridViewCellが含んでいるコントロールを初期化する。
 		/// </summary>
 		/// <param name="rowIndex">編集のためにコントロールを配置したセルの行のインデックス。</param>
@@ -126,9 +139,16 @@ namespace Norlanex.Win.Controls
                             ctl.DecimalDigits = this._decimalDigits.Value;
                         }
                     }
-                    // The column's format is replaced with the editor's final format. A cell-level
-                    // digit override therefore changes the display of the whole column.
-                    col.DefaultCellStyle.Format = ctl.Format;
+                    // The editor's final format is stored on the cell when it has its own digits,
+                    // otherwise on the column, so an override affects only this cell.
+                    if (this._decimalDigits != null)
+                    {
+                        this.Style.Format = ctl.Format;
+                    }
+                    else
+                    {
+                        col.DefaultCellStyle.Format = ctl.Format;
+                    }
                     // Text is assigned after the format settings, so the initial value is shown
                     // under the limits and rounding in force.
                     ctl.Text = initialFormattedValue as string;
