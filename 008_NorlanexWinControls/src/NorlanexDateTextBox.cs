@@ -231,9 +231,14 @@ namespace Norlanex.Win.Controls
         {
           try
           {
-            // This uses the raw year box value without century or era correction, so it only
-            // checks that the parts are valid.
-            new DateTime(_editYY.AsInt, _editMM.AsInt, _editDD.AsInt);
+            // Two-digit Western years get the same century as GetYyyyMmDdText. Other year values
+            // are used without era correction, so it only checks that the parts are valid.
+            int iYear = _editYY.AsInt;
+            if (_gengoType == GengoType.Seireki && _editYY.IntegralCount == 2)
+            {
+              iYear += (_yy2000 >= iYear) ? 2000 : 1900;
+            }
+            new DateTime(iYear, _editMM.AsInt, _editDD.AsInt);
             return false;
           }
           catch (Exception)
@@ -1304,9 +1309,9 @@ namespace Norlanex.Win.Controls
         bool bChanges = false;        
         if (value == null)
         {
-          // When the control is already empty and null is assigned, bChanges is still set, so
+          // When the control holds a date and null is assigned, bChanges is set, so
           // DateTimeValueChanged fires.
-          if(this.IsNull)
+          if(!this.IsNull)
           {
             bChanges = true;
           }
