@@ -215,7 +215,7 @@ namespace Norlanex.Win.Controls
         /// 背景色の上にハイライトグラデーションを適用します。
         /// </summary>
         [Description("背景色の上にハイライトグラデーションを適用します。")]
-        [DefaultValue(ButtonHighLightMode.None)]
+        [DefaultValue(ButtonHighLightMode.Full)]
         [Category("グラデーション設定")]
         public ButtonHighLightMode HighLightMode
         {
@@ -532,8 +532,8 @@ namespace Norlanex.Win.Controls
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             
             #region <Background>
-            // With the gradient on, the panel paints its own background and base.OnPaint is
-            // skipped. With it off, the standard BackColor painting runs.
+            // With the gradient on, the panel paints its own background and then calls
+            // base.OnPaint to raise the Paint event. With it off, the standard BackColor painting runs.
             if (this._useGradation)
             {
                 DrawBackground(g);
@@ -541,6 +541,7 @@ namespace Norlanex.Win.Controls
                 {
                     DrawHighlight(g);
                 }
+                base.OnPaint(e);
             }
             else
             {
@@ -898,7 +899,7 @@ namespace Norlanex.Win.Controls
                     }
                     if (this._gradientDirection == GradientDirectionMode.BottomToTop)
                     {
-                        sy = cy;
+                        sy = this.Height - cy;
                     }
                     break;
 
@@ -910,7 +911,7 @@ namespace Norlanex.Win.Controls
                     }
                     if (this._gradientDirection == GradientDirectionMode.RightToLeft)
                     {
-                        sx = cx;
+                        sx = this.Width - cx;
                     }
                     break;
             }
