@@ -190,12 +190,12 @@ namespace Norlanex.Win.Controls
             }
             set
             {
-                // The value must not be null. An owner that is still hidden must be a Form, or the
-                // cast below throws.
+                // The value must not be null. A hidden owner that is not a Form gets no deferred
+                // update.
                 _ownerForm = value;
                 // The first taskbar update is deferred to the owner's Shown event. The handler
                 // unsubscribes itself after one run.
-                if (!_ownerForm.Visible)
+                if (!_ownerForm.Visible && _ownerForm is Form)
                     ((Form)_ownerForm).Shown += new EventHandler(NorlanexProgressBar_Shown);
             }
         }
