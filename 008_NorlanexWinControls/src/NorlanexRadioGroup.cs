@@ -527,9 +527,8 @@ namespace Norlanex.Win.Controls
                 radio.MouseDown += new MouseEventHandler(radio_MouseDown);
                 radio.CheckedChanged += new EventHandler(radio_CheckedChanged);
 
-                // The new item is assumed to be the last one; an item inserted elsewhere would
-                // give the button the wrong entry's data.
-                int i = _radioButtons.Count-1; 
+                // The button takes the data of the item at the position where it was added.
+                int i = e.NewIndex; 
 
                 radio.UserData.Int1 = _radioButtons[i].Key;
 
@@ -558,6 +557,7 @@ namespace Norlanex.Win.Controls
 
                 // Adding the control triggers OnControlAdded, which must see the flag still set.
                 this.Controls.Add(radio);
+                this.Controls.SetChildIndex(radio, i);
 
                 _addControl = false;
                 this.Refresh();
@@ -565,10 +565,9 @@ namespace Norlanex.Win.Controls
             else if (e.ListChangedType == ListChangedType.ItemDeleted)
             {
                 _addControl = true;
-                // After a deletion Count equals the old last index, so the last control is removed
-                // whatever item was deleted; the controls shift against the items unless the last
-                // one was deleted.
-                this.Controls.RemoveAt(_radioButtons.Count);
+                // The control at the deleted item's position is removed so the controls stay
+                // matched to the items.
+                this.Controls.RemoveAt(e.NewIndex);
                 _addControl = false;
                 this.Refresh();
 
