@@ -164,7 +164,10 @@ namespace Norlanex.Win.Controls
             base.OnSelecting(e);
 
             // Disabled while the page switch runs; OnSelectedIndexChanged turns it back on.
-            this.Enabled = false;
+            if (!e.Cancel)
+            {
+                this.Enabled = false;
+            }
         }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
