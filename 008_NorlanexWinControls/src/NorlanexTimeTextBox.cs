@@ -150,11 +150,18 @@ namespace Norlanex.Win.Controls {
 					// to the exception below.
 					if (string.Compare(this._formats[i],value,true) == 0 &&
 						this._format != value){
+						bool bNull = this.IsNull;
 						this._format = value;
 						// IntegralCount becomes the full format length including delimiters, which
 						// the key handlers use as the caret limit.
 						this._integralCount = (byte)this._format.Length;
-						this.Text = this.DisplayText(this.FormatToText(this._format,this._timeSpan));
+						if (bNull){
+							this._isNullText = this.GetIsNullText();
+							base.Text = this._isNullText;
+						}
+						else{
+							this.Text = this.DisplayText(this.FormatToText(this._format,this._timeSpan));
+						}
 						return;
 					}
 				}
@@ -270,9 +277,9 @@ namespace Norlanex.Win.Controls {
 	[EditorBrowsable(EditorBrowsableState.Always)][Browsable(false)][DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]public object AsDBTime{
 		get{
 			try{
-				// An empty or whitespace-only text is stored as DBNull; otherwise the TimeSpan
-				// itself is returned.
-				if (Text.Trim() == string.Empty){
+				// An empty, whitespace-only or blank-pattern text is stored as DBNull; otherwise
+				// the TimeSpan itself is returned.
+				if (Text.Trim() == string.Empty || this.IsNull){
 					return System.DBNull.Value;
 				}
 				return this.TimeSpan;
@@ -302,8 +309,8 @@ namespace Norlanex.Win.Controls {
 				if (Text.Trim() == string.Empty || this.IsNull){
 					return System.DBNull.Value;
 				}
-				// Stored as the TimeSpan text form, e.g. "01:02:03"; reading it back goes through
-				// the Text setter.
+				// Stored as the TimeSpan text form, e.g. "01:02:03"; reading it back parses that
+				// form in the setter below.
 				return this.TimeSpan.ToString();
 			}
 			catch{
@@ -316,7 +323,15 @@ namespace Norlanex.Win.Controls {
 					this.Clear();
 				}
 				else{
-					this.Text = value.ToString();
+					string sValue = value.ToString();
+					System.TimeSpan span;
+					if (sValue.Split(':').Length == 3 && System.TimeSpan.TryParse(sValue,out span)){
+						this.TimeSpan = span;
+						base.Text = this.DisplayText(this.TextConvert(span,this.Focused,1));
+					}
+					else{
+						this.Text = sValue;
+					}
 				}
 			}
 			catch{
@@ -873,10 +888,10 @@ namespace Norlanex.Win.Controls {
 			}
 			else if (string.Compare("M",format.Substring(0,1),true) == 0 &&
 				string.Compare("S",format.Substring(format.Length - 1,1),true) == 0){
-				// The MM:SS layout takes fulltimes[1] and [2], because TextConvert in this layout
-				// yields only two parts, so index 2 is out of range.
-				result += new string('0',blocks[0].Length - fulltimes[1].Length) + fulltimes[1] + ":";
-				result += new string('0',blocks[1].Length - fulltimes[2].Length) + fulltimes[2];
+				// The MM:SS layout takes fulltimes[0] and [1], because TextConvert in this layout
+				// yields only two parts.
+				result += new string('0',blocks[0].Length - fulltimes[0].Length) + fulltimes[0] + ":";
+				result += new string('0',blocks[1].Length - fulltimes[1].Length) + fulltimes[1];
 			}
 			return result;
 		}
@@ -1061,9 +1076,9 @@ namespace Norlanex.Win.Controls {
 					if (string.Compare("H",this._format.Substring(0,1),true) == 0 &&
 						string.Compare("S",this._format.Substring(this._format.Length - 1,1),true) == 0){
 						// Each block is padded on the left with cMask up to the width of the
-						// matching format block; a value wider than its block makes the pad count
-						// negative, which lands in the catch below.
-						sResult =	new string(cMask ,text[0].Length  - (iDay + span.Hours).ToString().Length) + (iDay + span.Hours).ToString() + sHH +
+						// matching format block; an hour value wider than its block gets no padding
+						// and is shown in full.
+						sResult =	new string(cMask ,Math.Max(0,text[0].Length  - (iDay + span.Hours).ToString().Length)) + (iDay + span.Hours).ToString() + sHH +
 									new string(cMask ,text[1].Length  - (span.Minutes).ToString().Length)      + (span.Minutes).ToString()       + sMM +
 									new string(cMask ,text[2].Length  - (span.Seconds).ToString().Length)      + (span.Seconds).ToString()       + sSS;
 					}
@@ -1072,7 +1087,7 @@ namespace Norlanex.Win.Controls {
 						if (iMode == 1){
 							sMM = "";
 						}
-						sResult =	new string(cMask ,text[0].Length  - (iDay + span.Hours).ToString().Length)  + (iDay + span.Hours).ToString() + sHH +
+						sResult =	new string(cMask ,Math.Max(0,text[0].Length  - (iDay + span.Hours).ToString().Length))  + (iDay + span.Hours).ToString() + sHH +
 									new string(cMask ,text[1].Length  - (span.Minutes).ToString().Length)       + (span.Minutes).ToString()       + sMM;
 					}
 					else if (string.Compare("M",this._format.Substring(0,1),true) == 0 &&
@@ -1082,7 +1097,7 @@ namespace Norlanex.Win.Controls {
 					}
 				}
 				catch(Exception){
-					// On overflow every block is filled with the mask character, keeping the
+					// On failure every block is filled with the mask character, keeping the
 					// layout but losing the value.
 					for(int i=0;i<text.Length;i++){
 						sResult += new string(cMask , text[i].Length) + this._delimiter.ToString();
