@@ -37,15 +37,15 @@ namespace Norlanex.Win.Controls
 						// current Max of 0.
 						if (param[1].Length > 0)
 						{
-							// Double.Parse follows the current culture, so the decimal separator
-							// it accepts depends on the machine.
-							num.Max = Double.Parse(param[1]);
+							// Double.Parse uses the invariant culture, so the decimal separator
+							// it accepts is always a period.
+							num.Max = Double.Parse(param[1], CultureInfo.InvariantCulture);
 						}
 						// An empty side leaves that bound at 0. For example, ",10" gives Min 0 and
 						// Max 10.
 						if (param[0].Length > 0)
 						{
-							num.Min = Double.Parse(param[0]);
+							num.Min = Double.Parse(param[0], CultureInfo.InvariantCulture);
 						}
 					}
 					return num;
@@ -68,7 +68,7 @@ namespace Norlanex.Win.Controls
                 double dvalue = v.Min;
 				// Writes the same "min,max" layout that ConvertFrom reads, so the text
 				// round-trips.
-				return dvalue.ToString() + "," + v.Max;
+				return dvalue.ToString(CultureInfo.InvariantCulture) + "," + v.Max.ToString(CultureInfo.InvariantCulture);
 			}
 			return base.ConvertTo(context, culture, value, destType);
 		}
