@@ -80,7 +80,7 @@ namespace Norlanex.Tests.App
             System.Data.DataTable groups = kind == "CustomerGroup"
                 ? (System.Data.DataTable)MotochoWinApp.GroupMasters.DataSet.dtCustomerGroup
                 : MotochoWinApp.GroupMasters.DataSet.dtSupplierGroup;
-            System.Data.DataRow row = groups.Rows.Add(9001, "G9", "テストグループ");
+            System.Data.DataRow[] rows = { groups.Rows.Add(9001, "G9", "テストグループ"), groups.Rows.Add(9002, "8010", "グループ甲"), groups.Rows.Add(9003, "8100", "グループ乙") };
             try
             {
                 using (Form dialog = Open(kind))
@@ -88,11 +88,18 @@ namespace Norlanex.Tests.App
                     Show(dialog);
                     ((SearchDialogInterface)dialog).SearchData(SearchItems.Code);
                     Assert.Contains("G9", Codes(dialog));
+                    // No group 8050: the next group code from it is 8100.
+                    Get<Norlanex.Win.Controls.NorlanexCodeTextBox>(dialog, "editCode").Text = "8050";
+                    Click(dialog, "buttonSearch_Click");
+                    Assert.Equal("8100", Get<ListView>(dialog, "listViewResult").SelectedItems.Cast<ListViewItem>().Single().Text.TrimEnd());
                 }
             }
             finally
             {
-                groups.Rows.Remove(row);
+                foreach (System.Data.DataRow row in rows)
+                {
+                    groups.Rows.Remove(row);
+                }
             }
         }
 

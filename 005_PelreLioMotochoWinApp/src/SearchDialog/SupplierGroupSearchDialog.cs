@@ -308,69 +308,18 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
         {
             string retCode = string.Empty;
 
-            #region SQLコマンド
-            // The first query takes the smallest code at or above the input, ordered by
-            // CodeContext and then by code.
-            SqlSelectCommandBuilder cmdBuilder = new SqlSelectCommandBuilder();
-            cmdBuilder.Select = "SELECT TOP 1 DepartmentID, DepartmentCode, DepartmentName";
-            cmdBuilder.From = "FROM tbDepartment";
-            cmdBuilder.OrderBy = "CodeContext ASC, DepartmentCode ASC";
-            cmdBuilder.Where = "DepartmentCode >= @pCode";
-            #endregion
-
-            try
+            // Groups are this program's own data (GroupMasters), so the nearest code at or above the
+            // input is looked up in that table, or the nearest below it when none lies above.
+            DataTable table = MotochoWinApp.GroupMasters.DataSet.dtSupplierGroup;
+            string code = whereCode.Replace("'", "''");
+            DataRow[] rows = table.Select("SupplierGroupCode >= '" + code + "'", "SupplierGroupCode ASC");
+            if (rows.Length == 0)
             {
-                using (SqlConnection connection = new SqlConnection(AppContainer.CorpConnectionString))
-                {
-                    if (connection.State != ConnectionState.Open)
-                    {
-                        connection.Open();
-                    }
-
-                    using (SqlCommand command = new SqlCommand(cmdBuilder.ToSQL(), connection))
-                    {
-                        command.Parameters.AddWithValue("pCode", whereCode);
-                        // TOP 1 limits the result to at most one row, so this loop assigns retCode
-                        // once or not at all.
-                        SqlDataReader reader = command.ExecuteReader();
-
-                        while (reader.Read())
-                        {
-                            retCode = SqlLib.GetSqlDataRederFieldString(reader["DepartmentCode"]);
-                        }
-                    }
-
-                    if (connection.State == ConnectionState.Open)
-                    {
-                        connection.Close();
-                    }
-
-                    // コードが見つからなかったら、最後のコードを取得
-                    if (retCode == string.Empty)
-                    {
-                        if (connection.State != ConnectionState.Open)
-                        {
-                            connection.Open();
-                        }
-
-                        cmdBuilder.OrderBy = "CodeContext ASC, DepartmentCode DESC";
-                        cmdBuilder.Where = "DepartmentCode <= @pCode";
-
-                        using (SqlCommand command = new SqlCommand(cmdBuilder.ToSQL(), connection))
-                        {
-                            command.Parameters.AddWithValue("pCode", whereCode);
-                            SqlDataReader reader = command.ExecuteReader();
-
-                            while (reader.Read())
-                            {
-                                retCode = SqlLib.GetSqlDataRederFieldString(reader["DepartmentCode"]);
-                            }
-                        }
-                    }
-                }
+                rows = table.Select("SupplierGroupCode <= '" + code + "'", "SupplierGroupCode DESC");
             }
-            catch
+            if (rows.Length > 0)
             {
+                retCode = rows[0]["SupplierGroupCode"].ToString();
             }
 
             return retCode;
