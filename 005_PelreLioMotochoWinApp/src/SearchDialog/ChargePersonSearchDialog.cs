@@ -470,7 +470,11 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 // The dialog closes with OK whenever a row is selected, even if the reread
                 // returned nothing.

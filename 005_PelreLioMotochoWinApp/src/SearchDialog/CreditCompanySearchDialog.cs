@@ -500,7 +500,11 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
 
                 }
 

@@ -536,9 +536,10 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        ;
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
 

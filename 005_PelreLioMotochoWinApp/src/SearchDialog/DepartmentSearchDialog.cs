@@ -467,12 +467,15 @@ namespace PelreLio.Motocho.Win.App.SearchDialog {
                             }
                         }
                     }
-                    catch {
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
 
-                // DialogResult is set to OK whenever a row is selected, even when the re-read
-                // fails. In that case the caller receives -1 and empty strings together with OK.
+                // DialogResult is set to OK whenever a row is selected and the re-read did not
+                // fail; a failed re-read shows its error and keeps the dialog open.
                 this.DialogResult = DialogResult.OK;
             }
             else {

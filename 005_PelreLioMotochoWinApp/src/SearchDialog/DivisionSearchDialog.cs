@@ -654,8 +654,10 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
                             }
                         }
                     }
-                    catch
+                    catch (System.Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
 

@@ -593,8 +593,11 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 							}
 						}
 					}
-					catch
-					{}
+					catch (Exception ex)
+					{
+						MessageBox.Show(ex.Message);
+						return;
+					}
 				}
 
 				this.DialogResult = DialogResult.OK;

@@ -435,11 +435,15 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 						}
 					}
 				}
-				catch { }
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
 			}
 
-			// The dialog closes with OK even if the lookup failed. In that case the ID stays -1
-			// and the code and name stay empty.
+			// The dialog closes with OK unless the lookup failed; a failed lookup shows its error
+			// and keeps the dialog open.
 			this.DialogResult = DialogResult.OK;
 		}
 

@@ -553,13 +553,14 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // エラー
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
-                // DialogResult is set to OK whenever a row was selected, even if the re-query
-                // failed. Callers should therefore check that SelectedID is at least 0.
+                // DialogResult is set to OK whenever a row was selected and the re-query did not
+                // fail; a failed re-query shows its error and keeps the dialog open.
                 this.DialogResult = DialogResult.OK;
             }
             else
