@@ -106,6 +106,20 @@ namespace PelreLio.Motocho.Win.App
             }
             return val;
         }
+        /// <summary>
+        /// Returns the code in groups nearest to code: the first at or above it, or the last below
+        /// it when none lies above; an empty string when there are no groups.
+        /// </summary>
+        public static string GetNearestGroupCode(DataTable groups, string codeColumn, string code)
+        {
+            string value = code.Replace("'", "''");
+            DataRow[] rows = groups.Select(codeColumn + " >= '" + value + "'", codeColumn + " ASC");
+            if (rows.Length == 0)
+            {
+                rows = groups.Select(codeColumn + " <= '" + value + "'", codeColumn + " DESC");
+            }
+            return rows.Length > 0 ? rows[0][codeColumn].ToString() : string.Empty;
+        }
         public GroupHeader GetSupplierGroupHeaderByCode(string code)
         {
             GroupHeader val = null;

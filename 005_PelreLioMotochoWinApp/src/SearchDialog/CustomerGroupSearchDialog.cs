@@ -340,23 +340,8 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 		/// <returns>最初のコード</returns>
 		private string GetFirstCode(string whereCode)
 		{
-			string firstCode = string.Empty;
-
-			// Groups are this program's own data (GroupMasters), so the nearest code at or above the
-			// input is looked up in that table, or the nearest below it when none lies above.
-			DataTable table = MotochoWinApp.GroupMasters.DataSet.dtCustomerGroup;
-			string code = whereCode.Replace("'", "''");
-			DataRow[] rows = table.Select("CustomerGroupCode >= '" + code + "'", "CustomerGroupCode ASC");
-			if (rows.Length == 0)
-			{
-				rows = table.Select("CustomerGroupCode <= '" + code + "'", "CustomerGroupCode DESC");
-			}
-			if (rows.Length > 0)
-			{
-				firstCode = rows[0]["CustomerGroupCode"].ToString();
-			}
-
-			return firstCode;
+			// Groups are this program's own data (GroupMasters), so the nearest code is looked up there.
+			return GroupMasters.GetNearestGroupCode(MotochoWinApp.GroupMasters.DataSet.dtCustomerGroup, "CustomerGroupCode", whereCode);
 		}
 
 		#endregion

@@ -306,23 +306,8 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
         /// </summary>
         private string GetFirstCode(string whereCode)
         {
-            string retCode = string.Empty;
-
-            // Groups are this program's own data (GroupMasters), so the nearest code at or above the
-            // input is looked up in that table, or the nearest below it when none lies above.
-            DataTable table = MotochoWinApp.GroupMasters.DataSet.dtSupplierGroup;
-            string code = whereCode.Replace("'", "''");
-            DataRow[] rows = table.Select("SupplierGroupCode >= '" + code + "'", "SupplierGroupCode ASC");
-            if (rows.Length == 0)
-            {
-                rows = table.Select("SupplierGroupCode <= '" + code + "'", "SupplierGroupCode DESC");
-            }
-            if (rows.Length > 0)
-            {
-                retCode = rows[0]["SupplierGroupCode"].ToString();
-            }
-
-            return retCode;
+            // Groups are this program's own data (GroupMasters), so the nearest code is looked up there.
+            return GroupMasters.GetNearestGroupCode(MotochoWinApp.GroupMasters.DataSet.dtSupplierGroup, "SupplierGroupCode", whereCode);
         }
         /// <summary>
         /// コードの検証
