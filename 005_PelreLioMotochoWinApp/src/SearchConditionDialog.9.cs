@@ -43,20 +43,20 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditEnd2.Size = new System.Drawing.Size(132, 19);
 			this.codeEditEnd2.TabIndex = 2;
 			this.codeEditEnd2.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd2).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditEnd2.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// codeEditStart2
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).ConstUserData.Int1 = 1;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).ConstUserData.Int2 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).Fid = 220;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).FidFocusMaps.Cr = 230;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).FidFocusMaps.Down = 230;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).FidFocusMaps.Left = 210;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).FidFocusMaps.Right = 230;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).FidFocusMaps.Up = 210;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditStart2.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditStart2.ConstUserData.Int1 = 1;
+			this.codeEditStart2.ConstUserData.Int2 = 2;
+			this.codeEditStart2.Fid = 220;
+			this.codeEditStart2.FidFocusMaps.Cr = 230;
+			this.codeEditStart2.FidFocusMaps.Down = 230;
+			this.codeEditStart2.FidFocusMaps.Left = 210;
+			this.codeEditStart2.FidFocusMaps.Right = 230;
+			this.codeEditStart2.FidFocusMaps.Up = 210;
+			this.codeEditStart2.ForeColor = System.Drawing.SystemColors.WindowText;
 			// Start box 2 has Fid 220. Cr, Down and Right go to end box 230, and Left and Up go
 			// back to combo 210. Down follows the chain, not the screen, so it never drops to the
 			// row below.
@@ -74,30 +74,30 @@ namespace PelreLio.Motocho.Win.App {
 			// order as the Fid chain, so Tab and Cr move alike.
 			this.codeEditStart2.TabIndex = 1;
 			this.codeEditStart2.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart2).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditStart2.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// comboBoxTargetItem2
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).ConstUserData.Int2 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).Fid = 210;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).FidFocusMaps.Cr = 220;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).FidFocusMaps.Down = 220;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).FidFocusMaps.Left = 180;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).FidFocusMaps.Right = 220;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).FidFocusMaps.Up = 180;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).FocusedBackColor = System.Drawing.Color.White;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.comboBoxTargetItem2.BackColor = System.Drawing.SystemColors.Window;
+			this.comboBoxTargetItem2.ConstUserData.Int2 = 2;
+			this.comboBoxTargetItem2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			this.comboBoxTargetItem2.Fid = 210;
+			this.comboBoxTargetItem2.FidFocusMaps.Cr = 220;
+			this.comboBoxTargetItem2.FidFocusMaps.Down = 220;
+			this.comboBoxTargetItem2.FidFocusMaps.Left = 180;
+			this.comboBoxTargetItem2.FidFocusMaps.Right = 220;
+			this.comboBoxTargetItem2.FidFocusMaps.Up = 180;
+			this.comboBoxTargetItem2.FocusedBackColor = System.Drawing.Color.White;
+			this.comboBoxTargetItem2.ForeColor = System.Drawing.SystemColors.WindowText;
 			// Row 2's combo gets one entry here, with a null Tag and the "指定なし" text. Choosing it
 			// therefore gives a null Tag, unlike any entry that carries a Tag.
 			norlanexComboValue1.Tag = null;
 			norlanexComboValue1.Value = "指定なし";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).Items.Add(norlanexComboValue1);
+			this.comboBoxTargetItem2.Items.Add(norlanexComboValue1);
 			// The combo spans 0 to 159, leaving 8 pixels before the start box at 167.
 			this.comboBoxTargetItem2.Location = new System.Drawing.Point(0, 0);
 			this.comboBoxTargetItem2.Name = "comboBoxTargetItem2";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem2).ReadOnlyText = true;
+			this.comboBoxTargetItem2.ReadOnlyText = true;
 			this.comboBoxTargetItem2.Size = new System.Drawing.Size(159, 20);
 			this.comboBoxTargetItem2.TabIndex = 0;
 			// The DropDown, SelectedIndexChanged and Enter handlers are shared by all rows, and so
@@ -109,16 +109,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// textBoxString2
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).ConstUserData.Int1 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).ConstUserData.Int2 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).Fid = 280;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).FidFocusMaps.Cr = 310;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).FidFocusMaps.Down = 310;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).FidFocusMaps.Left = 230;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).FidFocusMaps.Right = 310;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).FidFocusMaps.Up = 230;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString2).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.textBoxString2.BackColor = System.Drawing.SystemColors.Window;
+			this.textBoxString2.ConstUserData.Int1 = 3;
+			this.textBoxString2.ConstUserData.Int2 = 2;
+			this.textBoxString2.Fid = 280;
+			this.textBoxString2.FidFocusMaps.Cr = 310;
+			this.textBoxString2.FidFocusMaps.Down = 310;
+			this.textBoxString2.FidFocusMaps.Left = 230;
+			this.textBoxString2.FidFocusMaps.Right = 310;
+			this.textBoxString2.FidFocusMaps.Up = 230;
+			this.textBoxString2.ForeColor = System.Drawing.SystemColors.WindowText;
 			// Hiragana switches the IME to hiragana input when this box is focused. The code boxes
 			// use NoControl and keep whatever IME state was already set.
 			this.textBoxString2.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
@@ -165,16 +165,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// codeEditEnd3
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).ConstUserData.Int1 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).ConstUserData.Int2 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).Fid = 330;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).FidFocusMaps.Cr = 380;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).FidFocusMaps.Down = 380;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).FidFocusMaps.Left = 320;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).FidFocusMaps.Right = 380;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).FidFocusMaps.Up = 320;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditEnd3.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditEnd3.ConstUserData.Int1 = 2;
+			this.codeEditEnd3.ConstUserData.Int2 = 3;
+			this.codeEditEnd3.Fid = 330;
+			this.codeEditEnd3.FidFocusMaps.Cr = 380;
+			this.codeEditEnd3.FidFocusMaps.Down = 380;
+			this.codeEditEnd3.FidFocusMaps.Left = 320;
+			this.codeEditEnd3.FidFocusMaps.Right = 380;
+			this.codeEditEnd3.FidFocusMaps.Up = 320;
+			this.codeEditEnd3.ForeColor = System.Drawing.SystemColors.WindowText;
 			// End box 3 has Fid 330. Going forward it reaches free-text box 380, skipping nothing.
 			// Going back it reaches start box 320.
 			this.codeEditEnd3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
@@ -184,20 +184,20 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditEnd3.Size = new System.Drawing.Size(132, 19);
 			this.codeEditEnd3.TabIndex = 2;
 			this.codeEditEnd3.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd3).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditEnd3.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// codeEditStart3
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).ConstUserData.Int1 = 1;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).ConstUserData.Int2 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).Fid = 320;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).FidFocusMaps.Cr = 330;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).FidFocusMaps.Down = 330;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).FidFocusMaps.Left = 310;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).FidFocusMaps.Right = 330;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).FidFocusMaps.Up = 310;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditStart3.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditStart3.ConstUserData.Int1 = 1;
+			this.codeEditStart3.ConstUserData.Int2 = 3;
+			this.codeEditStart3.Fid = 320;
+			this.codeEditStart3.FidFocusMaps.Cr = 330;
+			this.codeEditStart3.FidFocusMaps.Down = 330;
+			this.codeEditStart3.FidFocusMaps.Left = 310;
+			this.codeEditStart3.FidFocusMaps.Right = 330;
+			this.codeEditStart3.FidFocusMaps.Up = 310;
+			this.codeEditStart3.ForeColor = System.Drawing.SystemColors.WindowText;
 			// NoControl leaves the IME as the user had it, so moving from a free-text box into a
 			// code box does not switch input mode.
 			this.codeEditStart3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
@@ -207,29 +207,29 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditStart3.Size = new System.Drawing.Size(132, 19);
 			this.codeEditStart3.TabIndex = 1;
 			this.codeEditStart3.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart3).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditStart3.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// comboBoxTargetItem3
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).ConstUserData.Int2 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).Fid = 310;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).FidFocusMaps.Cr = 320;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).FidFocusMaps.Down = 320;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).FidFocusMaps.Left = 280;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).FidFocusMaps.Right = 320;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).FidFocusMaps.Up = 280;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).FocusedBackColor = System.Drawing.Color.White;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.comboBoxTargetItem3.BackColor = System.Drawing.SystemColors.Window;
+			this.comboBoxTargetItem3.ConstUserData.Int2 = 3;
+			this.comboBoxTargetItem3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			this.comboBoxTargetItem3.Fid = 310;
+			this.comboBoxTargetItem3.FidFocusMaps.Cr = 320;
+			this.comboBoxTargetItem3.FidFocusMaps.Down = 320;
+			this.comboBoxTargetItem3.FidFocusMaps.Left = 280;
+			this.comboBoxTargetItem3.FidFocusMaps.Right = 320;
+			this.comboBoxTargetItem3.FidFocusMaps.Up = 280;
+			this.comboBoxTargetItem3.FocusedBackColor = System.Drawing.Color.White;
+			this.comboBoxTargetItem3.ForeColor = System.Drawing.SystemColors.WindowText;
 			// norlanexComboValue2 is row 3's own placeholder. Every combo gets a separate instance, so
 			// changing Tag or Value on one row's entry leaves the other rows alone.
 			norlanexComboValue2.Tag = null;
 			norlanexComboValue2.Value = "指定なし";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).Items.Add(norlanexComboValue2);
+			this.comboBoxTargetItem3.Items.Add(norlanexComboValue2);
 			this.comboBoxTargetItem3.Location = new System.Drawing.Point(0, 0);
 			this.comboBoxTargetItem3.Name = "comboBoxTargetItem3";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem3).ReadOnlyText = true;
+			this.comboBoxTargetItem3.ReadOnlyText = true;
 			this.comboBoxTargetItem3.Size = new System.Drawing.Size(159, 20);
 			this.comboBoxTargetItem3.TabIndex = 0;
 			this.comboBoxTargetItem3.DropDown += new System.EventHandler(this.comboBoxTargetItem_DropDown);
@@ -238,16 +238,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// textBoxString3
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).ConstUserData.Int1 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).ConstUserData.Int2 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).Fid = 380;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).FidFocusMaps.Cr = 410;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).FidFocusMaps.Down = 410;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).FidFocusMaps.Left = 330;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).FidFocusMaps.Right = 410;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).FidFocusMaps.Up = 330;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString3).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.textBoxString3.BackColor = System.Drawing.SystemColors.Window;
+			this.textBoxString3.ConstUserData.Int1 = 3;
+			this.textBoxString3.ConstUserData.Int2 = 3;
+			this.textBoxString3.Fid = 380;
+			this.textBoxString3.FidFocusMaps.Cr = 410;
+			this.textBoxString3.FidFocusMaps.Down = 410;
+			this.textBoxString3.FidFocusMaps.Left = 330;
+			this.textBoxString3.FidFocusMaps.Right = 410;
+			this.textBoxString3.FidFocusMaps.Up = 330;
+			this.textBoxString3.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.textBoxString3.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
 			this.textBoxString3.Location = new System.Drawing.Point(167, 0);
 			this.textBoxString3.Name = "textBoxString3";
@@ -280,16 +280,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// codeEditEnd4
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).ConstUserData.Int1 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).ConstUserData.Int2 = 4;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).Fid = 430;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).FidFocusMaps.Cr = 480;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).FidFocusMaps.Down = 480;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).FidFocusMaps.Left = 420;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).FidFocusMaps.Right = 480;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).FidFocusMaps.Up = 420;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditEnd4.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditEnd4.ConstUserData.Int1 = 2;
+			this.codeEditEnd4.ConstUserData.Int2 = 4;
+			this.codeEditEnd4.Fid = 430;
+			this.codeEditEnd4.FidFocusMaps.Cr = 480;
+			this.codeEditEnd4.FidFocusMaps.Down = 480;
+			this.codeEditEnd4.FidFocusMaps.Left = 420;
+			this.codeEditEnd4.FidFocusMaps.Right = 480;
+			this.codeEditEnd4.FidFocusMaps.Up = 420;
+			this.codeEditEnd4.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditEnd4.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd4.Location = new System.Drawing.Point(330, 0);
@@ -297,20 +297,20 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditEnd4.Size = new System.Drawing.Size(132, 19);
 			this.codeEditEnd4.TabIndex = 2;
 			this.codeEditEnd4.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd4).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditEnd4.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// codeEditStart4
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).ConstUserData.Int1 = 1;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).ConstUserData.Int2 = 4;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).Fid = 420;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).FidFocusMaps.Cr = 430;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).FidFocusMaps.Down = 430;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).FidFocusMaps.Left = 410;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).FidFocusMaps.Right = 430;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).FidFocusMaps.Up = 410;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditStart4.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditStart4.ConstUserData.Int1 = 1;
+			this.codeEditStart4.ConstUserData.Int2 = 4;
+			this.codeEditStart4.Fid = 420;
+			this.codeEditStart4.FidFocusMaps.Cr = 430;
+			this.codeEditStart4.FidFocusMaps.Down = 430;
+			this.codeEditStart4.FidFocusMaps.Left = 410;
+			this.codeEditStart4.FidFocusMaps.Right = 430;
+			this.codeEditStart4.FidFocusMaps.Up = 410;
+			this.codeEditStart4.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditStart4.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart4.Location = new System.Drawing.Point(167, 0);
@@ -318,27 +318,27 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditStart4.Size = new System.Drawing.Size(132, 19);
 			this.codeEditStart4.TabIndex = 1;
 			this.codeEditStart4.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart4).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditStart4.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// comboBoxTargetItem4
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).ConstUserData.Int2 = 4;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).Fid = 410;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).FidFocusMaps.Cr = 420;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).FidFocusMaps.Down = 420;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).FidFocusMaps.Left = 380;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).FidFocusMaps.Right = 420;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).FidFocusMaps.Up = 380;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).FocusedBackColor = System.Drawing.Color.White;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.comboBoxTargetItem4.BackColor = System.Drawing.SystemColors.Window;
+			this.comboBoxTargetItem4.ConstUserData.Int2 = 4;
+			this.comboBoxTargetItem4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			this.comboBoxTargetItem4.Fid = 410;
+			this.comboBoxTargetItem4.FidFocusMaps.Cr = 420;
+			this.comboBoxTargetItem4.FidFocusMaps.Down = 420;
+			this.comboBoxTargetItem4.FidFocusMaps.Left = 380;
+			this.comboBoxTargetItem4.FidFocusMaps.Right = 420;
+			this.comboBoxTargetItem4.FidFocusMaps.Up = 380;
+			this.comboBoxTargetItem4.FocusedBackColor = System.Drawing.Color.White;
+			this.comboBoxTargetItem4.ForeColor = System.Drawing.SystemColors.WindowText;
 			norlanexComboValue3.Tag = null;
 			norlanexComboValue3.Value = "指定なし";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).Items.Add(norlanexComboValue3);
+			this.comboBoxTargetItem4.Items.Add(norlanexComboValue3);
 			this.comboBoxTargetItem4.Location = new System.Drawing.Point(0, 0);
 			this.comboBoxTargetItem4.Name = "comboBoxTargetItem4";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem4).ReadOnlyText = true;
+			this.comboBoxTargetItem4.ReadOnlyText = true;
 			this.comboBoxTargetItem4.Size = new System.Drawing.Size(159, 20);
 			this.comboBoxTargetItem4.TabIndex = 0;
 			this.comboBoxTargetItem4.DropDown += new System.EventHandler(this.comboBoxTargetItem_DropDown);
@@ -347,16 +347,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// textBoxString4
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).ConstUserData.Int1 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).ConstUserData.Int2 = 4;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).Fid = 480;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).FidFocusMaps.Cr = 510;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).FidFocusMaps.Down = 510;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).FidFocusMaps.Left = 430;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).FidFocusMaps.Right = 510;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).FidFocusMaps.Up = 430;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString4).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.textBoxString4.BackColor = System.Drawing.SystemColors.Window;
+			this.textBoxString4.ConstUserData.Int1 = 3;
+			this.textBoxString4.ConstUserData.Int2 = 4;
+			this.textBoxString4.Fid = 480;
+			this.textBoxString4.FidFocusMaps.Cr = 510;
+			this.textBoxString4.FidFocusMaps.Down = 510;
+			this.textBoxString4.FidFocusMaps.Left = 430;
+			this.textBoxString4.FidFocusMaps.Right = 510;
+			this.textBoxString4.FidFocusMaps.Up = 430;
+			this.textBoxString4.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.textBoxString4.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
 			this.textBoxString4.Location = new System.Drawing.Point(167, 0);
 			this.textBoxString4.Name = "textBoxString4";
@@ -389,16 +389,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// codeEditEnd5
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).ConstUserData.Int1 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).ConstUserData.Int2 = 5;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).Fid = 530;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).FidFocusMaps.Cr = 580;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).FidFocusMaps.Down = 580;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).FidFocusMaps.Left = 520;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).FidFocusMaps.Right = 580;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).FidFocusMaps.Up = 520;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditEnd5.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditEnd5.ConstUserData.Int1 = 2;
+			this.codeEditEnd5.ConstUserData.Int2 = 5;
+			this.codeEditEnd5.Fid = 530;
+			this.codeEditEnd5.FidFocusMaps.Cr = 580;
+			this.codeEditEnd5.FidFocusMaps.Down = 580;
+			this.codeEditEnd5.FidFocusMaps.Left = 520;
+			this.codeEditEnd5.FidFocusMaps.Right = 580;
+			this.codeEditEnd5.FidFocusMaps.Up = 520;
+			this.codeEditEnd5.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd5.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditEnd5.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd5.Location = new System.Drawing.Point(330, 0);
@@ -406,20 +406,20 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditEnd5.Size = new System.Drawing.Size(132, 19);
 			this.codeEditEnd5.TabIndex = 2;
 			this.codeEditEnd5.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd5).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditEnd5.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// codeEditStart5
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).ConstUserData.Int1 = 1;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).ConstUserData.Int2 = 5;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).Fid = 520;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).FidFocusMaps.Cr = 530;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).FidFocusMaps.Down = 530;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).FidFocusMaps.Left = 510;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).FidFocusMaps.Right = 530;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).FidFocusMaps.Up = 510;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditStart5.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditStart5.ConstUserData.Int1 = 1;
+			this.codeEditStart5.ConstUserData.Int2 = 5;
+			this.codeEditStart5.Fid = 520;
+			this.codeEditStart5.FidFocusMaps.Cr = 530;
+			this.codeEditStart5.FidFocusMaps.Down = 530;
+			this.codeEditStart5.FidFocusMaps.Left = 510;
+			this.codeEditStart5.FidFocusMaps.Right = 530;
+			this.codeEditStart5.FidFocusMaps.Up = 510;
+			this.codeEditStart5.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart5.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditStart5.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart5.Location = new System.Drawing.Point(167, 0);
@@ -427,27 +427,27 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditStart5.Size = new System.Drawing.Size(132, 19);
 			this.codeEditStart5.TabIndex = 1;
 			this.codeEditStart5.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart5).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditStart5.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// comboBoxTargetItem5
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).ConstUserData.Int2 = 5;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).Fid = 510;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).FidFocusMaps.Cr = 520;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).FidFocusMaps.Down = 520;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).FidFocusMaps.Left = 480;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).FidFocusMaps.Right = 520;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).FidFocusMaps.Up = 480;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).FocusedBackColor = System.Drawing.Color.White;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.comboBoxTargetItem5.BackColor = System.Drawing.SystemColors.Window;
+			this.comboBoxTargetItem5.ConstUserData.Int2 = 5;
+			this.comboBoxTargetItem5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			this.comboBoxTargetItem5.Fid = 510;
+			this.comboBoxTargetItem5.FidFocusMaps.Cr = 520;
+			this.comboBoxTargetItem5.FidFocusMaps.Down = 520;
+			this.comboBoxTargetItem5.FidFocusMaps.Left = 480;
+			this.comboBoxTargetItem5.FidFocusMaps.Right = 520;
+			this.comboBoxTargetItem5.FidFocusMaps.Up = 480;
+			this.comboBoxTargetItem5.FocusedBackColor = System.Drawing.Color.White;
+			this.comboBoxTargetItem5.ForeColor = System.Drawing.SystemColors.WindowText;
 			norlanexComboValue4.Tag = null;
 			norlanexComboValue4.Value = "指定なし";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).Items.Add(norlanexComboValue4);
+			this.comboBoxTargetItem5.Items.Add(norlanexComboValue4);
 			this.comboBoxTargetItem5.Location = new System.Drawing.Point(0, 0);
 			this.comboBoxTargetItem5.Name = "comboBoxTargetItem5";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem5).ReadOnlyText = true;
+			this.comboBoxTargetItem5.ReadOnlyText = true;
 			this.comboBoxTargetItem5.Size = new System.Drawing.Size(159, 20);
 			this.comboBoxTargetItem5.TabIndex = 0;
 			this.comboBoxTargetItem5.DropDown += new System.EventHandler(this.comboBoxTargetItem_DropDown);
@@ -456,16 +456,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// textBoxString5
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).ConstUserData.Int1 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).ConstUserData.Int2 = 5;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).Fid = 580;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).FidFocusMaps.Cr = 610;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).FidFocusMaps.Down = 610;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).FidFocusMaps.Left = 530;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).FidFocusMaps.Right = 610;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).FidFocusMaps.Up = 530;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString5).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.textBoxString5.BackColor = System.Drawing.SystemColors.Window;
+			this.textBoxString5.ConstUserData.Int1 = 3;
+			this.textBoxString5.ConstUserData.Int2 = 5;
+			this.textBoxString5.Fid = 580;
+			this.textBoxString5.FidFocusMaps.Cr = 610;
+			this.textBoxString5.FidFocusMaps.Down = 610;
+			this.textBoxString5.FidFocusMaps.Left = 530;
+			this.textBoxString5.FidFocusMaps.Right = 610;
+			this.textBoxString5.FidFocusMaps.Up = 530;
+			this.textBoxString5.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.textBoxString5.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
 			this.textBoxString5.Location = new System.Drawing.Point(167, 0);
 			this.textBoxString5.Name = "textBoxString5";
@@ -497,16 +497,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// codeEditEnd6
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).ConstUserData.Int1 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).ConstUserData.Int2 = 6;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).Fid = 630;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).FidFocusMaps.Cr = 680;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).FidFocusMaps.Down = 680;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).FidFocusMaps.Left = 620;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).FidFocusMaps.Right = 680;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).FidFocusMaps.Up = 620;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditEnd6.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditEnd6.ConstUserData.Int1 = 2;
+			this.codeEditEnd6.ConstUserData.Int2 = 6;
+			this.codeEditEnd6.Fid = 630;
+			this.codeEditEnd6.FidFocusMaps.Cr = 680;
+			this.codeEditEnd6.FidFocusMaps.Down = 680;
+			this.codeEditEnd6.FidFocusMaps.Left = 620;
+			this.codeEditEnd6.FidFocusMaps.Right = 680;
+			this.codeEditEnd6.FidFocusMaps.Up = 620;
+			this.codeEditEnd6.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd6.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditEnd6.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd6.Location = new System.Drawing.Point(330, 0);
@@ -514,20 +514,20 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditEnd6.Size = new System.Drawing.Size(132, 19);
 			this.codeEditEnd6.TabIndex = 2;
 			this.codeEditEnd6.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd6).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditEnd6.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// codeEditStart6
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).ConstUserData.Int1 = 1;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).ConstUserData.Int2 = 6;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).Fid = 620;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).FidFocusMaps.Cr = 630;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).FidFocusMaps.Down = 630;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).FidFocusMaps.Left = 610;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).FidFocusMaps.Right = 630;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).FidFocusMaps.Up = 610;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditStart6.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditStart6.ConstUserData.Int1 = 1;
+			this.codeEditStart6.ConstUserData.Int2 = 6;
+			this.codeEditStart6.Fid = 620;
+			this.codeEditStart6.FidFocusMaps.Cr = 630;
+			this.codeEditStart6.FidFocusMaps.Down = 630;
+			this.codeEditStart6.FidFocusMaps.Left = 610;
+			this.codeEditStart6.FidFocusMaps.Right = 630;
+			this.codeEditStart6.FidFocusMaps.Up = 610;
+			this.codeEditStart6.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart6.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditStart6.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart6.Location = new System.Drawing.Point(167, 0);
@@ -535,27 +535,27 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditStart6.Size = new System.Drawing.Size(132, 19);
 			this.codeEditStart6.TabIndex = 1;
 			this.codeEditStart6.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart6).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditStart6.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// comboBoxTargetItem6
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).ConstUserData.Int2 = 6;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).Fid = 610;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).FidFocusMaps.Cr = 620;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).FidFocusMaps.Down = 620;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).FidFocusMaps.Left = 580;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).FidFocusMaps.Right = 620;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).FidFocusMaps.Up = 580;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).FocusedBackColor = System.Drawing.Color.White;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.comboBoxTargetItem6.BackColor = System.Drawing.SystemColors.Window;
+			this.comboBoxTargetItem6.ConstUserData.Int2 = 6;
+			this.comboBoxTargetItem6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			this.comboBoxTargetItem6.Fid = 610;
+			this.comboBoxTargetItem6.FidFocusMaps.Cr = 620;
+			this.comboBoxTargetItem6.FidFocusMaps.Down = 620;
+			this.comboBoxTargetItem6.FidFocusMaps.Left = 580;
+			this.comboBoxTargetItem6.FidFocusMaps.Right = 620;
+			this.comboBoxTargetItem6.FidFocusMaps.Up = 580;
+			this.comboBoxTargetItem6.FocusedBackColor = System.Drawing.Color.White;
+			this.comboBoxTargetItem6.ForeColor = System.Drawing.SystemColors.WindowText;
 			norlanexComboValue5.Tag = null;
 			norlanexComboValue5.Value = "指定なし";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).Items.Add(norlanexComboValue5);
+			this.comboBoxTargetItem6.Items.Add(norlanexComboValue5);
 			this.comboBoxTargetItem6.Location = new System.Drawing.Point(0, 0);
 			this.comboBoxTargetItem6.Name = "comboBoxTargetItem6";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem6).ReadOnlyText = true;
+			this.comboBoxTargetItem6.ReadOnlyText = true;
 			this.comboBoxTargetItem6.Size = new System.Drawing.Size(159, 20);
 			this.comboBoxTargetItem6.TabIndex = 0;
 			this.comboBoxTargetItem6.DropDown += new System.EventHandler(this.comboBoxTargetItem_DropDown);
@@ -564,16 +564,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// textBoxString6
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).ConstUserData.Int1 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).ConstUserData.Int2 = 6;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).Fid = 680;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).FidFocusMaps.Cr = 710;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).FidFocusMaps.Down = 710;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).FidFocusMaps.Left = 630;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).FidFocusMaps.Right = 710;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).FidFocusMaps.Up = 630;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString6).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.textBoxString6.BackColor = System.Drawing.SystemColors.Window;
+			this.textBoxString6.ConstUserData.Int1 = 3;
+			this.textBoxString6.ConstUserData.Int2 = 6;
+			this.textBoxString6.Fid = 680;
+			this.textBoxString6.FidFocusMaps.Cr = 710;
+			this.textBoxString6.FidFocusMaps.Down = 710;
+			this.textBoxString6.FidFocusMaps.Left = 630;
+			this.textBoxString6.FidFocusMaps.Right = 710;
+			this.textBoxString6.FidFocusMaps.Up = 630;
+			this.textBoxString6.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.textBoxString6.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
 			this.textBoxString6.Location = new System.Drawing.Point(167, 0);
 			this.textBoxString6.Name = "textBoxString6";
@@ -605,16 +605,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// codeEditEnd7
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).ConstUserData.Int1 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).ConstUserData.Int2 = 7;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).Fid = 730;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).FidFocusMaps.Cr = 780;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).FidFocusMaps.Down = 780;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).FidFocusMaps.Left = 720;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).FidFocusMaps.Right = 780;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).FidFocusMaps.Up = 720;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditEnd7.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditEnd7.ConstUserData.Int1 = 2;
+			this.codeEditEnd7.ConstUserData.Int2 = 7;
+			this.codeEditEnd7.Fid = 730;
+			this.codeEditEnd7.FidFocusMaps.Cr = 780;
+			this.codeEditEnd7.FidFocusMaps.Down = 780;
+			this.codeEditEnd7.FidFocusMaps.Left = 720;
+			this.codeEditEnd7.FidFocusMaps.Right = 780;
+			this.codeEditEnd7.FidFocusMaps.Up = 720;
+			this.codeEditEnd7.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd7.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditEnd7.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd7.Location = new System.Drawing.Point(330, 0);
@@ -622,20 +622,20 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditEnd7.Size = new System.Drawing.Size(132, 19);
 			this.codeEditEnd7.TabIndex = 2;
 			this.codeEditEnd7.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd7).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditEnd7.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// codeEditStart7
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).ConstUserData.Int1 = 1;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).ConstUserData.Int2 = 7;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).Fid = 720;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).FidFocusMaps.Cr = 730;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).FidFocusMaps.Down = 730;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).FidFocusMaps.Left = 710;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).FidFocusMaps.Right = 730;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).FidFocusMaps.Up = 710;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditStart7.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditStart7.ConstUserData.Int1 = 1;
+			this.codeEditStart7.ConstUserData.Int2 = 7;
+			this.codeEditStart7.Fid = 720;
+			this.codeEditStart7.FidFocusMaps.Cr = 730;
+			this.codeEditStart7.FidFocusMaps.Down = 730;
+			this.codeEditStart7.FidFocusMaps.Left = 710;
+			this.codeEditStart7.FidFocusMaps.Right = 730;
+			this.codeEditStart7.FidFocusMaps.Up = 710;
+			this.codeEditStart7.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart7.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditStart7.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart7.Location = new System.Drawing.Point(167, 0);
@@ -643,27 +643,27 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditStart7.Size = new System.Drawing.Size(132, 19);
 			this.codeEditStart7.TabIndex = 1;
 			this.codeEditStart7.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart7).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditStart7.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// comboBoxTargetItem7
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).ConstUserData.Int2 = 7;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).Fid = 710;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).FidFocusMaps.Cr = 720;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).FidFocusMaps.Down = 720;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).FidFocusMaps.Left = 680;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).FidFocusMaps.Right = 720;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).FidFocusMaps.Up = 680;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).FocusedBackColor = System.Drawing.Color.White;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.comboBoxTargetItem7.BackColor = System.Drawing.SystemColors.Window;
+			this.comboBoxTargetItem7.ConstUserData.Int2 = 7;
+			this.comboBoxTargetItem7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			this.comboBoxTargetItem7.Fid = 710;
+			this.comboBoxTargetItem7.FidFocusMaps.Cr = 720;
+			this.comboBoxTargetItem7.FidFocusMaps.Down = 720;
+			this.comboBoxTargetItem7.FidFocusMaps.Left = 680;
+			this.comboBoxTargetItem7.FidFocusMaps.Right = 720;
+			this.comboBoxTargetItem7.FidFocusMaps.Up = 680;
+			this.comboBoxTargetItem7.FocusedBackColor = System.Drawing.Color.White;
+			this.comboBoxTargetItem7.ForeColor = System.Drawing.SystemColors.WindowText;
 			norlanexComboValue6.Tag = null;
 			norlanexComboValue6.Value = "指定なし";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).Items.Add(norlanexComboValue6);
+			this.comboBoxTargetItem7.Items.Add(norlanexComboValue6);
 			this.comboBoxTargetItem7.Location = new System.Drawing.Point(0, 0);
 			this.comboBoxTargetItem7.Name = "comboBoxTargetItem7";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem7).ReadOnlyText = true;
+			this.comboBoxTargetItem7.ReadOnlyText = true;
 			this.comboBoxTargetItem7.Size = new System.Drawing.Size(159, 20);
 			this.comboBoxTargetItem7.TabIndex = 0;
 			this.comboBoxTargetItem7.DropDown += new System.EventHandler(this.comboBoxTargetItem_DropDown);
@@ -672,16 +672,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// textBoxString7
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).ConstUserData.Int1 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).ConstUserData.Int2 = 7;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).Fid = 780;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).FidFocusMaps.Cr = 810;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).FidFocusMaps.Down = 810;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).FidFocusMaps.Left = 730;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).FidFocusMaps.Right = 810;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).FidFocusMaps.Up = 730;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString7).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.textBoxString7.BackColor = System.Drawing.SystemColors.Window;
+			this.textBoxString7.ConstUserData.Int1 = 3;
+			this.textBoxString7.ConstUserData.Int2 = 7;
+			this.textBoxString7.Fid = 780;
+			this.textBoxString7.FidFocusMaps.Cr = 810;
+			this.textBoxString7.FidFocusMaps.Down = 810;
+			this.textBoxString7.FidFocusMaps.Left = 730;
+			this.textBoxString7.FidFocusMaps.Right = 810;
+			this.textBoxString7.FidFocusMaps.Up = 730;
+			this.textBoxString7.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.textBoxString7.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
 			this.textBoxString7.Location = new System.Drawing.Point(167, 0);
 			this.textBoxString7.Name = "textBoxString7";
@@ -714,16 +714,16 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// codeEditEnd8
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).ConstUserData.Int1 = 2;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).ConstUserData.Int2 = 8;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).Fid = 830;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).FidFocusMaps.Cr = 880;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).FidFocusMaps.Down = 880;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).FidFocusMaps.Left = 820;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).FidFocusMaps.Right = 880;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).FidFocusMaps.Up = 820;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditEnd8.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditEnd8.ConstUserData.Int1 = 2;
+			this.codeEditEnd8.ConstUserData.Int2 = 8;
+			this.codeEditEnd8.Fid = 830;
+			this.codeEditEnd8.FidFocusMaps.Cr = 880;
+			this.codeEditEnd8.FidFocusMaps.Down = 880;
+			this.codeEditEnd8.FidFocusMaps.Left = 820;
+			this.codeEditEnd8.FidFocusMaps.Right = 880;
+			this.codeEditEnd8.FidFocusMaps.Up = 820;
+			this.codeEditEnd8.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditEnd8.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditEnd8.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditEnd8.Location = new System.Drawing.Point(330, 0);
@@ -731,20 +731,20 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditEnd8.Size = new System.Drawing.Size(132, 19);
 			this.codeEditEnd8.TabIndex = 2;
 			this.codeEditEnd8.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditEnd8).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditEnd8.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// codeEditStart8
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).ConstUserData.Int1 = 1;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).ConstUserData.Int2 = 8;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).Fid = 820;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).FidFocusMaps.Cr = 830;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).FidFocusMaps.Down = 830;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).FidFocusMaps.Left = 810;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).FidFocusMaps.Right = 830;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).FidFocusMaps.Up = 810;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.codeEditStart8.BackColor = System.Drawing.SystemColors.Window;
+			this.codeEditStart8.ConstUserData.Int1 = 1;
+			this.codeEditStart8.ConstUserData.Int2 = 8;
+			this.codeEditStart8.Fid = 820;
+			this.codeEditStart8.FidFocusMaps.Cr = 830;
+			this.codeEditStart8.FidFocusMaps.Down = 830;
+			this.codeEditStart8.FidFocusMaps.Left = 810;
+			this.codeEditStart8.FidFocusMaps.Right = 830;
+			this.codeEditStart8.FidFocusMaps.Up = 810;
+			this.codeEditStart8.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.codeEditStart8.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.codeEditStart8.InputLimit = Norlanex.Win.Controls.NorlanexInputType.None;
 			this.codeEditStart8.Location = new System.Drawing.Point(167, 0);
@@ -752,28 +752,28 @@ namespace PelreLio.Motocho.Win.App {
 			this.codeEditStart8.Size = new System.Drawing.Size(132, 19);
 			this.codeEditStart8.TabIndex = 1;
 			this.codeEditStart8.WordWrap = false;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.codeEditStart8).SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
+			this.codeEditStart8.SearchDialogBySpace += new Norlanex.Win.Controls.Bases.SearchDialogBySpaceEventHandler(this.Edit_SearchDialogBySpace);
 			// 
 			// comboBoxTargetItem8
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).ConstUserData.Int2 = 8;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).Fid = 810;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).FidFocusMaps.Cr = 820;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).FidFocusMaps.Down = 820;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).FidFocusMaps.Left = 780;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).FidFocusMaps.Right = 820;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).FidFocusMaps.Up = 780;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).FocusedBackColor = System.Drawing.Color.White;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).ForeColor = System.Drawing.SystemColors.WindowText;
+			this.comboBoxTargetItem8.BackColor = System.Drawing.SystemColors.Window;
+			this.comboBoxTargetItem8.ConstUserData.Int2 = 8;
+			this.comboBoxTargetItem8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+			this.comboBoxTargetItem8.Fid = 810;
+			this.comboBoxTargetItem8.FidFocusMaps.Cr = 820;
+			this.comboBoxTargetItem8.FidFocusMaps.Down = 820;
+			this.comboBoxTargetItem8.FidFocusMaps.Left = 780;
+			this.comboBoxTargetItem8.FidFocusMaps.Right = 820;
+			this.comboBoxTargetItem8.FidFocusMaps.Up = 780;
+			this.comboBoxTargetItem8.FocusedBackColor = System.Drawing.Color.White;
+			this.comboBoxTargetItem8.ForeColor = System.Drawing.SystemColors.WindowText;
 			// norlanexComboValue7 is row 8's placeholder, the last of the seven declared at the top.
 			norlanexComboValue7.Tag = null;
 			norlanexComboValue7.Value = "指定なし";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).Items.Add(norlanexComboValue7);
+			this.comboBoxTargetItem8.Items.Add(norlanexComboValue7);
 			this.comboBoxTargetItem8.Location = new System.Drawing.Point(0, 0);
 			this.comboBoxTargetItem8.Name = "comboBoxTargetItem8";
-			((Norlanex.Win.Controls.Bases.NorlanexBaseComboBox)this.comboBoxTargetItem8).ReadOnlyText = true;
+			this.comboBoxTargetItem8.ReadOnlyText = true;
 			this.comboBoxTargetItem8.Size = new System.Drawing.Size(159, 20);
 			this.comboBoxTargetItem8.TabIndex = 0;
 			this.comboBoxTargetItem8.DropDown += new System.EventHandler(this.comboBoxTargetItem_DropDown);
@@ -782,13 +782,13 @@ namespace PelreLio.Motocho.Win.App {
 			// 
 			// textBoxString8
 			// 
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString8).BackColor = System.Drawing.SystemColors.Window;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString8).ConstUserData.Int1 = 3;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString8).ConstUserData.Int2 = 8;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString8).Fid = 880;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString8).FidFocusMaps.Cr = 910;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString8).FidFocusMaps.Down = 910;
-			((Norlanex.Win.Controls.Bases.NorlanexBaseTextBox)this.textBoxString8).FidFocusMaps.Left = 830;
+			this.textBoxString8.BackColor = System.Drawing.SystemColors.Window;
+			this.textBoxString8.ConstUserData.Int1 = 3;
+			this.textBoxString8.ConstUserData.Int2 = 8;
+			this.textBoxString8.Fid = 880;
+			this.textBoxString8.FidFocusMaps.Cr = 910;
+			this.textBoxString8.FidFocusMaps.Down = 910;
+			this.textBoxString8.FidFocusMaps.Left = 830;
 		}
 	}
 }
