@@ -66,7 +66,7 @@ done
 if [ -z "${STANDIN_LOGIN:-}" ]; then
 	find_dll() { [ -f "$REPO/bin/Debug/Norlanex.Data.dll" ] && echo "$REPO/bin/Debug/Norlanex.Data.dll"; true; }
 	DLL="${STANDIN_CREDENTIALS_DLL:-$(find_dll)}"
-	if [ -z "$DLL" ]; then (cd "$REPO/003_NorlanexData" && dotnet build -nologo -v q >/dev/null); DLL="$(find_dll)"; fi
+	if [ -z "$DLL" ]; then (cd "$REPO/Norlanex.Data" && dotnet build -nologo -v q >/dev/null); DLL="$(find_dll)"; fi
 	TYPE="${STANDIN_CREDENTIALS_TYPE:-Norlanex.Data.DbSettings}"
 	{ read -r STANDIN_LOGIN; read -r STANDIN_PASSWORD; } < <(csharp -r:"$DLL" -e "print($TYPE.NorlanexAdminLogin); print($TYPE.NorlanexAdminPassword);" | tail -n 2)
 fi

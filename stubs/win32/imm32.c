@@ -1,6 +1,6 @@
 /*
  * Stand-in for imm32.dll / Imm32.dll (Input Method Manager) under Mono on Linux.
- * Entry points used by 008_NorlanexWinControls (NorlanexTextBox.cs, NorlanexFunctionKeys.cs):
+ * Entry points used by Norlanex.Win.Controls (NorlanexTextBox.cs, NorlanexFunctionKeys.cs):
  *   ImmGetContext, ImmReleaseContext, ImmGetOpenStatus,
  *   ImmGetCompositionString (default CharSet.Ansi -> ImmGetCompositionStringA), ImmGetVirtualKey.
  * Answers as a window with no input context: no IME open, no composition string.

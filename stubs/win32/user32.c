@@ -1,6 +1,6 @@
 /*
  * Stand-in for user32.dll under Mono on Linux (the Mono WinForms windows are not Win32 windows).
- * Entry points used by 008_NorlanexWinControls:
+ * Entry points used by Norlanex.Win.Controls:
  *   HideCaret, ShowCaret (Bases/NorlanexBaseTextBox.cs, Bases/NorlanexBaseMaskedTextBox.cs),
  *   GetKeyState (NorlanexFunctionKeys.cs),
  *   SendMessage (Bases/NorlanexBaseTextBox.cs EM_LINEFROMCHAR/EM_GETLINECOUNT,

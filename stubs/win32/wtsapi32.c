@@ -1,6 +1,6 @@
 /*
  * Stand-in for wtsapi32.dll (Windows Terminal Services API) under Mono on Linux.
- * Entry points used by 007_NorlanexUtilities/src/WTS.cs:
+ * Entry points used by Norlanex.Utilities/src/WTS.cs:
  *   WTSQuerySessionInformation (CharSet.Ansi -> WTSQuerySessionInformationA), WTSFreeMemory.
  * Answers as a local console session with no remote client:
  *   string classes (ClientName, UserName, ...) -> "" ; ClientAddress -> AF_UNSPEC, no address;
