@@ -372,14 +372,14 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 
 		public bool SetSlipData(string databaseName, int headerID)
 		{
-			// num keeps the header's NoticeTaxMoney value and is read again for every detail row
-			// and for the totals, so it must be set before the detail loop runs. num10 adds up the
-			// tax of tax-exclusive lines for the grand total.
-			int num = 0;
-			decimal num2 = 0m;
-			decimal num3 = 0m;
-			decimal num10 = 0m;
-			int num4 = 0;
+			// insideTaxDivision keeps the header's NoticeTaxMoney value and is read again for every
+			// detail row and for the totals, so it must be set before the detail loop runs.
+			// insideTaxTotalMoney adds up the tax of tax-exclusive lines for the grand total.
+			int insideTaxDivision = 0;
+			decimal totalSalesMoney = 0m;
+			decimal totalConsumptionTaxMoney = 0m;
+			decimal insideTaxTotalMoney = 0m;
+			int intValue = 0;
 			bool result;
 			try
 			{
@@ -416,8 +416,8 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 						{
 							// SlipDivision values outside 0 to 2 leave the label with its designer
 							// text and colour.
-							int.TryParse(reader["SlipDivision"].ToString(), out num4);
-							switch (num4)
+							int.TryParse(reader["SlipDivision"].ToString(), out intValue);
+							switch (intValue)
 							{
 							case 0:
 								labelSlipDivisionName.Text = "掛売上";
@@ -444,10 +444,10 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 							labelCustomerChargePersonName.Text = reader["CustomerChargePersonName"].ToString();
 							// A NoticeTaxMoney value that parses but is outside 0 to 6 leaves the
 							// label unchanged; a value that does not parse clears it and leaves
-							// num at 0.
-							if (int.TryParse(reader["NoticeTaxMoney"].ToString(), out num))
+							// insideTaxDivision at 0.
+							if (int.TryParse(reader["NoticeTaxMoney"].ToString(), out insideTaxDivision))
 							{
-								switch (num)
+								switch (insideTaxDivision)
 								{
 								case 0:
 									labelNoticeTaxMoneyName.Text = "伝票単位";
@@ -477,11 +477,11 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								labelNoticeTaxMoneyName.Text = string.Empty;
 							}
 							labelClosingDateDivisionCategoryName.Text = reader["ClosingDateDivisionCategoryName"].ToString();
-							// num4 is reused here as scratch; it is parsed again before each later
-							// use.
-							if (int.TryParse(reader["InsideTaxDivisionConfig"].ToString(), out num4))
+							// intValue is reused here as scratch; it is parsed again before each
+							// later use.
+							if (int.TryParse(reader["InsideTaxDivisionConfig"].ToString(), out intValue))
 							{
-								switch (num4)
+								switch (intValue)
 								{
 								case 1:
 									labelClosingDateDivisionCategoryName.Text += "　税抜";
@@ -524,8 +524,8 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 							labelSummary.Text = reader["Summary"].ToString();
 							labelSummary2.Text = reader["Summary2"].ToString();
 							labelSummary3.Text = reader["Summary3"].ToString();
-							decimal.TryParse(reader["TotalSalesMoney"].ToString(), out num2);
-							decimal.TryParse(reader["TotalConsumptionTaxMoney"].ToString(), out num3);
+							decimal.TryParse(reader["TotalSalesMoney"].ToString(), out totalSalesMoney);
+							decimal.TryParse(reader["TotalConsumptionTaxMoney"].ToString(), out totalConsumptionTaxMoney);
 						}
 						else
 						{
@@ -553,25 +553,25 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 						{
 							while (reader.Read())
 							{
-								int num5 = 0;
-								int num6 = 0;
-								int.TryParse(reader["DetailLineNo"].ToString(), out num6);
+								int detailDivision = 0;
+								int lineNo = 0;
+								int.TryParse(reader["DetailLineNo"].ToString(), out lineNo);
 								// DetailLineNo is zero-based in the table; the screen shows it
 								// plus one, so stored 0 appears as line 1.
-								string text = (num6 + 1).ToString();
+								string lineNoText = (lineNo + 1).ToString();
 								NorlanexPanel tergetPanel = new NorlanexPanel();
 								// Each row is a fresh panel that copies the template
 								// panelDetailBase. Every cell is cloned from the matching template
 								// label, so the template's position and size decide where the cell
 								// appears.
 								ControlPropertiesCopy(tergetPanel, panelDetailBase);
-								AddLabelControl(text, tergetPanel, labelDetailLineNo);
-								int.TryParse(reader["DetailDivision"].ToString(), out num5);
-								NorlanexLabel norlanexLabel = AddLabelControl(num5.ToString(), tergetPanel, labelDetailDivision);
+								AddLabelControl(lineNoText, tergetPanel, labelDetailLineNo);
+								int.TryParse(reader["DetailDivision"].ToString(), out detailDivision);
+								NorlanexLabel label = AddLabelControl(detailDivision.ToString(), tergetPanel, labelDetailDivision);
 								// Detail divisions 1 and 2 are shown in red.
-								if (num5 == 1 || num5 == 2)
+								if (detailDivision == 1 || detailDivision == 2)
 								{
-									norlanexLabel.ForeColor = Color.Red;
+									label.ForeColor = Color.Red;
 								}
 								// The direct cast to byte throws if SelectedGoodsCodeKind is NULL
 								// or of another type; the outer catch then returns false. The kind
@@ -639,11 +639,11 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								{
 									AddLabelControl(string.Empty, tergetPanel, labelWarehouseCode);
 								}
-								decimal num7;
-								if (decimal.TryParse(reader["TheNoOfInclude1"].ToString(), out num7))
+								decimal decimalValue;
+								if (decimal.TryParse(reader["TheNoOfInclude1"].ToString(), out decimalValue))
 								{
-									int.TryParse(reader["DecimalTheNoOfInclude1"].ToString(), out num4);
-									AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelTheNoOfInclude1);
+									int.TryParse(reader["DecimalTheNoOfInclude1"].ToString(), out intValue);
+									AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfInclude1);
 								}
 								else
 								{
@@ -655,24 +655,24 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								// PriceDivision plus 1 (PriceDivision 2 gives "単価区分3").
 								if (corpOperationConfig_SA.ConfigUseTheNoOfInclude2 == DoOrNot.Do)
 								{
-									if (decimal.TryParse(reader["TheNoOfInclude2"].ToString(), out num7))
+									if (decimal.TryParse(reader["TheNoOfInclude2"].ToString(), out decimalValue))
 									{
-										int.TryParse(reader["DecimalTheNoOfInclude2"].ToString(), out num4);
-										AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelTheNoOfInclude2);
+										int.TryParse(reader["DecimalTheNoOfInclude2"].ToString(), out intValue);
+										AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfInclude2);
 									}
 									else
 									{
 										AddLabelControl(string.Empty, tergetPanel, labelTheNoOfInclude2);
 									}
 								}
-								else if (int.TryParse(reader["PriceDivision"].ToString(), out num4))
+								else if (int.TryParse(reader["PriceDivision"].ToString(), out intValue))
 								{
-									if (num4 == 0)
+									if (intValue == 0)
 									{
-										if (decimal.TryParse(reader["TheNoOfBox"].ToString(), out num7))
+										if (decimal.TryParse(reader["TheNoOfBox"].ToString(), out decimalValue))
 										{
-											int.TryParse(reader["DecimalTheNoOfBox"].ToString(), out num4);
-											AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelTheNoOfInclude2);
+											int.TryParse(reader["DecimalTheNoOfBox"].ToString(), out intValue);
+											AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfInclude2);
 										}
 										else
 										{
@@ -681,9 +681,9 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 									}
 									else
 									{
-										norlanexLabel = AddLabelControl("単価区分" + checked(num4 + 1).ToString(), tergetPanel, labelTheNoOfInclude2);
-										norlanexLabel.BackColor = Color.Blue;
-										norlanexLabel.ForeColor = Color.White;
+										label = AddLabelControl("単価区分" + checked(intValue + 1).ToString(), tergetPanel, labelTheNoOfInclude2);
+										label.BackColor = Color.Blue;
+										label.ForeColor = Color.White;
 									}
 								}
 								else
@@ -693,29 +693,29 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								// With PriceDivision 0 the quantity comes from Quantity. Any other
 								// value takes PriceDivisionQuantity instead, still rounded by
 								// DecimalQuantity. Negative quantities are red.
-								if (int.TryParse(reader["PriceDivision"].ToString(), out num4))
+								if (int.TryParse(reader["PriceDivision"].ToString(), out intValue))
 								{
-									if (num4 == 0)
+									if (intValue == 0)
 									{
 										if (corpOperationConfig_SA.ConfigUseTheNoOfInclude2 == DoOrNot.Do)
 										{
-											if (decimal.TryParse(reader["TheNoOfBox"].ToString(), out num7))
+											if (decimal.TryParse(reader["TheNoOfBox"].ToString(), out decimalValue))
 											{
-												int.TryParse(reader["DecimalTheNoOfBox"].ToString(), out num4);
-												AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelTheNoOfBox);
+												int.TryParse(reader["DecimalTheNoOfBox"].ToString(), out intValue);
+												AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfBox);
 											}
 											else
 											{
 												AddLabelControl(string.Empty, tergetPanel, labelTheNoOfBox);
 											}
 										}
-										if (decimal.TryParse(reader["Quantity"].ToString(), out num7))
+										if (decimal.TryParse(reader["Quantity"].ToString(), out decimalValue))
 										{
-											int.TryParse(reader["DecimalQuantity"].ToString(), out num4);
-											norlanexLabel = AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelQuantity);
-											if (num7 < 0m)
+											int.TryParse(reader["DecimalQuantity"].ToString(), out intValue);
+											label = AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelQuantity);
+											if (decimalValue < 0m)
 											{
-												norlanexLabel.ForeColor = Color.Red;
+												label.ForeColor = Color.Red;
 											}
 										}
 										else
@@ -727,17 +727,17 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 									{
 										if (corpOperationConfig_SA.ConfigUseTheNoOfInclude2 == DoOrNot.Do)
 										{
-											norlanexLabel = AddLabelControl("単価区分" + checked(num4 + 1).ToString(), tergetPanel, labelTheNoOfBox);
-											norlanexLabel.BackColor = Color.Blue;
-											norlanexLabel.ForeColor = Color.White;
+											label = AddLabelControl("単価区分" + checked(intValue + 1).ToString(), tergetPanel, labelTheNoOfBox);
+											label.BackColor = Color.Blue;
+											label.ForeColor = Color.White;
 										}
-										if (decimal.TryParse(reader["PriceDivisionQuantity"].ToString(), out num7))
+										if (decimal.TryParse(reader["PriceDivisionQuantity"].ToString(), out decimalValue))
 										{
-											int.TryParse(reader["DecimalQuantity"].ToString(), out num4);
-											norlanexLabel = AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelQuantity);
-											if (num7 < 0m)
+											int.TryParse(reader["DecimalQuantity"].ToString(), out intValue);
+											label = AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelQuantity);
+											if (decimalValue < 0m)
 											{
-												norlanexLabel.ForeColor = Color.Red;
+												label.ForeColor = Color.Red;
 											}
 										}
 										else
@@ -754,76 +754,76 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								// Unit cost and unit price share the DecimalUnitPrice precision. A
 								// value that does not parse adds no cell, so that slot stays
 								// empty.
-								if (decimal.TryParse(reader["UnitCostPrice"].ToString(), out num7))
+								if (decimal.TryParse(reader["UnitCostPrice"].ToString(), out decimalValue))
 								{
-									int.TryParse(reader["DecimalUnitPrice"].ToString(), out num4);
-									AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelUnitCostPrice);
+									int.TryParse(reader["DecimalUnitPrice"].ToString(), out intValue);
+									AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelUnitCostPrice);
 								}
-								if (decimal.TryParse(reader["UnitPrice"].ToString(), out num7))
+								if (decimal.TryParse(reader["UnitPrice"].ToString(), out decimalValue))
 								{
-									int.TryParse(reader["DecimalUnitPrice"].ToString(), out num4);
-									AddLabelControl(NumericExtension.ToString(num7, num4, true, false), tergetPanel, labelUnitPrice);
+									int.TryParse(reader["DecimalUnitPrice"].ToString(), out intValue);
+									AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelUnitPrice);
 								}
-								decimal num8 = 0m;
-								decimal num9 = 0m;
-								decimal.TryParse(reader["SalesCostPrice"].ToString(), out num8);
-								decimal.TryParse(reader["CostConsumptionTaxMoney"].ToString(), out num9);
+								decimal money = 0m;
+								decimal consumptionTaxMoney = 0m;
+								decimal.TryParse(reader["SalesCostPrice"].ToString(), out money);
+								decimal.TryParse(reader["CostConsumptionTaxMoney"].ToString(), out consumptionTaxMoney);
 								// CostInsideTaxDivision 1 shows the cost as stored and 2 adds the
 								// cost tax. Any other parsed value shows 0, for example cost 1000
 								// and tax 100 give 1000, 1100 or 0.
-								if (int.TryParse(reader["CostInsideTaxDivision"].ToString(), out num4))
+								if (int.TryParse(reader["CostInsideTaxDivision"].ToString(), out intValue))
 								{
-									if (num4 == 1)
+									if (intValue == 1)
 									{
-										num7 = num8;
+										decimalValue = money;
 									}
-									else if (num4 == 2)
+									else if (intValue == 2)
 									{
-										num7 = checked(num8 + num9);
+										decimalValue = checked(money + consumptionTaxMoney);
 									}
 									else
 									{
-										num7 = 0m;
+										decimalValue = 0m;
 									}
-									norlanexLabel = AddLabelControl(NumericExtension.ToString(num7, 0, true, false), tergetPanel, labelSalesCostPrice);
-									if (num7 < 0m)
+									label = AddLabelControl(NumericExtension.ToString(decimalValue, 0, true, false), tergetPanel, labelSalesCostPrice);
+									if (decimalValue < 0m)
 									{
-										norlanexLabel.ForeColor = Color.Red;
+										label.ForeColor = Color.Red;
 									}
 								}
 								else
 								{
 									AddLabelControl(string.Empty, tergetPanel, labelSalesCostPrice);
 								}
-								decimal.TryParse(reader["SalesMoney"].ToString(), out num8);
-								decimal.TryParse(reader["ConsumptionTaxMoney"].ToString(), out num9);
+								decimal.TryParse(reader["SalesMoney"].ToString(), out money);
+								decimal.TryParse(reader["ConsumptionTaxMoney"].ToString(), out consumptionTaxMoney);
 								// Detail division 7 shows only its tax amount in the money column.
 								// Otherwise InsideTaxDivision 1 shows the net amount and adds its
-								// tax to num10, 2 shows amount plus tax, and anything else shows
-								// 0.
-								if (int.TryParse(reader["InsideTaxDivision"].ToString(), out num4))
+								// tax to insideTaxTotalMoney, 2 shows amount plus tax, and anything
+								// else shows 0.
+								if (int.TryParse(reader["InsideTaxDivision"].ToString(), out intValue))
 								{
-									if (num5 == 7)
+									if (detailDivision == 7)
 									{
-										num7 = num9;
+										decimalValue = consumptionTaxMoney;
 									}
-									else if (num4 == 1)
+									else if (intValue == 1)
 									{
-										num7 = num8;
-										num10 = checked(num10 + num9);
+										decimalValue = money;
+										insideTaxTotalMoney = checked(insideTaxTotalMoney + consumptionTaxMoney);
 									}
-									else if (num4 == 2)
+									else if (intValue == 2)
 									{
-										num7 = checked(num8 + num9);
+										decimalValue = checked(money + consumptionTaxMoney);
 									}
 									else
 									{
-										num7 = 0m;
+										decimalValue = 0m;
 									}
-									norlanexLabel = AddLabelControl(NumericExtension.ToString(num7, 0, true, false), tergetPanel, labelSalesMoney);
-									if (num7 < 0m)
+									label = AddLabelControl(NumericExtension.ToString(decimalValue, 0, true, false), tergetPanel, labelSalesMoney);
+									if (decimalValue < 0m)
 									{
-										norlanexLabel.ForeColor = Color.Red;
+										label.ForeColor = Color.Red;
 									}
 								}
 								else
@@ -833,54 +833,54 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								// The tax-class label appears only for detail divisions below 6.
 								// For taxable lines (TaxationDivisionID 2) it reads 税込 in red when
 								// InsideTaxDivision is "2", and 税抜 in blue otherwise.
-								if (num5 < 6 && int.TryParse(reader["TaxationDivisionID"].ToString(), out num4))
+								if (detailDivision < 6 && int.TryParse(reader["TaxationDivisionID"].ToString(), out intValue))
 								{
-									if (num4 == 1)
+									if (intValue == 1)
 									{
-										norlanexLabel = AddLabelControl("不課税", tergetPanel, labelInsideTaxDivisionName);
+										label = AddLabelControl("不課税", tergetPanel, labelInsideTaxDivisionName);
 									}
-									else if (num4 == 2)
+									else if (intValue == 2)
 									{
 										if (reader["InsideTaxDivision"].ToString() == "2")
 										{
-											norlanexLabel = AddLabelControl("税込", tergetPanel, labelInsideTaxDivisionName);
-											norlanexLabel.ForeColor = Color.Red;
+											label = AddLabelControl("税込", tergetPanel, labelInsideTaxDivisionName);
+											label.ForeColor = Color.Red;
 										}
 										else
 										{
-											norlanexLabel = AddLabelControl("税抜", tergetPanel, labelInsideTaxDivisionName);
-											norlanexLabel.ForeColor = Color.Blue;
+											label = AddLabelControl("税抜", tergetPanel, labelInsideTaxDivisionName);
+											label.ForeColor = Color.Blue;
 										}
 									}
-									else if (num4 == 3)
+									else if (intValue == 3)
 									{
-										norlanexLabel = AddLabelControl("非課税", tergetPanel, labelInsideTaxDivisionName);
+										label = AddLabelControl("非課税", tergetPanel, labelInsideTaxDivisionName);
 									}
-									else if (num4 == 4)
+									else if (intValue == 4)
 									{
-										norlanexLabel = AddLabelControl("免税", tergetPanel, labelInsideTaxDivisionName);
+										label = AddLabelControl("免税", tergetPanel, labelInsideTaxDivisionName);
 									}
 								}
 								// A tax ratio of 0 or an unparsable one adds no cell. The format
 								// "#.0" prints 10 as "10.0" but 0.5 as ".5".
-								decimal.TryParse(reader["TaxRatio"].ToString(), out num8);
-								if (num8 != 0m)
+								decimal.TryParse(reader["TaxRatio"].ToString(), out money);
+								if (money != 0m)
 								{
-									norlanexLabel = AddLabelControl(num8.ToString("#.0") + "%", tergetPanel, labelTaxRatio);
+									label = AddLabelControl(money.ToString("#.0") + "%", tergetPanel, labelTaxRatio);
 								}
 								// The per-line tax is blank for division 7 lines and when the
 								// header's NoticeTaxMoney is 0 or 6. Its red colour follows the
-								// money column (num7), not the tax value.
-								if (num5 == 7 || num == 0 || num == 6)
+								// money column (decimalValue), not the tax value.
+								if (detailDivision == 7 || insideTaxDivision == 0 || insideTaxDivision == 6)
 								{
 									AddLabelControl(string.Empty, tergetPanel, labelConsumptionTaxMoney);
 								}
 								else
 								{
-									norlanexLabel = AddLabelControl(NumericExtension.ToString(num9, 0, true, false), tergetPanel, labelConsumptionTaxMoney);
-									if (num7 < 0m)
+									label = AddLabelControl(NumericExtension.ToString(consumptionTaxMoney, 0, true, false), tergetPanel, labelConsumptionTaxMoney);
+									if (decimalValue < 0m)
 									{
-										norlanexLabel.ForeColor = Color.Red;
+										label.ForeColor = Color.Red;
 									}
 								}
 								AddLabelControl(reader["Remark"].ToString(), tergetPanel, labelRemark);
@@ -898,18 +898,18 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 						((IDisposable)sqlConnection2).Dispose();
 					}
 				}
-				labelTotalSalesMoney.Text = num2.ToString("#,##0");
-				labelTotalConsumptionTaxMoney.Text = num3.ToString("#,##0");
+				labelTotalSalesMoney.Text = totalSalesMoney.ToString("#,##0");
+				labelTotalConsumptionTaxMoney.Text = totalConsumptionTaxMoney.ToString("#,##0");
 				// With NoticeTaxMoney 1 or 5 the tax of tax-exclusive lines is taken out of the
-				// grand total. For example, net 10000, tax total 1000 and num10 800 give 10200;
-				// otherwise 11000.
-				if (num == 1 || num == 5)
+				// grand total. For example, net 10000, tax total 1000 and insideTaxTotalMoney 800
+				// give 10200; otherwise 11000.
+				if (insideTaxDivision == 1 || insideTaxDivision == 5)
 				{
-					labelInsideTaxTotalSalesMoney.Text = checked(num2 + num3 - num10).ToString("#,##0");
+					labelInsideTaxTotalSalesMoney.Text = checked(totalSalesMoney + totalConsumptionTaxMoney - insideTaxTotalMoney).ToString("#,##0");
 				}
 				else
 				{
-					labelInsideTaxTotalSalesMoney.Text = checked(num2 + num3).ToString("#,##0");
+					labelInsideTaxTotalSalesMoney.Text = checked(totalSalesMoney + totalConsumptionTaxMoney).ToString("#,##0");
 				}
 				// The template row is removed only after all clones are made, since
 				// ControlPropertiesCopy reads from it. On failure the template stays visible.
