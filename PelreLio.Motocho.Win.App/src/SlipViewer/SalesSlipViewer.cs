@@ -643,7 +643,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								if (decimal.TryParse(reader["TheNoOfInclude1"].ToString(), out decimalValue))
 								{
 									int.TryParse(reader["DecimalTheNoOfInclude1"].ToString(), out intValue);
-									AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfInclude1);
+									AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelTheNoOfInclude1);
 								}
 								else
 								{
@@ -658,7 +658,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 									if (decimal.TryParse(reader["TheNoOfInclude2"].ToString(), out decimalValue))
 									{
 										int.TryParse(reader["DecimalTheNoOfInclude2"].ToString(), out intValue);
-										AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfInclude2);
+										AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelTheNoOfInclude2);
 									}
 									else
 									{
@@ -672,7 +672,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 										if (decimal.TryParse(reader["TheNoOfBox"].ToString(), out decimalValue))
 										{
 											int.TryParse(reader["DecimalTheNoOfBox"].ToString(), out intValue);
-											AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfInclude2);
+											AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelTheNoOfInclude2);
 										}
 										else
 										{
@@ -681,7 +681,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 									}
 									else
 									{
-										label = AddLabelControl("単価区分" + checked(intValue + 1).ToString(), tergetPanel, labelTheNoOfInclude2);
+										label = AddLabelControl("単価区分" + (intValue + 1).ToString(), tergetPanel, labelTheNoOfInclude2);
 										label.BackColor = Color.Blue;
 										label.ForeColor = Color.White;
 									}
@@ -702,7 +702,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 											if (decimal.TryParse(reader["TheNoOfBox"].ToString(), out decimalValue))
 											{
 												int.TryParse(reader["DecimalTheNoOfBox"].ToString(), out intValue);
-												AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelTheNoOfBox);
+												AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelTheNoOfBox);
 											}
 											else
 											{
@@ -712,7 +712,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 										if (decimal.TryParse(reader["Quantity"].ToString(), out decimalValue))
 										{
 											int.TryParse(reader["DecimalQuantity"].ToString(), out intValue);
-											label = AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelQuantity);
+											label = AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelQuantity);
 											if (decimalValue < 0m)
 											{
 												label.ForeColor = Color.Red;
@@ -727,14 +727,14 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 									{
 										if (corpOperationConfig_SA.ConfigUseTheNoOfInclude2 == DoOrNot.Do)
 										{
-											label = AddLabelControl("単価区分" + checked(intValue + 1).ToString(), tergetPanel, labelTheNoOfBox);
+											label = AddLabelControl("単価区分" + (intValue + 1).ToString(), tergetPanel, labelTheNoOfBox);
 											label.BackColor = Color.Blue;
 											label.ForeColor = Color.White;
 										}
 										if (decimal.TryParse(reader["PriceDivisionQuantity"].ToString(), out decimalValue))
 										{
 											int.TryParse(reader["DecimalQuantity"].ToString(), out intValue);
-											label = AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelQuantity);
+											label = AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelQuantity);
 											if (decimalValue < 0m)
 											{
 												label.ForeColor = Color.Red;
@@ -757,12 +757,12 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								if (decimal.TryParse(reader["UnitCostPrice"].ToString(), out decimalValue))
 								{
 									int.TryParse(reader["DecimalUnitPrice"].ToString(), out intValue);
-									AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelUnitCostPrice);
+									AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelUnitCostPrice);
 								}
 								if (decimal.TryParse(reader["UnitPrice"].ToString(), out decimalValue))
 								{
 									int.TryParse(reader["DecimalUnitPrice"].ToString(), out intValue);
-									AddLabelControl(NumericExtension.ToString(decimalValue, intValue, true, false), tergetPanel, labelUnitPrice);
+									AddLabelControl(decimalValue.ToString(intValue, true, false), tergetPanel, labelUnitPrice);
 								}
 								decimal money = 0m;
 								decimal consumptionTaxMoney = 0m;
@@ -779,13 +779,13 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 									}
 									else if (intValue == 2)
 									{
-										decimalValue = checked(money + consumptionTaxMoney);
+										decimalValue = money + consumptionTaxMoney;
 									}
 									else
 									{
 										decimalValue = 0m;
 									}
-									label = AddLabelControl(NumericExtension.ToString(decimalValue, 0, true, false), tergetPanel, labelSalesCostPrice);
+									label = AddLabelControl(decimalValue.ToString(0, true, false), tergetPanel, labelSalesCostPrice);
 									if (decimalValue < 0m)
 									{
 										label.ForeColor = Color.Red;
@@ -810,17 +810,17 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 									else if (intValue == 1)
 									{
 										decimalValue = money;
-										insideTaxTotalMoney = checked(insideTaxTotalMoney + consumptionTaxMoney);
+										insideTaxTotalMoney = insideTaxTotalMoney + consumptionTaxMoney;
 									}
 									else if (intValue == 2)
 									{
-										decimalValue = checked(money + consumptionTaxMoney);
+										decimalValue = money + consumptionTaxMoney;
 									}
 									else
 									{
 										decimalValue = 0m;
 									}
-									label = AddLabelControl(NumericExtension.ToString(decimalValue, 0, true, false), tergetPanel, labelSalesMoney);
+									label = AddLabelControl(decimalValue.ToString(0, true, false), tergetPanel, labelSalesMoney);
 									if (decimalValue < 0m)
 									{
 										label.ForeColor = Color.Red;
@@ -877,7 +877,7 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 								}
 								else
 								{
-									label = AddLabelControl(NumericExtension.ToString(consumptionTaxMoney, 0, true, false), tergetPanel, labelConsumptionTaxMoney);
+									label = AddLabelControl(consumptionTaxMoney.ToString(0, true, false), tergetPanel, labelConsumptionTaxMoney);
 									if (decimalValue < 0m)
 									{
 										label.ForeColor = Color.Red;
@@ -905,11 +905,11 @@ namespace PelreLio.Motocho.Win.App.SlipViewer
 				// give 10200; otherwise 11000.
 				if (insideTaxDivision == 1 || insideTaxDivision == 5)
 				{
-					labelInsideTaxTotalSalesMoney.Text = checked(totalSalesMoney + totalConsumptionTaxMoney - insideTaxTotalMoney).ToString("#,##0");
+					labelInsideTaxTotalSalesMoney.Text = (totalSalesMoney + totalConsumptionTaxMoney - insideTaxTotalMoney).ToString("#,##0");
 				}
 				else
 				{
-					labelInsideTaxTotalSalesMoney.Text = checked(totalSalesMoney + totalConsumptionTaxMoney).ToString("#,##0");
+					labelInsideTaxTotalSalesMoney.Text = (totalSalesMoney + totalConsumptionTaxMoney).ToString("#,##0");
 				}
 				// The template row is removed only after all clones are made, since
 				// ControlPropertiesCopy reads from it. On failure the template stays visible.
