@@ -8,8 +8,6 @@ using System.Text;
 using Norlanex.Utilities;
 using Norlanex.Win.Controls;
 using Norlanex.Win.Controls.Bases;
-using Norlanex.Data;
-using System.Data.SqlClient;
 
 
 namespace PelreLio.Motocho.Win.App.SearchDialog
@@ -374,7 +372,7 @@ namespace PelreLio.Motocho.Win.App.SearchDialog
 
                     #region ブッキングあり
 
-                    // When there is no exact match, the nearest code is looked up in the database
+                    // When there is no exact match, the nearest code is looked up among the groups
                     // by its DB form. The result is reformatted to CodeLength so it can match the
                     // padded list text. If the lookup returns an empty string, no row matches and
                     // nothing is selected.
