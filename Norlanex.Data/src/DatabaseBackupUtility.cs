@@ -465,8 +465,7 @@ namespace Norlanex.Data
                 {
                     BackupExceptionOccurred(this, new DatabaseBackupEventArgs(string.Empty, 0, 0, "ファイルが指定されていません。"));
                 }
-                // An empty path raises the error event but still returns true.
-                return returnValue;
+                return false;
             }
 
             // Clears leftover files so only this package's contents sit in the temp folder.

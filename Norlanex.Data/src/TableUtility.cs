@@ -6,6 +6,7 @@ using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -595,10 +596,14 @@ namespace Norlanex.Data
                                     }
                                     else
                                     {
-                                        // The TimeSpan text is stored as it is. postTableData
-                                        // later cuts characters 11 to 17 out of the stored value.
+                                        // The TimeSpan text is stored as it is.
                                         fromDataRow[i] = textLine[i];
                                     }
+                                }
+                                else if (cType == typeof(Byte[]))
+                                {
+                                    // The export writes "0x" and two hex digits per byte.
+                                    fromDataRow[i] = textLine[i].IsNullOrEmpty() ? (object)DBNull.Value : SoapHexBinary.Parse(textLine[i].Substring(2)).Value;
                                 }
                                 else
                                 {
@@ -866,9 +871,7 @@ namespace Norlanex.Data
                                 {
                                     if (fieldIndexs[i] != -1)
                                     {
-                                        // Byte[] target columns receive the UTF-16 bytes of the
-                                        // field text, not the bytes that the text stands for.
-                                        dataRow[i] = Encoding.Unicode.GetBytes(fromRow[fieldIndexs[i]].ToString()); ;
+                                        dataRow[i] = fromRow[fieldIndexs[i]];
                                     }
                                 }
                                 else if (dataRow.Table.Columns[i].DataType == typeof(TimeSpan))
@@ -877,12 +880,10 @@ namespace Norlanex.Data
                                     {
                                         if (fromRow[fieldIndexs[i]] != DBNull.Value && fromRow[fieldIndexs[i]] != null)
                                         {
-                                            // Substring(11, 7) keeps the 7 characters starting at
-                                            // offset 11. For example, "2020/01/01 12:34:56" gives
-                                            // "12:34:5" and "2020/01/01 12:34:56.000" gives
-                                            // "12:34:56". A value shorter than 18 characters
-                                            // throws.
-                                            dataRow[i] = fromRow[fieldIndexs[i]].ToString().Substring(11, 7);
+                                            // The time text after a date, if any: "2020/01/01 12:34:56"
+                                            // and "12:34:56" both give "12:34:56".
+                                            string time = fromRow[fieldIndexs[i]].ToString();
+                                            dataRow[i] = time.Substring(time.IndexOf(' ') + 1);
                                         }
                                         else
                                         {
@@ -976,12 +977,21 @@ namespace Norlanex.Data
             //sqlite オンメモリ対応
             if (_toProviderName == this.getProviderName(Providers.Odbc))
             {
-                // For ODBC targets a single command is built from the text of DataTable.Select();
-                // no row values or parameters go into it.
-                DbCommand sqlLiteCmd = _copyToFactory.CreateCommand();
-                sqlLiteCmd.CommandText = "INSERT INTO " + copyToDataTable.Select();
-                sqlLiteCmd.Connection = this._toConnection;
-                sqlLiteCmd.ExecuteNonQuery();
+                // For ODBC targets each row is inserted with one "?" marker per column, in the
+                // table's column order.
+                foreach (DataRow dr in copyToDataTable.Rows)
+                {
+                    DbCommand sqlLiteCmd = _copyToFactory.CreateCommand();
+                    sqlLiteCmd.CommandText = "INSERT INTO " + toTableName + " VALUES (" + string.Join(",", Enumerable.Repeat("?", copyToDataTable.Columns.Count)) + ")";
+                    foreach (object value in dr.ItemArray)
+                    {
+                        DbParameter param = _copyToFactory.CreateParameter();
+                        param.Value = value;
+                        sqlLiteCmd.Parameters.Add(param);
+                    }
+                    sqlLiteCmd.Connection = this._toConnection;
+                    sqlLiteCmd.ExecuteNonQuery();
+                }
             }
             else
             {

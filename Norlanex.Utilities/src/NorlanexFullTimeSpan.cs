@@ -332,7 +332,7 @@ namespace Norlanex.Utilities
         /// インスタンスのハッシュ コードを返します。
         /// </summary>
         /// <returns>ハッシュコード</returns>
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode() { return this.TotalDays.GetHashCode(); }
 
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace Norlanex.Utilities
 
         public NorlanexFullTimeSpan Duration()
         {
-            return this.Clone();
+            return this.TotalMilliseconds < 0 ? this.Negate() : this.Clone();
         }
 
         public override bool Equals(Object value)
@@ -646,8 +646,7 @@ namespace Norlanex.Utilities
                         ret += this.Milliseconds.ToString("000");
                         break;
                     case "SSS":
-                        ret += ((new string(' ', "SSS".Length - this.Milliseconds.ToString().Length))
-                            + this.Milliseconds.ToString());
+                        ret += this.Milliseconds.ToString().PadLeft("SSS".Length);
                         break;
                 }
                 if (sp.Length > i)

@@ -45,6 +45,16 @@ namespace Norlanex.Tests.BaseLibraries
         }
 
         [Fact]
+        public void FullTimeSpansKeyByValueAndNegativeOnesGiveTheirDurationAndMilliseconds()
+        {
+            NorlanexFullTimeSpan negative = new NorlanexFullTimeSpan(0, 0, 0, -1, -250);
+
+            Assert.Equal(1250, negative.Duration().TotalMilliseconds);
+            Assert.Equal("-250", negative.ToString("SSS"));
+            Assert.Contains(new NorlanexFullTimeSpan(0, 0, 1, 0, 0), new System.Collections.Generic.HashSet<NorlanexFullTimeSpan> { new NorlanexFullTimeSpan(0, 0, 1, 0, 0) });
+        }
+
+        [Fact]
         public void LimitsAreThoseOfTimeSpanToTheMillisecond()
         {
             Assert.Equal("10675199.02:48:05.477", NorlanexTimeSpan.MaxValue.ToString());

@@ -1,7 +1,10 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
+using Norlanex.Bugyo.Sales.Data;
 using Norlanex.Bugyo.Win.Forms.SearchDialogs;
 using Norlanex.Bugyo.Win.Forms.SearchDialogs.Bases;
+using Norlanex.Tests.App;
 using Norlanex.Tests.BugyoSalesData;
 using Norlanex.Tests.WinControls;
 using Xunit;
@@ -45,6 +48,24 @@ namespace Norlanex.Tests.BugyoWinForms
                 ((Button)Assert.Single(dialog.Controls.Find("okButton", true))).PerformClick();
                 Assert.Equal(new[] { "31", "末締" }, new[] { dialog.SelectedData_Code, dialog.SelectedData_Name });
             }
+        }
+
+        [Fact]
+        public void TheClosingDateSearchHandsTheChosenCategoryToItsCaller()
+        {
+            object search = Activator.CreateInstance(typeof(SearchDialogSimple).Assembly.GetType("Norlanex.Bugyo.Win.Forms.SearchDialogs.Bases.SearchClosingDateDivisionCategory"),
+                new CorpOperationConfig_SA(StandIn.Corp("ZENVIVO1SC0001")));
+            using (new ModalDialogAnswers(ModalDialogAnswers.Fill<SearchClosingDateDivisionCategoryDialog>(dialog =>
+            {
+                Keyboard.Type(Get<Control>(dialog, "codeTextBox"), "31");
+                Keyboard.Press(Get<Control>(dialog, "codeTextBox"), Keys.Return);
+                Get<Button>(dialog, "okButton").PerformClick();
+            })))
+            {
+                Assert.Equal(DialogResult.OK, (DialogResult)Call(search, "ShowSearchDialog"));
+            }
+            Func<string, object> selected = name => search.GetType().GetProperty(name).GetValue(search);
+            Assert.Equal(new[] { "31", "末締" }, new[] { selected("SelectedData_Code"), selected("SelectedData_Name") });
         }
 
         [Theory]

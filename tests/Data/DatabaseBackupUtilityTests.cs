@@ -55,5 +55,16 @@ namespace Norlanex.Tests.Data
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void RestoringFromNoFileFailsWithItsMessage()
+        {
+            DatabaseBackupUtility restore = new DatabaseBackupUtility(Database.Company1, Database.Resource, Database.NewFolder());
+            List<string> errors = new List<string>();
+            restore.BackupExceptionOccurred += (s, e) => errors.Add(e.ErrorMessage);
+
+            Assert.False((bool)Norlanex.Tests.App.SearchHost.Call(restore, "executeRestoreFromTextFiles", ""));
+            Assert.Equal(new[] { "ファイルが指定されていません。" }, errors);
+        }
     }
 }

@@ -144,10 +144,10 @@ namespace Norlanex.Tests.Data
         }
 
         [Fact]
-        public void ImportReadsFractionalValuesOfRealColumns()
+        public void ImportReadsBackRealAndBinaryColumnsAsExported()
         {
             string folder = Database.NewFolder();
-            Database.Run(Database.Company2, "DROP TABLE IF EXISTS tbRatioCopy; CREATE TABLE tbRatioCopy (RatioID int, Ratio real); INSERT INTO tbRatioCopy VALUES (1, 1.5)");
+            Database.Run(Database.Company2, "DROP TABLE IF EXISTS tbRatioCopy; SELECT 1 AS RatioID, CAST(1.5 AS real) AS Ratio, RowVersion INTO tbRatioCopy FROM tbBuySlipHeader WHERE BuySlipHeaderID = 1");
             try
             {
                 TableUtility table = new TableUtility(Database.Company2, Database.Company2, Providers.SqlServer, Providers.SqlServer);
@@ -156,7 +156,7 @@ namespace Norlanex.Tests.Data
 
                 Assert.True(table.CopyFromCSVTableData("tbRatioCopy", "tbRatioCopy", folder));
 
-                Assert.Equal(new[] { "1|1.5" }, Database.Rows(Database.Company2, "SELECT * FROM tbRatioCopy"));
+                Assert.Equal(new[] { "1|1.5|00-00-00-00-00-00-04-01" }, Database.Rows(Database.Company2, "SELECT * FROM tbRatioCopy"));
             }
             finally
             {

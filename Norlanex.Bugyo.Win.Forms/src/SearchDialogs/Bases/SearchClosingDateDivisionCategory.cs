@@ -16,6 +16,11 @@ namespace Norlanex.Bugyo.Win.Forms.SearchDialogs.Bases
         /// </summary>
         private CorpOperationConfig_SA _corpOperationConfig;
 
+        /// <summary>選択されたID、コード、名称（ShowSearchDialogがダイアログから写す）</summary>
+        public int SelectedData_ID { get; private set; }
+        public string SelectedData_Code { get; private set; }
+        public string SelectedData_Name { get; private set; }
+
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -31,11 +36,12 @@ namespace Norlanex.Bugyo.Win.Forms.SearchDialogs.Bases
         /// <returns></returns>
         public DialogResult ShowSearchDialog()
         {
-            // The dialog is disposed when ShowDialog returns, so its selected id, code and name
-            // cannot be read through this method; only the result comes back.
             using ( SearchClosingDateDivisionCategoryDialog form = new SearchClosingDateDivisionCategoryDialog( _corpOperationConfig.ConnectionString ) )
             {
                 DialogResult form_result = form.ShowDialog();
+                SelectedData_ID = form.SelectedData_ID;
+                SelectedData_Code = form.SelectedData_Code;
+                SelectedData_Name = form.SelectedData_Name;
 
                 return form_result;
             }
