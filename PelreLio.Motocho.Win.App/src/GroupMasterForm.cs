@@ -345,14 +345,18 @@ namespace PelreLio.Motocho.Win.App
                 item.Tag = detail;
                 item.Text = NorlanexCodeConvert.DBFormat(detail.DetailCode, MotochoWinApp.CorpOperationConfig.TheNoOfCustomerCodeFigure);
 
-                // When no master name is found, the row keeps only its code cell. Code that reads
-                // SubItems[1] and SubItems[2] from such a row will not find those cells.
+                // When no master name is found, the row gets empty name cells.
                 if ((this.Mode == SlipKind.SalesSlip
                     ? _bugyoMasterUtil.GetCustomerName(NorlanexCodeConvert.DBFormat(detail.DetailCode, MotochoWinApp.CorpOperationConfig.TheNoOfCustomerCodeFigure), ref noOfCustomer, ref customer1, ref customer2)
                     : _bugyoMasterUtil.GetSupplierName(NorlanexCodeConvert.DBFormat(detail.DetailCode, MotochoWinApp.CorpOperationConfig.TheNoOfSupplierCodeFigure), ref noOfCustomer, ref customer1, ref customer2)) == true)
                 {
                     item.SubItems.Add(customer1);
                     item.SubItems.Add(customer2);
+                }
+                else
+                {
+                    item.SubItems.Add(string.Empty);
+                    item.SubItems.Add(string.Empty);
                 }
 
                 listData.Items.Add(item);

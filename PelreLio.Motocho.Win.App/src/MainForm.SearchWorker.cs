@@ -188,7 +188,7 @@ namespace PelreLio.Motocho.Win.App
                 + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcCustomer] ON ([Customer].[BusinessConnectionID] = [bcCustomer].[BusinessConnectionID])\r\n\r\n"
 
                 //Buffer用
-                + "INNER JOIN [dbo].[tbCustomer] AS [Demand] ON ([SlipHeader].[CustomerID] = [Demand].[CustomerID])\r\n"
+                + "INNER JOIN [dbo].[tbCustomer] AS [Demand] ON ([SlipHeader].[DemandID] = [Demand].[CustomerID])\r\n"
                 + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcDemand] ON ([Demand].[BusinessConnectionID] = [bcDemand].[BusinessConnectionID])\r\n\r\n"
 
                 + "INNER JOIN [dbo].[tbDepartment] AS [Department] ON ([SlipHeader].[DepartmentID] = [Department].[DepartmentID])\r\n"
@@ -404,7 +404,7 @@ namespace PelreLio.Motocho.Win.App
                 + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcSupplier] ON ([Supplier].[BusinessConnectionID] = [bcSupplier].[BusinessConnectionID])\r\n\r\n"
 
                 //Buffer用
-                + "INNER JOIN [dbo].[tbSupplier] AS [Payee] ON ([SlipHeader].[SupplierID] = [Payee].[SupplierID])\r\n"
+                + "INNER JOIN [dbo].[tbSupplier] AS [Payee] ON ([SlipHeader].[PayeeID] = [Payee].[SupplierID])\r\n"
                 + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcPayee] ON ([Payee].[BusinessConnectionID] = [bcPayee].[BusinessConnectionID])\r\n\r\n"
 
                 + "INNER JOIN [dbo].[tbDepartment] AS [Department] ON ([SlipHeader].[DepartmentID] = [Department].[DepartmentID])\r\n"
@@ -571,7 +571,7 @@ namespace PelreLio.Motocho.Win.App
                         + "INNER JOIN [dbo].[tbCustomer] AS [Customer] ON ([SlipHeader].[CustomerID] = [Customer].[CustomerID])\r\n"
                         + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcCustomer] ON ([Customer].[BusinessConnectionID] = [bcCustomer].[BusinessConnectionID])\r\n\r\n"
 
-                        + "INNER JOIN [dbo].[tbCustomer] AS [Demand] ON ([SlipHeader].[CustomerID] = [Demand].[CustomerID])\r\n"
+                        + "INNER JOIN [dbo].[tbCustomer] AS [Demand] ON ([SlipHeader].[DemandID] = [Demand].[CustomerID])\r\n"
                         + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcDemand] ON ([Demand].[BusinessConnectionID] = [bcDemand].[BusinessConnectionID])\r\n\r\n"
                         
                         + "INNER JOIN [dbo].[tbDepartment] AS [Department] ON ([SlipHeader].[DepartmentID] = [Department].[DepartmentID])\r\n"
@@ -629,7 +629,7 @@ namespace PelreLio.Motocho.Win.App
                                 + "INNER JOIN [dbo].[tbSupplier] AS [Supplier] ON ([SlipHeader].[SupplierID] = [Supplier].[SupplierID])\r\n"
                                 + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcSupplier] ON ([Supplier].[BusinessConnectionID] = [bcSupplier].[BusinessConnectionID])\r\n\r\n"
 
-                                + "INNER JOIN [dbo].[tbSupplier] AS [Payee] ON ([SlipHeader].[SupplierID] = [Payee].[SupplierID])\r\n"
+                                + "INNER JOIN [dbo].[tbSupplier] AS [Payee] ON ([SlipHeader].[PayeeID] = [Payee].[SupplierID])\r\n"
                                 + "INNER JOIN [dbo].[tbBusinessConnection] AS [bcPayee] ON ([Payee].[BusinessConnectionID] = [bcPayee].[BusinessConnectionID])\r\n\r\n"
 
                                 + "INNER JOIN [dbo].[tbDepartment] AS [Department] ON ([SlipHeader].[DepartmentID] = [Department].[DepartmentID])\r\n"

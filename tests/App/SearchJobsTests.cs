@@ -15,8 +15,8 @@ namespace Norlanex.Tests.App
 {
     /// <summary>
     /// The main window's search jobs on the stand-in's demo data (company 0001: sales slips 000101
-    /// (2 lines, 2024-05-10), 000102 (2024-06-15), 000103 (ABC Trading, 2 lines, 2024-07-01);
-    /// purchase slips 000201 (2 lines, 2024-05-08), 000202 (Global Parts, 2024-06-20);
+    /// (2 lines, 2024-05-10), 000102 (2024-06-15), 000103 (ABC Trading, billed to みどり工業, 2 lines, 2024-07-01);
+    /// purchase slips 000201 (2 lines, 2024-05-08), 000202 (Global Parts, paid to 東西産業, 2024-06-20);
     /// company 0002: sales slip 000001 (2 lines, 2024-08-05)).
     /// </summary>
     [Collection("WinForms")]
@@ -161,6 +161,20 @@ namespace Norlanex.Tests.App
             {
                 Call(next, "QuickSearchItemsLoad");
                 Assert.Contains("LED", Get<ToolStripComboBox>(next, "comboBoxQuickSearch").Items.Cast<object>().Select(o => o.ToString()));
+            }
+        }
+
+        [Theory]
+        [InlineData(SlipKind.SalesSlip, "みどり", "000103")]   // sold to ABC Trading, billed to みどり工業
+        [InlineData(SlipKind.BuySlip, "東西", "000202")]       // bought from Global Parts, paid to 東西産業
+        public void QuickSearchFindsASlipByItsBillingOrPayeeName(SlipKind kind, string word, string slipNo)
+        {
+            using (MainForm main = NewMainForm(kind))
+            {
+                ToolStripComboBox box = Get<ToolStripComboBox>(main, "comboBoxQuickSearch");
+                box.Text = word;
+                Search(main, () => Call(main, "comboBoxQuickSearch_KeyDown", box, new KeyEventArgs(Keys.Enter)));
+                Assert.Equal(new[] { slipNo }, SlipNos(main).Distinct());
             }
         }
 

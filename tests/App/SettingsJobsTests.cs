@@ -225,6 +225,7 @@ namespace Norlanex.Tests.App
             {
                 int id = MotochoWinApp.GroupMasters.SupplierGroupHeaderPost(new GroupHeader { GroupCode = "5", GroupName = "Makers" });
                 Assert.True(MotochoWinApp.GroupMasters.SupplierGroupDetailPost(new GroupDetail { GroupID = id, DetailCode = "000101" }));
+                Assert.True(MotochoWinApp.GroupMasters.SupplierGroupDetailPost(new GroupDetail { GroupID = id, DetailCode = "000999" }));   // no such supplier
 
                 using (GroupMasterForm form = new GroupMasterForm())
                 {
@@ -236,8 +237,13 @@ namespace Norlanex.Tests.App
                     Get<NorlanexTextBox>(form, "editGroupName").Focus();
                     Application.DoEvents();
 
-                    ListViewItem row = Assert.Single(Get<ListView>(form, "listData").Items.Cast<ListViewItem>());
-                    Assert.Equal("株式会社北斗物産", row.SubItems[1].Text);
+                    ListViewItem[] rows = Get<ListView>(form, "listData").Items.Cast<ListViewItem>().ToArray();
+                    Assert.Equal(new[] { "000101", "000999" }, rows.Select(r => r.Text));
+                    Assert.Equal("株式会社北斗物産", rows[0].SubItems[1].Text);
+                    // The member with no supplier opens with empty names.
+                    rows[1].Selected = true;
+                    Assert.Equal("000999", Get<Control>(form, "editDetailCode").Text);
+                    Assert.Equal("", Get<Control>(form, "editDetailName1").Text);
                 }
             });
         }

@@ -411,7 +411,7 @@ INNER JOIN [dbo].[tbBuySlipDetail] AS [SlipDetail] ON ([SlipHeader].[BuySlipHead
 INNER JOIN [dbo].[tbSupplier] AS [Supplier] ON ([SlipHeader].[SupplierID] = [Supplier].[SupplierID])
 INNER JOIN [dbo].[tbBusinessConnection] AS [bcSupplier] ON ([Supplier].[BusinessConnectionID] = [bcSupplier].[BusinessConnectionID])
 
-INNER JOIN [dbo].[tbSupplier] AS [Payee] ON ([SlipHeader].[SupplierID] = [Payee].[SupplierID])
+INNER JOIN [dbo].[tbSupplier] AS [Payee] ON ([SlipHeader].[PayeeID] = [Payee].[SupplierID])
 INNER JOIN [dbo].[tbBusinessConnection] AS [bcPayee] ON ([Payee].[BusinessConnectionID] = [bcPayee].[BusinessConnectionID])
 INNER JOIN [dbo].[tbPayeeInfo] AS [PayeeInfo] ON ([PayeeInfo].[PayeeID] = [Payee].[SupplierID])
 INNER JOIN [dbo].[tbPayClosingDateDivisionCategory] AS [ClosingDateDivisionCategory] ON ([ClosingDateDivisionCategory].[ClosingDateDivisionCategoryID] = [PayeeInfo].[ClosingDateDivisionID])

@@ -35,7 +35,7 @@ INSERT INTO tbSalesSlipHeader VALUES
  2, 0, 0, 0, '\x0000000000000101', 1, '2024-05-10 09:15:00', '田中 一郎', '2024-05-10 09:15:00', '田中 一郎', 33000, 3300, NULL),
 (2, 1, '2024-06-15', '2024-06-30', '000102', 1, '個人 鈴木様', '渋谷店', 1, 2, 3, 2, '店頭販売', 'カード払い', NULL, 1, NULL, NULL, NULL, NULL, NULL, NULL,
  1, 0, 0, 0, '\x0000000000000102', 1, '2024-06-15 14:00:00', '田中 一郎', '2024-06-15 14:00:00', '田中 一郎', 5000, 500, 1),
-(3, 2, '2024-07-01', '2024-07-20', '000103', 4, NULL, NULL, 4, 2, 2, 1, 'Export sample', NULL, NULL, 1, NULL, NULL, NULL, NULL, NULL, NULL,
+(3, 2, '2024-07-01', '2024-07-20', '000103', 4, NULL, NULL, 3, 2, 2, 1, 'Export sample', NULL, NULL, 1, NULL, NULL, NULL, NULL, NULL, NULL,
  2, 0, 0, 0, '\x0000000000000103', 1, '2024-07-01 11:30:00', '田中 一郎', '2024-07-02 08:00:00', '鈴木 次郎', 20000, 1600, NULL);
 INSERT INTO tbSalesSlipDetail VALUES
 (1, 1, 0, 0, 1, 2, 1, 2, 2, 0, 6, 0, 0, 'LED照明ユニット', '白色 40W', NULL, NULL, NULL, NULL, 'PO-5501',
@@ -53,7 +53,7 @@ INSERT INTO tbSalesSlipCustomerChargePerson VALUES (1, '高橋 誠'), (2, ''), (
 INSERT INTO tbBuySlipHeader VALUES
 (1, 1, '2024-05-08', '2024-05-31', '000201', 2, NULL, NULL, 2, 3, 3, 1, '5月分仕入', NULL, NULL, 1, NULL, NULL, NULL, NULL, NULL,
  2, 0, 0, 0, '\x0000000000000201', 1, '2024-05-08 10:00:00', '田中 一郎', '2024-05-08 10:00:00', '田中 一郎', 18000, 1800),
-(2, 1, '2024-06-20', '2024-06-25', '000202', 4, NULL, NULL, 4, 3, 3, 2, 'Parts import', '輸入', NULL, 1, NULL, NULL, NULL, NULL, NULL,
+(2, 1, '2024-06-20', '2024-06-25', '000202', 4, NULL, NULL, 3, 3, 3, 2, 'Parts import', '輸入', NULL, 1, NULL, NULL, NULL, NULL, NULL,
  1, 0, 0, 0, '\x0000000000000202', 1, '2024-06-20 16:45:00', '鈴木 次郎', '2024-06-20 16:45:00', '鈴木 次郎', 7200, 720);
 INSERT INTO tbBuySlipDetail VALUES
 (1, 1, 0, 0, 1, 3, 1, 3, 2, 0, 6, 0, 0, 'LED照明ユニット', '白色 40W', NULL, NULL, NULL, NULL, 'ORD-88',
