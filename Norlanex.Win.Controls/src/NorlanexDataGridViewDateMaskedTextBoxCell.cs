@@ -69,10 +69,6 @@ namespace Norlanex.Win.Controls
                     NorlanexDataGridViewDateMaskedTextBoxColumn col = this.OwningColumn as NorlanexDataGridViewDateMaskedTextBoxColumn;
                     if (col != null)
                     {
-                        // The value is assigned before DateMask and the era settings are copied,
-                        // so the text it produces is formatted with whatever settings the control
-                        // still holds from the previous edit.
-                        editingControl.DateTimeValue = this.Value as DateTime?;
                         editingControl.DateMask = col.DateMask;
                         editingControl.EraFormat = col.EraFormat;
                         editingControl.EraIndicate = col.EraIndicate;
@@ -83,6 +79,13 @@ namespace Norlanex.Win.Controls
                         editingControl.WarekiHosei = col.WarekiHosei;
                         editingControl.YYStartYear = col.YYStartYear;
                         editingControl.ZeroSuppress = col.ZeroSuppress;
+                        // The value is assigned after DateMask and the era settings are copied,
+                        // so its text is formatted with this column's settings, not those the
+                        // control still holds from the previous edit. Under Mono that leaves the
+                        // caret at the end, and the grid there never focuses the editor (which
+                        // would place it), so the caret goes back to the start.
+                        editingControl.DateTimeValue = this.Value as DateTime?;
+                        editingControl.SelectionStart = 0;
                         editingControl.FocusMessage = col.FocusMessage;
                         editingControl.FocusedForeColor = col.FocusedForeColor;
                         editingControl.FocusedBackColor = col.FocusedBackColor;

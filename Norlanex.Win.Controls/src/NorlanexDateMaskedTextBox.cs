@@ -4186,7 +4186,7 @@ namespace Norlanex.Win.Controls
                 if (e.ReturnValue == null)
                 {
                     if (GetFullInputCompleted()
-                        && (EraFormat == EraFormatType.ChristianFull || EraFormat == EraFormatType.ChristianFull)
+                        && (EraFormat == EraFormatType.ChristianFull || EraFormat == EraFormatType.ChristianShort)
                         && (DateMask == DateMaskType.Date
                         || DateMask == DateMaskType.YearMonth
                         || DateMask == DateMaskType.DateTime))

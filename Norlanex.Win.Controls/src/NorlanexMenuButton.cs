@@ -968,7 +968,7 @@ namespace Norlanex.Win.Controls {
 
         /// <summary>
         /// Only the left button presses. Both timers are stopped so no fade tick overwrites the
-        /// pressed state. Flat style keeps a glow alpha of 0.
+        /// pressed state. Flat style keeps the glow alpha it has.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e) {
             base.OnMouseDown(e);
@@ -1034,12 +1034,12 @@ namespace Norlanex.Win.Controls {
         /// <summary>
         /// The glow steps up by _FADE_INTERVAL each tick and is capped at 255. From 0 it goes 30,
         /// 60, … 240, then 240 + 30 ≥ 255 sets 255 and stops the timer: nine ticks of 30 ms, about
-        /// 270 ms. In Flat style the alpha is forced back to 0 first, so the fade ends at 255 on
-        /// the first tick without a gradual rise.
+        /// 270 ms. In Flat style the alpha is set to 255 first, so the fade ends at 255 on the
+        /// first tick without a gradual rise.
         /// </summary>
         void _fadeIn_Tick(object sender, EventArgs e) {
             if (this.ButtonStyle == Style.Flat) {
-                this._glowAlpha = 0;
+                this._glowAlpha = 255;
             } 
             if (this._glowAlpha + _FADE_INTERVAL >= 255) {
                 this._glowAlpha = 255;
@@ -1081,6 +1081,17 @@ namespace Norlanex.Win.Controls {
                     this._dialogResult = value;
                 }
             }
+        }
+        /// <summary>
+        /// As with a Button, a click hands DialogResult to the parent form, which closes a modal
+        /// dialog with that result.
+        /// </summary>
+        protected override void OnClick(EventArgs e) {
+            Form form = this.FindForm();
+            if (form != null) {
+                form.DialogResult = this.DialogResult;
+            }
+            base.OnClick(e);
         }
         #region IButtonControls メンバ
         /// <summary>

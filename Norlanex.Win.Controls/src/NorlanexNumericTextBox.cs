@@ -1179,7 +1179,7 @@ namespace Norlanex.Win.Controls
         public short GetDefaultShortValue(short defaultValue)
         {//値取得
             short value = 0;
-            if (short.TryParse(this.Text, out value))
+            if (short.TryParse(this.Text, System.Globalization.NumberStyles.Number, null, out value))
             {
                 return value;
             }
@@ -1198,7 +1198,7 @@ namespace Norlanex.Win.Controls
         {
             int value = 0;
 
-            if (int.TryParse(this.Text, out value))
+            if (int.TryParse(this.Text, System.Globalization.NumberStyles.Number, null, out value))
             {
                 return value;
             }
@@ -1217,7 +1217,7 @@ namespace Norlanex.Win.Controls
         {
             long value = 0;
 
-            if (long.TryParse(this.Text, out value))
+            if (long.TryParse(this.Text, System.Globalization.NumberStyles.Number, null, out value))
             {
                 return value;
             }
@@ -1236,7 +1236,7 @@ namespace Norlanex.Win.Controls
         {
             long value = 0;
 
-            if (long.TryParse(this.Text, out value))
+            if (long.TryParse(this.Text, System.Globalization.NumberStyles.Number, null, out value))
             {
                 return value;
             }
@@ -1778,7 +1778,7 @@ namespace Norlanex.Win.Controls
                             return;
                         }
 
-                        if (rightTextLength == 0 && strTargetText.Substring(selindex - 2, 1).Equals("."))
+                        if (rightTextLength == 0 && selindex > 1 && strTargetText.Substring(selindex - 2, 1).Equals("."))
                         {
                             return;
                         }
@@ -2351,10 +2351,11 @@ namespace Norlanex.Win.Controls
                     {//整数桁数超えなら無視する
 
                         int trimCount = intFocusTextCount - this._integralCount;
-                        // The excess integer digits are cut from the end of the pasted text. With
-                        // a limit of 5, an existing "12" and a paste of "3456" give 6 digits, so
-                        // the paste becomes "345".
-                        resStr = resStr.Remove(resStr.Length - trimCount, trimCount);
+                        // The excess integer digits are cut from the end of the pasted integer
+                        // part. With a limit of 5, an existing "12" and a paste of "3456.7" give 6
+                        // digits, so the paste becomes "345.7".
+                        int intEnd = (resStr.IndexOf(decimalSep) >= 0) ? resStr.IndexOf(decimalSep) : resStr.Length;
+                        resStr = resStr.Remove(intEnd - trimCount, trimCount);
                     }
             }
             else if (indexDecimal > 0)

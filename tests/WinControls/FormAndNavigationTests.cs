@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Norlanex.Types;
 using Norlanex.Win.Controls;
 using Norlanex.Win.Controls.Bases;
 using Xunit;
@@ -146,6 +147,12 @@ namespace Norlanex.Tests.WinControls
                 Assert.Equal("12,345", grid[1, 0].FormattedValue);
                 Assert.Equal(new DateTime(2024, 3, 15), grid[2, 0].Value);
                 Assert.Equal("2024年03月15日", grid[2, 0].FormattedValue);
+
+                // The editor takes the column's settings before the cell's value.
+                day.LiteralText = LiteralTextType.Short;
+                grid.CurrentCell = grid[2, 0];
+                Assert.True(grid.BeginEdit(true));
+                Assert.Equal("2024/03/15", ((MaskedTextBox)grid.EditingControl).Text);
             }
         }
 

@@ -15,11 +15,31 @@ namespace Norlanex.Tests.WinControls
             {
                 NorlanexMenuButton button = f.Add(new NorlanexMenuButton());
                 button.ButtonText = "売上伝票";
+                button.DialogResult = DialogResult.OK;
                 int clicks = 0;
                 button.Click += (s, e) => clicks++;
                 f.Enter(button);
                 Keyboard.Press(button, Keys.Space);
                 Assert.Equal(1, clicks);
+                Assert.Equal(DialogResult.OK, f.Form.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void FlatMenuButtonEndsItsGlowFadeOnFocus()
+        {
+            using (ShownForm f = new ShownForm())
+            {
+                NorlanexMenuButton button = f.Add(new NorlanexMenuButton());
+                button.ButtonStyle = NorlanexMenuButton.Style.Flat;
+                f.Enter(button);
+                for (int i = 0; i < 20; i++)
+                {
+                    System.Threading.Thread.Sleep(30);
+                    Application.DoEvents();
+                }
+                Timer fadeIn = (Timer)typeof(NorlanexMenuButton).GetField("_fadeIn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(button);
+                Assert.False(fadeIn.Enabled);
             }
         }
 

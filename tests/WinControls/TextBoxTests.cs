@@ -35,6 +35,9 @@ namespace Norlanex.Tests.WinControls
                 NorlanexNumericTextBox num = f.Add(new NorlanexNumericTextBox());
                 num.DecimalDigits = 2;
                 f.Enter(num);
+                Keyboard.Type(num, ".");
+                Keyboard.Press(num, Keys.Back);
+                Assert.Equal("", num.Text);
                 Keyboard.Type(num, "1234.567x");
                 Assert.Equal("1234.56", num.Text);
                 f.Leave();
@@ -54,8 +57,29 @@ namespace Norlanex.Tests.WinControls
                 num.AsDBIntValue = 1234567;
                 Assert.Equal("1,234,567", num.Text);
                 Assert.Equal(1234567, num.AsDBIntValue);
+                Assert.Equal(1234567, num.GetDefaultIntValue(-1));
+                Assert.Equal(1234567L, num.GetDefaultLongValue(-1));
+                Assert.Equal(1234567L, num.GetDefaultInt64Value(-1));
+                num.AsDBIntValue = 1234;
+                Assert.Equal((short)1234, num.GetDefaultShortValue(-1));
                 num.AsDBIntValue = DBNull.Value;
                 Assert.Equal(DBNull.Value, num.AsDBIntValue);
+            }
+        }
+
+        [Fact]
+        public void NumericBoxCutsTheIntegerDigitsOfAPasteOverTheLimit()
+        {
+            using (ShownForm f = new ShownForm())
+            {
+                NorlanexNumericTextBox num = f.Add(new NorlanexNumericTextBox());
+                num.IntegralCount = 3;
+                num.DecimalDigits = 2;
+                f.Enter(num);
+                Clipboard.SetText("12345.67");
+                typeof(NorlanexNumericTextBox).GetMethod("OnPaste", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(num, new object[] { EventArgs.Empty });
+                Assert.Equal("123.67", num.Text);
             }
         }
 
@@ -97,6 +121,27 @@ namespace Norlanex.Tests.WinControls
                 Keyboard.Type(date, "040304");
                 f.Leave();
                 Assert.Equal(new DateTime(2022, 3, 4), date.AsDBDate);
+            }
+        }
+
+        [Fact]
+        public void DateMaskedBoxReadsAHalfTypedTwoDigitYearDate()
+        {
+            using (ShownForm f = new ShownForm())
+            {
+                NorlanexDateMaskedTextBox date = f.Add(new NorlanexDateMaskedTextBox());
+                date.Date = null;
+                date.EraFormat = EraFormatType.ChristianShort;
+                date.ZeroSuppress = false;
+                date.YYStartYear = 1950;
+                f.Enter(date);
+                Keyboard.Type(date, "24");
+                Keyboard.Press(date, Keys.Right);
+                Keyboard.Type(date, "3");
+                Keyboard.Press(date, Keys.Right);
+                Keyboard.Type(date, "5");
+                // Read while the day is still half typed, so the mask is not yet complete.
+                Assert.Equal(new DateTime(2024, 3, 5), date.AsDBDate);
             }
         }
 
