@@ -81,11 +81,12 @@ namespace Norlanex.Win.Controls
                         editingControl.ZeroSuppress = col.ZeroSuppress;
                         // The value is assigned after DateMask and the era settings are copied,
                         // so its text is formatted with this column's settings, not those the
-                        // control still holds from the previous edit. Under Mono that leaves the
-                        // caret at the end, and the grid there never focuses the editor (which
-                        // would place it), so the caret goes back to the start.
+                        // control still holds from the previous edit.
                         editingControl.DateTimeValue = this.Value as DateTime?;
-                        editingControl.SelectionStart = 0;
+                        // Mono's grid never focuses the editor, which would place the caret that
+                        // the value leaves at the end: it goes back to the start
+                        if (Bases.MonoHost.IsMono)
+                            editingControl.SelectionStart = 0;
                         editingControl.FocusMessage = col.FocusMessage;
                         editingControl.FocusedForeColor = col.FocusedForeColor;
                         editingControl.FocusedBackColor = col.FocusedBackColor;
