@@ -977,20 +977,23 @@ namespace Norlanex.Data
             //sqlite オンメモリ対応
             if (_toProviderName == this.getProviderName(Providers.Odbc))
             {
-                // For ODBC targets each row is inserted with one "?" marker per column, in the
-                // table's column order.
-                foreach (DataRow dr in copyToDataTable.Rows)
+                // For ODBC targets one statement with a "?" marker per column, in the table's
+                // column order, is run for each row; its parameters are cleared between rows.
+                using (DbCommand sqlLiteCmd = _copyToFactory.CreateCommand())
                 {
-                    DbCommand sqlLiteCmd = _copyToFactory.CreateCommand();
                     sqlLiteCmd.CommandText = "INSERT INTO " + toTableName + " VALUES (" + string.Join(",", Enumerable.Repeat("?", copyToDataTable.Columns.Count)) + ")";
-                    foreach (object value in dr.ItemArray)
-                    {
-                        DbParameter param = _copyToFactory.CreateParameter();
-                        param.Value = value;
-                        sqlLiteCmd.Parameters.Add(param);
-                    }
                     sqlLiteCmd.Connection = this._toConnection;
-                    sqlLiteCmd.ExecuteNonQuery();
+                    foreach (DataRow dr in copyToDataTable.Rows)
+                    {
+                        foreach (object value in dr.ItemArray)
+                        {
+                            DbParameter param = _copyToFactory.CreateParameter();
+                            param.Value = value;
+                            sqlLiteCmd.Parameters.Add(param);
+                        }
+                        sqlLiteCmd.ExecuteNonQuery();
+                        sqlLiteCmd.Parameters.Clear();
+                    }
                 }
             }
             else

@@ -2354,8 +2354,8 @@ namespace Norlanex.Win.Controls
                         // The excess integer digits are cut from the end of the pasted integer
                         // part. With a limit of 5, an existing "12" and a paste of "3456.7" give 6
                         // digits, so the paste becomes "345.7".
-                        int intEnd = (resStr.IndexOf(decimalSep) >= 0) ? resStr.IndexOf(decimalSep) : resStr.Length;
-                        resStr = resStr.Remove(intEnd - trimCount, trimCount);
+                        int intEnd = resStr.IndexOf(decimalSep);
+                        resStr = resStr.Remove((intEnd >= 0 ? intEnd : resStr.Length) - trimCount, trimCount);
                     }
             }
             else if (indexDecimal > 0)
